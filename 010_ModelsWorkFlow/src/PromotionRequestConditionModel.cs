@@ -1,0 +1,36 @@
+using Models.Base;
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+
+namespace Models.WorkFlow
+{
+    /// <summary>
+    /// Child row of WF_PromotionRequest. PromotionRequestCode must hold an existing master key, as
+    /// named by MasterTableForeignKey.
+    /// </summary>
+    [Table("WF_PromotionRequestCondition", Schema = "dbo")]
+    [PrimaryKey("PromotionRequestConditionCode")]
+    [MasterTable("WF_PromotionRequest", "dbo")]
+    [MasterTableForeignKey("PromotionRequestCode")]
+    public class PromotionRequestConditionModel : IAuditModel
+    {
+        /// <summary>
+        /// Nullable primary key, so a row that has not been saved can have no code.
+        /// </summary>
+        public int? PromotionRequestConditionCode { get; set; }
+
+        public int PositionConditionCode { get; set; }
+
+        public int PromotionRequestCode { get; set; }
+
+        public bool IsSelected { get; set; }
+        public bool IsMandatory { get; set; }
+
+        /// <summary>
+        /// ConditionName and ConditionCategoryCode describe the position condition shown with each
+        /// row.
+        /// </summary>
+        public string ConditionName { get; set; }
+        public int ConditionCategoryCode { get; set; }
+    }
+}
