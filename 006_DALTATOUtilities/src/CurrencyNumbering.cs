@@ -12,16 +12,16 @@ namespace DALTATO.Utilities
 
         /// <summary>
         /// Whole part and fraction are worded separately, for example 12.5 in English with "sa"
-        /// gives "twelve Saudi Riyals and five Halalahs".
+        /// gives "twelve Saudi Riyals and fifty Halalahs".
         /// </summary>
         public static string Convert(decimal number, int languageCode, string countryCode = "us")
         {
             var convertedValue = new StringBuilder();
-            var cultureInfo = new CultureInfo(languageCode == (int)eLanguage.Arabic ? "ar" : "en");
+            var cultureInfo = new CultureInfo(languageCode == (int)Languages.Arabic ? "ar" : "en");
             string[] currencyNames = GetCurrencyNames(countryCode, languageCode);
             // Values beyond the int range overflow this cast.
             var val1 = (int)System.Math.Truncate(number);
-            var val2 = ConvertFloatingNumberToWhole((number - val1));
+            var val2 = ConvertFloatingNumberToWhole((number - val1), countryCode.ToLower() == "kw" ? 1000 : 100);
             convertedValue.Append((val1).ToWords(cultureInfo));
             convertedValue.Append(" ");
             // ShowQuantityAs.None keeps only the noun, pluralised for the count, because the
@@ -29,12 +29,12 @@ namespace DALTATO.Utilities
             convertedValue.Append(currencyNames[0].ToQuantity(val1, ShowQuantityAs.None));
             if (val2 > 0)
             {
-                convertedValue.Append(languageCode == (int)eLanguage.Arabic ? " و " : " and ");
+                convertedValue.Append(languageCode == (int)Languages.Arabic ? " و " : " and ");
                 convertedValue.Append((val2).ToWords(cultureInfo));
                 convertedValue.Append(" ");
                 convertedValue.Append(currencyNames[1].ToQuantity(val2, ShowQuantityAs.None));
             }
-            if (languageCode == (int)eLanguage.Arabic)
+            if (languageCode == (int)Languages.Arabic)
             {
                 // Strips the English plural "s" that the pluraliser appends to the Arabic currency
                 // names.
@@ -46,7 +46,7 @@ namespace DALTATO.Utilities
         private static string[] GetCurrencyNames(string countryCode, int languageCode)
         {
             string[] currencyNames = new string[2];
-            if (languageCode == (int)eLanguage.Arabic)
+            if (languageCode == (int)Languages.Arabic)
             {
                 // Unknown country codes fall back to US dollar names. A null code throws.
                 switch (countryCode.ToLower())
@@ -94,13 +94,11 @@ namespace DALTATO.Utilities
             return currencyNames;
         }
 
-        private static int ConvertFloatingNumberToWhole(decimal floatingNumber)
+        private static int ConvertFloatingNumberToWhole(decimal floatingNumber, int subunits)
         {
-            // Shifts digits until the value reaches 1 or more, so .5 gives 5 and .05 gives 5, not
-            // 50. Negative fractions are left as they are.
-            while (floatingNumber < decimal.One && floatingNumber > decimal.Zero)
-                floatingNumber = floatingNumber * 10;
-            return (int)floatingNumber;
+            // The fraction counts subunits, so .5 gives 50 cents and .05 gives 5. Negative fractions
+            // give no subunit part.
+            return (int)(floatingNumber * subunits);
         }
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Globalization;
+using System.Linq;
 
 namespace DALTATO.Utilities
 {
@@ -27,7 +28,8 @@ namespace DALTATO.Utilities
             switch (calendar)
             {
                 case "H":
-                    d.Calendar = new HijriCalendar();
+                    // Mono's ar-SA offers only its own Umm al-Qura form of the Hijri calendar.
+                    d.Calendar = new CultureInfo(culture, false).OptionalCalendars.Any(c => c is HijriCalendar) ? new HijriCalendar() : d.Calendar;
                     break;
                 case "G":
                     d.Calendar = new GregorianCalendar();

@@ -1,0 +1,162 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Configuration;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Net.Mail;
+using System.Reflection;
+using DALTATOWeb.Helper;
+using Models.Base;
+using Newtonsoft.Json;
+
+namespace HrHost
+{
+    /// <summary>
+    /// The start of the HR libraries: sets up what the front end set up at its start, then runs the
+    /// one job named on the command line: HrHost CLASS METHOD [ARGUMENT ...]. The class is created
+    /// as the front end creates it (a repository with the connection string and language, a
+    /// service with its DAL repositories and unit of work), the method is called with the
+    /// arguments (text, numbers, dates, enums, base64 bytes, comma-separated mail addresses or
+    /// attachment paths, JSON for anything else) and its result is printed.
+    /// </summary>
+    public static class Program
+    {
+        private static Languages language;
+
+        public static int Main(string[] args)
+        {
+            if (args.Length < 2)
+            {
+                Console.Error.WriteLine("usage: HrHost CLASS METHOD [ARGUMENT ...]");
+                return 2;
+            }
+            Configure();
+            try
+            {
+                Console.WriteLine(Print(Run(args[0], args[1], args.Skip(2).ToArray())));
+                return 0;
+            }
+            catch (Exception ex)
+            {
+                Console.Error.WriteLine((ex as TargetInvocationException)?.InnerException ?? ex);
+                return 1;
+            }
+        }
+
+        public static void Configure()
+        {
+            AppBranchProperties.BranchAppConnection = ConfigurationManager.ConnectionStrings["BranchAppConnection"].ConnectionString;
+            AppBranchProperties.PayrollAppConnection = ConfigurationManager.ConnectionStrings["PayrollAppConnection"].ConnectionString;
+            AppBranchProperties.IsHijri = bool.Parse(ConfigurationManager.AppSettings["IsHijri"]);
+            language = (Languages)Enum.Parse(typeof(Languages), ConfigurationManager.AppSettings["Language"]);
+        }
+
+        public static object Run(string className, string methodName, string[] arguments)
+        {
+            var type = FindType(className);
+            var methods = type.GetMethods(BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static)
+                .Where(m => m.Name == methodName).ToList();
+            var method = methods.FirstOrDefault(m => m.GetParameters().Count(p => !FromSettings(p.ParameterType)) == arguments.Length)
+                ?? methods.FirstOrDefault(m => m.GetParameters().Count(p => !FromSettings(p.ParameterType) && !p.IsOptional) <= arguments.Length)
+                ?? throw new MissingMethodException(type.FullName, methodName);
+            var values = new List<object>();
+            var next = 0;
+            foreach (var parameter in method.GetParameters())
+            {
+                if (FromSettings(parameter.ParameterType))
+                    values.Add(Settings(parameter.ParameterType));
+                else if (next < arguments.Length)
+                    values.Add(Convert(arguments[next++], parameter.ParameterType));
+                else
+                    values.Add(parameter.DefaultValue);
+            }
+            var instance = method.IsStatic ? null : Create(type);
+            try
+            {
+                return method.ReturnType == typeof(void) ? "done" : method.Invoke(instance, values.ToArray());
+            }
+            finally
+            {
+                (instance as IDisposable)?.Dispose();
+            }
+        }
+
+        private static IEnumerable<Type> Types()
+        {
+            foreach (var file in Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory, "*.dll"))
+            {
+                try { Assembly.LoadFrom(file); } catch (BadImageFormatException) { }
+            }
+            return AppDomain.CurrentDomain.GetAssemblies().Where(a => !a.IsDynamic)
+                .SelectMany(a => { try { return a.GetTypes(); } catch (ReflectionTypeLoadException ex) { return ex.Types.Where(t => t != null); } });
+        }
+
+        private static Type FindType(string name)
+        {
+            return Types().FirstOrDefault(t => t.FullName == name) ?? Types().FirstOrDefault(t => t.Name == name)
+                ?? throw new TypeLoadException("no class " + name);
+        }
+
+        /// <summary>
+        /// Builds a class as the front end does: constructor arguments named like a connection get
+        /// the branch connection string, a Languages gets the configured language, an interface gets
+        /// the class that implements it, built the same way.
+        /// </summary>
+        private static object Create(Type type)
+        {
+            if (type.IsInterface || type.IsAbstract)
+            {
+                type = Types().FirstOrDefault(t => type.IsAssignableFrom(t) && !t.IsInterface && !t.IsAbstract)
+                    ?? throw new TypeLoadException("nothing implements " + type.FullName);
+            }
+            var constructor = type.GetConstructors().OrderByDescending(c => c.GetParameters().Length).First();
+            return constructor.Invoke(constructor.GetParameters().Select(p =>
+                p.ParameterType == typeof(string) ? AppBranchProperties.BranchAppConnection
+                : p.ParameterType == typeof(Languages) ? language
+                : FromSettings(p.ParameterType) ? Settings(p.ParameterType)
+                : Create(p.ParameterType)).ToArray());
+        }
+
+        private static bool FromSettings(Type type)
+        {
+            return type == typeof(EmailSettings);
+        }
+
+        private static object Settings(Type type)
+        {
+            var settings = ConfigurationManager.AppSettings;
+            return new EmailSettings
+            {
+                Host = settings["SmtpHost"],
+                Port = int.Parse(settings["SmtpPort"]),
+                FromAddress = settings["MailFrom"],
+                DisplayName = settings["MailDisplayName"]
+            };
+        }
+
+        private static object Convert(string text, Type type)
+        {
+            var target = Nullable.GetUnderlyingType(type) ?? type;
+            if (type == typeof(string)) return text;
+            if (text == "null") return null;
+            if (target.IsEnum) return Enum.Parse(target, text, true);
+            if (target == typeof(byte[])) return System.Convert.FromBase64String(text);
+            if (target == typeof(DateTime)) return DateTime.Parse(text, CultureInfo.InvariantCulture);
+            if (target == typeof(int) && Enum.TryParse(text, true, out Languages named)) return (int)named;
+            if (target.IsPrimitive || target == typeof(decimal)) return System.Convert.ChangeType(text, target, CultureInfo.InvariantCulture);
+            if (type == typeof(List<MailAddress>)) return text.Split(',').Select(a => new MailAddress(a.Trim())).ToList();
+            if (type == typeof(List<Attachment>)) return text.Split(',').Select(f => new Attachment(f.Trim())).ToList();
+            return JsonConvert.DeserializeObject(text, type);
+        }
+
+        private static string Print(object result)
+        {
+            if (result == null) return "null";
+            if (result is string || result.GetType().IsPrimitive || result is decimal || result is DateTime || result.GetType().IsEnum)
+                return System.Convert.ToString(result, CultureInfo.InvariantCulture);
+            return JsonConvert.SerializeObject(result, Formatting.Indented, new JsonSerializerSettings { ReferenceLoopHandling = ReferenceLoopHandling.Ignore });
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace Models.Base
+{
+    /// <summary>
+    /// Marks a model whose changes are written to the audit trail.
+    /// </summary>
+    public interface IAuditModel
+    {
+    }
+}
