@@ -16,5 +16,10 @@ namespace BLL.Base
         protected string ConnectionString { get; private set; }
 
         protected Languages LanguageId { get; private set; }
+
+        /// <summary>
+        /// The result of the last operation: the rows saved, or a code the repository gives.
+        /// </summary>
+        public int OperationResult { get; set; }
     }
 }

@@ -72,10 +72,12 @@ namespace HrHost
                 else
                     values.Add(parameter.DefaultValue);
             }
-            var instance = method.IsStatic ? null : Create(type);
+            var instance = method.IsStatic ? null : Create(type, new Dictionary<Type, object>());
             try
             {
-                return method.ReturnType == typeof(void) ? "done" : method.Invoke(instance, values.ToArray());
+                var result = method.Invoke(instance, values.ToArray());
+                return method.ReturnType != typeof(void) ? result
+                    : type.GetProperty("OperationResult")?.GetValue(instance) ?? "done";
             }
             finally
             {
@@ -102,21 +104,26 @@ namespace HrHost
         /// <summary>
         /// Builds a class as the front end does: constructor arguments named like a connection get
         /// the branch connection string, a Languages gets the configured language, an interface gets
-        /// the class that implements it, built the same way.
+        /// the class that implements it, built the same way. A class the job needs twice, such as
+        /// the context that a service's repository and unit of work share, is built once.
         /// </summary>
-        private static object Create(Type type)
+        private static object Create(Type type, Dictionary<Type, object> created)
         {
+            if (created.TryGetValue(type, out var existing))
+            {
+                return existing;
+            }
             if (type.IsInterface || type.IsAbstract)
             {
                 type = Types().FirstOrDefault(t => type.IsAssignableFrom(t) && !t.IsInterface && !t.IsAbstract)
                     ?? throw new TypeLoadException("nothing implements " + type.FullName);
             }
             var constructor = type.GetConstructors().OrderByDescending(c => c.GetParameters().Length).First();
-            return constructor.Invoke(constructor.GetParameters().Select(p =>
+            return created[type] = constructor.Invoke(constructor.GetParameters().Select(p =>
                 p.ParameterType == typeof(string) ? AppBranchProperties.BranchAppConnection
                 : p.ParameterType == typeof(Languages) ? language
                 : FromSettings(p.ParameterType) ? Settings(p.ParameterType)
-                : Create(p.ParameterType)).ToArray());
+                : Create(p.ParameterType, created)).ToArray());
         }
 
         private static bool FromSettings(Type type)

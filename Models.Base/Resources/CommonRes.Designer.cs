@@ -134,5 +134,215 @@ namespace Models.Base.Resources {
                 return ResourceManager.GetString("September", resourceCulture);
             }
         }
+        
+        public static string ChangePrivilageByNameArLabel {
+            get {
+                return ResourceManager.GetString("ChangePrivilageByNameArLabel", resourceCulture);
+            }
+        }
+        
+        public static string ChangePrivilageByNameLabel {
+            get {
+                return ResourceManager.GetString("ChangePrivilageByNameLabel", resourceCulture);
+            }
+        }
+        
+        public static string FromContractDateLabel {
+            get {
+                return ResourceManager.GetString("FromContractDateLabel", resourceCulture);
+            }
+        }
+        
+        public static string FromContractExpireDateLabel {
+            get {
+                return ResourceManager.GetString("FromContractExpireDateLabel", resourceCulture);
+            }
+        }
+        
+        public static string FromDepartmentGroupLabel {
+            get {
+                return ResourceManager.GetString("FromDepartmentGroupLabel", resourceCulture);
+            }
+        }
+        
+        public static string FromDepartmentLabel {
+            get {
+                return ResourceManager.GetString("FromDepartmentLabel", resourceCulture);
+            }
+        }
+        
+        public static string FromDivisionGroupLabel {
+            get {
+                return ResourceManager.GetString("FromDivisionGroupLabel", resourceCulture);
+            }
+        }
+        
+        public static string FromDivisionLabel {
+            get {
+                return ResourceManager.GetString("FromDivisionLabel", resourceCulture);
+            }
+        }
+        
+        public static string FromHiringDateLabel {
+            get {
+                return ResourceManager.GetString("FromHiringDateLabel", resourceCulture);
+            }
+        }
+        
+        public static string FromLevelLabel {
+            get {
+                return ResourceManager.GetString("FromLevelLabel", resourceCulture);
+            }
+        }
+        
+        public static string FromLocationLabel {
+            get {
+                return ResourceManager.GetString("FromLocationLabel", resourceCulture);
+            }
+        }
+        
+        public static string FromPositionGroupLabel {
+            get {
+                return ResourceManager.GetString("FromPositionGroupLabel", resourceCulture);
+            }
+        }
+        
+        public static string FromPositionLabel {
+            get {
+                return ResourceManager.GetString("FromPositionLabel", resourceCulture);
+            }
+        }
+        
+        public static string FromProbationDateLabel {
+            get {
+                return ResourceManager.GetString("FromProbationDateLabel", resourceCulture);
+            }
+        }
+        
+        public static string FromSectionGroupLabel {
+            get {
+                return ResourceManager.GetString("FromSectionGroupLabel", resourceCulture);
+            }
+        }
+        
+        public static string FromSectionLabel {
+            get {
+                return ResourceManager.GetString("FromSectionLabel", resourceCulture);
+            }
+        }
+        
+        public static string IsActiveOnlyLabel {
+            get {
+                return ResourceManager.GetString("IsActiveOnlyLabel", resourceCulture);
+            }
+        }
+        
+        public static string MsgPassword {
+            get {
+                return ResourceManager.GetString("MsgPassword", resourceCulture);
+            }
+        }
+        
+        public static string ToContractDateLabel {
+            get {
+                return ResourceManager.GetString("ToContractDateLabel", resourceCulture);
+            }
+        }
+        
+        public static string ToContractExpireDateLabel {
+            get {
+                return ResourceManager.GetString("ToContractExpireDateLabel", resourceCulture);
+            }
+        }
+        
+        public static string ToDepartmentGroupLabel {
+            get {
+                return ResourceManager.GetString("ToDepartmentGroupLabel", resourceCulture);
+            }
+        }
+        
+        public static string ToDepartmentLabel {
+            get {
+                return ResourceManager.GetString("ToDepartmentLabel", resourceCulture);
+            }
+        }
+        
+        public static string ToDivisionGroupLabel {
+            get {
+                return ResourceManager.GetString("ToDivisionGroupLabel", resourceCulture);
+            }
+        }
+        
+        public static string ToDivisionLabel {
+            get {
+                return ResourceManager.GetString("ToDivisionLabel", resourceCulture);
+            }
+        }
+        
+        public static string ToHiringDateLabel {
+            get {
+                return ResourceManager.GetString("ToHiringDateLabel", resourceCulture);
+            }
+        }
+        
+        public static string ToLevelLabel {
+            get {
+                return ResourceManager.GetString("ToLevelLabel", resourceCulture);
+            }
+        }
+        
+        public static string ToLocationLabel {
+            get {
+                return ResourceManager.GetString("ToLocationLabel", resourceCulture);
+            }
+        }
+        
+        public static string ToPositionGroupLabel {
+            get {
+                return ResourceManager.GetString("ToPositionGroupLabel", resourceCulture);
+            }
+        }
+        
+        public static string ToPositionLabel {
+            get {
+                return ResourceManager.GetString("ToPositionLabel", resourceCulture);
+            }
+        }
+        
+        public static string ToProbationDateLabel {
+            get {
+                return ResourceManager.GetString("ToProbationDateLabel", resourceCulture);
+            }
+        }
+        
+        public static string ToSectionGroupLabel {
+            get {
+                return ResourceManager.GetString("ToSectionGroupLabel", resourceCulture);
+            }
+        }
+        
+        public static string ToSectionLabel {
+            get {
+                return ResourceManager.GetString("ToSectionLabel", resourceCulture);
+            }
+        }
+        
+        public static string UserOrGroupNameArLabel {
+            get {
+                return ResourceManager.GetString("UserOrGroupNameArLabel", resourceCulture);
+            }
+        }
+        
+        public static string UserOrGroupNameLabel {
+            get {
+                return ResourceManager.GetString("UserOrGroupNameLabel", resourceCulture);
+            }
+        }
+        
+        public static string status {
+            get {
+                return ResourceManager.GetString("status", resourceCulture);
+            }
+        }
     }
 }
