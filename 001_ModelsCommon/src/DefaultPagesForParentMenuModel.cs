@@ -1,0 +1,9 @@
+namespace Models.Common
+{
+    /// <summary>
+    /// The page a security user opens first under a parent menu.
+    /// </summary>
+    public class DefaultPagesForParentMenuModel
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace Models.Common
+{
+    /// <summary>
+    /// A recipient of a notification.
+    /// </summary>
+    public class NotificationUserModel
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace Models.Common
+{
+    /// <summary>
+    /// A subtitle entry of an orientation file.
+    /// </summary>
+    public class OrientationsFilesSubtitleModel
+    {
+    }
+}

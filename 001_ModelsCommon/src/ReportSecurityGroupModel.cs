@@ -1,0 +1,9 @@
+namespace Models.Common
+{
+    /// <summary>
+    /// A report a security group may open.
+    /// </summary>
+    public class ReportSecurityGroupModel
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace Models.Common
+{
+    /// <summary>
+    /// A report a security user may open.
+    /// </summary>
+    public class ReportSecurityUserModel
+    {
+    }
+}

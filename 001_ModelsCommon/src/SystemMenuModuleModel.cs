@@ -1,0 +1,9 @@
+namespace Models.Common
+{
+    /// <summary>
+    /// Links a system menu to a licensed module.
+    /// </summary>
+    public class SystemMenuModuleModel
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace Models.DALTATOWebClients
+{
+    /// <summary>
+    /// A branch of the client that a user signs in to.
+    /// </summary>
+    public class BranchModel
+    {
+    }
+}
