@@ -1,7 +1,7 @@
 namespace Models.Common
 {
     /// <summary>
-    /// A currency that banks and exchange rates refer to.
+    /// A country.
     /// </summary>
     public class CountryModel
     {

@@ -1,7 +1,7 @@
 namespace Models.Common
 {
     /// <summary>
-    /// A currency that banks and exchange rates refer to.
+    /// A user from outside the organisation, such as a job applicant.
     /// </summary>
     public class ForeignerUserModel
     {
