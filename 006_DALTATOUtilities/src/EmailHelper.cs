@@ -54,6 +54,9 @@ namespace DALTATO.Utilities
                 if (!string.IsNullOrEmpty(imagePhysicalPath))
                 {
                     AlternateView view = ConvertEmailBodyToAlternateView(mailBody, imagePhysicalPath);
+                    // An empty Body makes Mono's SmtpClient send the view with its linked images,
+                    // which it leaves out of a lone alternate view when Body is null.
+                    mailMessage.Body = string.Empty;
                     mailMessage.AlternateViews.Add(view);
                 }
                 else

@@ -1,4 +1,3 @@
-using Kendo.Mvc.Extensions;
 using iTextSharp.text.pdf;
 using System;
 using System.Net.Mail;
@@ -57,6 +56,9 @@ namespace NotificationServiceBLL
 
                     // An empty reportPath means no report or signature images are added.
                     AlternateView alterNateViewHtml = ConvertEmailBodyToAlternateView(mailBody, imagePhysicalPath, string.Empty);
+                    // An empty Body makes Mono's SmtpClient send the view with its linked images,
+                    // which it leaves out of a lone alternate view when Body is null.
+                    mailMessage.Body = string.Empty;
                     mailMessage.AlternateViews.Add(alterNateViewHtml);
                     mailMessage.Subject = subject;
                     mailMessage.IsBodyHtml = true;
@@ -96,7 +98,7 @@ namespace NotificationServiceBLL
         /// <summary>
         /// SMTP with Embeded images in body, returning the failure reason
         /// </summary>
-        public static bool SendMailWithEmbeddedImages(List<MailAddress> to, List<MailAddress> bcc, List<MailAddress> cc, List<Attachment> attachments, string subject, string mailBody, string imagePhysicalPath, string userName, string from, string password, string displayName, string portNo, string serverName, ref string reasonError, bool enableSsl)
+        public static bool SendMailWithEmbeddedImages(this List<MailAddress> to, List<MailAddress> bcc, List<MailAddress> cc, List<Attachment> attachments, string subject, string mailBody, string imagePhysicalPath, string userName, string from, string password, string displayName, string portNo, string serverName, ref string reasonError, bool enableSsl)
         {
             try
             {
@@ -135,6 +137,9 @@ namespace NotificationServiceBLL
                     }
 
                     AlternateView alterNateViewHtml = ConvertEmailBodyToAlternateView(mailBody, imagePhysicalPath, string.Empty);
+                    // An empty Body makes Mono's SmtpClient send the view with its linked images,
+                    // which it leaves out of a lone alternate view when Body is null.
+                    mailMessage.Body = string.Empty;
                     mailMessage.AlternateViews.Add(alterNateViewHtml);
                     mailMessage.Subject = subject;
                     mailMessage.IsBodyHtml = true;
@@ -220,6 +225,9 @@ namespace NotificationServiceBLL
                     }
 
                     AlternateView alterNateViewHtml = ConvertEmailBodyToAlternateView(mailBody, imagePhysicalPath, reportPath);
+                    // An empty Body makes Mono's SmtpClient send the view with its linked images,
+                    // which it leaves out of a lone alternate view when Body is null.
+                    mailMessage.Body = string.Empty;
                     mailMessage.AlternateViews.Add(alterNateViewHtml);
                     mailMessage.Subject = subject;
                     mailMessage.IsBodyHtml = true;
@@ -332,7 +340,7 @@ namespace NotificationServiceBLL
         /// Protect PDF file with password.
         /// </summary>
         /// <returns>Protected PDF file.</returns>
-        public static byte[] ProtectPDF(Stream originalPdf, String password)
+        public static byte[] ProtectPDF(this Stream originalPdf, String password)
         {
             using (MemoryStream unprotectedStream = new MemoryStream())
             {

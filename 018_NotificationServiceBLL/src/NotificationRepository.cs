@@ -11,7 +11,6 @@ using System.Net.Mail;
 using System.Text;
 using CrystalDecisions.CrystalReports.Engine;
 using Dapper;
-using Kendo.Mvc.UI;
 using NotificationServiceModels;
 using Attachment = System.Net.Mail.Attachment;
 using RazorEngine;

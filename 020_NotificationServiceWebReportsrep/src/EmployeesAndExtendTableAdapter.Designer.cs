@@ -363,8 +363,7 @@ namespace NotificationServiceWeb.Reports.reportsDataSetTableAdapters {
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "16.0.0.0")]
         private void InitConnection() {
             this._connection = new global::System.Data.SqlClient.SqlConnection();
-            this._connection.ConnectionString = "Data Source=192.168.0.240;Initial Catalog=PayrollSample;User ID=sa;Password=<password>" +
-                "";
+            this._connection.ConnectionString = global::System.Configuration.ConfigurationManager.ConnectionStrings["Payroll"].ConnectionString;
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]

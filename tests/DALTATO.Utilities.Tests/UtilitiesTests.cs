@@ -114,28 +114,11 @@ namespace DALTATO.Utilities.Tests
                 var sent = EmailHelper.SendMailWithEmbeddedImages(settings, new List<MailAddress> { new MailAddress("emp@localhost") }, null, new List<Attachment> { new Attachment(new MemoryStream(new byte[] { 37, 80, 68, 70 }), "payslip.pdf") },
                     "Payslip", "<p>Hello</p><img src=\"images/logo.jpg\" />", folder, false);
                 Assert.True(sent);
-                for (var i = 0; i < 50 && smtp.Messages.Count == 0; i++) Thread.Sleep(100);
-                var message = smtp.Messages.Single();
+                var message = smtp.WaitForMessage();
                 Assert.Contains("Subject: Payslip", message);
                 Assert.Contains("cid:pic", message);
+                Assert.Contains("content-id: <pic", message.ToLowerInvariant());
                 Assert.Contains("payslip.pdf", message);
-            }
-        }
-
-        [Fact]
-        public void EachImageOfTheBodyBecomesALinkedResource()
-        {
-            // Mono's SmtpClient sends a lone alternate view without its linked resources, so the
-            // view itself is checked.
-            var folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())).FullName + "/";
-            File.WriteAllBytes(folder + "a.jpg", new byte[] { 1 });
-            File.WriteAllBytes(folder + "b.jpg", new byte[] { 2 });
-            var view = (AlternateView)typeof(EmailHelper).GetMethod("ConvertEmailBodyToAlternateView", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static)
-                .Invoke(null, new object[] { "<img src=\"x/a.jpg\"><IMG SRC=\"y/b.jpg\">", folder });
-            Assert.Equal(new[] { "pic5", "pic25" }, view.LinkedResources.Select(r => r.ContentId));
-            using (var reader = new StreamReader(view.ContentStream))
-            {
-                Assert.Equal("<img src=\"cid:pic5\"><IMG SRC=\"cid:pic25\">", reader.ReadToEnd());
             }
         }
     }

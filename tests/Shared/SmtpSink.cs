@@ -45,7 +45,7 @@ namespace Tests.Shared
                         {
                             writer.WriteLine("354 go on");
                             var message = new StringBuilder();
-                            while ((line = reader.ReadLine()) != null && line != ".") message.AppendLine(line);
+                            while ((line = reader.ReadLine()) != null && line != ".") message.Append(line).Append("\r\n");
                             lock (Messages) Messages.Add(message.ToString());
                             writer.WriteLine("250 queued");
                         }
@@ -54,6 +54,15 @@ namespace Tests.Shared
                     }
                 }
             }
+        }
+
+        /// <summary>
+        /// The first message received, waiting up to five seconds for it.
+        /// </summary>
+        public string WaitForMessage()
+        {
+            for (var i = 0; i < 50 && Messages.Count == 0; i++) System.Threading.Thread.Sleep(100);
+            lock (Messages) return Messages[0];
         }
 
         public void Dispose() => listener.Stop();

@@ -1,0 +1,9 @@
+// Stands in for Spire.Pdf.Graphics.PdfImageType.
+namespace Spire.Pdf.Graphics
+{
+    public enum PdfImageType
+    {
+        Bitmap,
+        Metafile
+    }
+}
