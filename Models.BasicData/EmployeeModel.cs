@@ -5,5 +5,8 @@ namespace Models.BasicData
     /// </summary>
     public class EmployeeModel
     {
+        public string Name { get; set; }
+
+        public string Arabic_Name { get; set; }
     }
 }

@@ -344,5 +344,71 @@ namespace Models.Base.Resources {
                 return ResourceManager.GetString("status", resourceCulture);
             }
         }
+        
+        public static string ArabicNameLabel {
+            get {
+                return ResourceManager.GetString("ArabicNameLabel", resourceCulture);
+            }
+        }
+        
+        public static string FaxLabel {
+            get {
+                return ResourceManager.GetString("FaxLabel", resourceCulture);
+            }
+        }
+        
+        public static string File {
+            get {
+                return ResourceManager.GetString("File", resourceCulture);
+            }
+        }
+        
+        public static string MobileLabel {
+            get {
+                return ResourceManager.GetString("MobileLabel", resourceCulture);
+            }
+        }
+        
+        public static string MobileRequired {
+            get {
+                return ResourceManager.GetString("MobileRequired", resourceCulture);
+            }
+        }
+        
+        public static string Month {
+            get {
+                return ResourceManager.GetString("Month", resourceCulture);
+            }
+        }
+        
+        public static string MonthRequired {
+            get {
+                return ResourceManager.GetString("MonthRequired", resourceCulture);
+            }
+        }
+        
+        public static string MsgEmail {
+            get {
+                return ResourceManager.GetString("MsgEmail", resourceCulture);
+            }
+        }
+        
+        public static string MsgLocation {
+            get {
+                return ResourceManager.GetString("MsgLocation", resourceCulture);
+            }
+        }
+        
+        public static string NameLabel {
+            get {
+                return ResourceManager.GetString("NameLabel", resourceCulture);
+            }
+        }
+        
+        public static string SecurityGroupLabel {
+            get {
+                return ResourceManager.GetString("SecurityGroupLabel", resourceCulture);
+            }
+        }
     }
 }

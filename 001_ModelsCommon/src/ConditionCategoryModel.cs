@@ -1,0 +1,9 @@
+namespace Models.Common
+{
+    /// <summary>
+    /// A category of conditions.
+    /// </summary>
+    public class ConditionCategoryModel
+    {
+    }
+}

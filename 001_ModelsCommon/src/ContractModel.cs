@@ -1,0 +1,9 @@
+namespace Models.Common
+{
+    /// <summary>
+    /// An employee's contract.
+    /// </summary>
+    public class ContractModel
+    {
+    }
+}

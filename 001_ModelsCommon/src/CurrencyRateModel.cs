@@ -1,0 +1,9 @@
+namespace Models.Common
+{
+    /// <summary>
+    /// A rate of a currency.
+    /// </summary>
+    public class CurrencyRateModel
+    {
+    }
+}

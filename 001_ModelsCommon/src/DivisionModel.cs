@@ -1,0 +1,9 @@
+namespace Models.Common
+{
+    /// <summary>
+    /// A division of the organisation.
+    /// </summary>
+    public class DivisionModel
+    {
+    }
+}

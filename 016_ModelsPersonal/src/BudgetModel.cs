@@ -1,0 +1,9 @@
+namespace Models.Personal
+{
+    /// <summary>
+    /// A budget of positions.
+    /// </summary>
+    public class BudgetModel
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace Models.Personal
+{
+    /// <summary>
+    /// The filters of an employee search.
+    /// </summary>
+    public class EmployeeSearch
+    {
+    }
+}
