@@ -7,6 +7,8 @@ using System.IO;
 using System.Linq;
 using System.Net.Mail;
 using System.Reflection;
+using AutoMapper;
+using DALTATOArchitectureBase.ExtensionMethods;
 using DALTATOWeb.Helper;
 using Models.Base;
 using Newtonsoft.Json;
@@ -18,7 +20,7 @@ namespace HrHost
     /// one job named on the command line: HrHost CLASS METHOD [ARGUMENT ...]. The class is created
     /// as the front end creates it (a repository with the connection string and language, a
     /// service with its DAL repositories and unit of work), the method is called with the
-    /// arguments (text, numbers, dates, enums, base64 bytes, comma-separated mail addresses or
+    /// arguments (text, numbers, dates, enums, GUIDs, base64 bytes, comma-separated mail addresses or
     /// attachment paths, JSON for anything else) and its result is printed.
     /// </summary>
     public static class Program
@@ -40,7 +42,8 @@ namespace HrHost
             }
             catch (Exception ex)
             {
-                Console.Error.WriteLine((ex as TargetInvocationException)?.InnerException ?? ex);
+                var error = (ex as TargetInvocationException)?.InnerException ?? ex;
+                Console.Error.WriteLine(error.GetType().Name + ": " + error.GetAllMessages());
                 return 1;
             }
         }
@@ -51,6 +54,11 @@ namespace HrHost
             AppBranchProperties.PayrollAppConnection = ConfigurationManager.ConnectionStrings["PayrollAppConnection"].ConnectionString;
             AppBranchProperties.IsHijri = bool.Parse(ConfigurationManager.AppSettings["IsHijri"]);
             language = (Languages)Enum.Parse(typeof(Languages), ConfigurationManager.AppSettings["Language"]);
+            Mapper.Initialize(cfg =>
+            {
+                DAL.Recruitment.RecruitmentAutoMapperConfig.Configure(cfg);
+                DAL.Logging.LoggingAutoMapperConfig.Configure(cfg);
+            });
         }
 
         public static object Run(string className, string methodName, string[] arguments)
@@ -149,6 +157,7 @@ namespace HrHost
             if (type == typeof(string)) return text;
             if (text == "null") return null;
             if (target.IsEnum) return Enum.Parse(target, text, true);
+            if (target == typeof(Guid)) return Guid.Parse(text);
             if (target == typeof(byte[])) return System.Convert.FromBase64String(text);
             if (target == typeof(DateTime)) return DateTime.Parse(text, CultureInfo.InvariantCulture);
             if (target == typeof(int) && Enum.TryParse(text, true, out Languages named)) return (int)named;

@@ -1,6 +1,5 @@
 using Models.Base;
 using Models.Recruitment.Resources;
-using Models.System.Base;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 

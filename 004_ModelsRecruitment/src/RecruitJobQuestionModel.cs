@@ -68,5 +68,7 @@ namespace Models.Recruitment
         /// Flags that answers were edited, so saving can tell changed questions apart.
         /// </summary>
         public bool IsAnswerChanged { get; set; }
+
+        public bool IsQuestionHasAnswer { get; set; }
     }
 }

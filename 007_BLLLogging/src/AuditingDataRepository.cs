@@ -126,7 +126,7 @@ namespace BLL.Logging
                 AuditType = model.AuditType.ToString(),
                 TableName = model.TableName,
                 EntityId = model.EntityId,
-                MasterTableName = model.MasterEntityId,
+                MasterTableName = model.MasterTableName,
                 MasterEntityId = model.MasterEntityId,
                 NewValue = model.NewValue,
                 OldValue = model.OldValue,

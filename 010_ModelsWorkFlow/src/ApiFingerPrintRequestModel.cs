@@ -144,7 +144,7 @@ namespace Models.WorkFlow
         public List<ApiFingerPrintRequestSignatureModel> FingerPrintRequestSignature { get; set; }
         public virtual FingerPrintTypeModel FingerPrintTypeCodeNavigation { get; set; }
         public virtual SecurityUserModel CreatedByNavigation { get; set; }
-        public virtual EmployeeModel EmployeeCodeNavigation { get; set; }
+        public virtual Models.BasicData.EmployeeModel EmployeeCodeNavigation { get; set; }
         public virtual SecurityUserModel ModifiedByNavigation { get; set; }
         public virtual RequestTypeModel RequestTypeCodeNavigation { get; set; }
         public virtual ApiTrackModel TrackCodeNavigation { get; set; }
@@ -169,7 +169,7 @@ namespace Models.WorkFlow
     public class FingerPrintTotalDetailsModelForFront
     {
         public virtual ApiFingerPrintRequestModel FingerPrintNavigation { get; set; }
-        public virtual EmployeeModel EmployeeInfo { get; set; }
+        public virtual Models.Personal.EmployeeModel EmployeeInfo { get; set; }
         public virtual FingerPrintTypeModel FingerPrintTypeNavigation { get; set; }
         public virtual bool IsOrderTrack { get; set; }
         /// <summary>

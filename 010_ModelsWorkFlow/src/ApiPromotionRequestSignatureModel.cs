@@ -4,7 +4,6 @@ using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using Models.Base;
-using DALTATOArchitectureBase.Helper;
 using Models.WorkFlow.ApiDto;
 using Models.Personal;
 

@@ -6,7 +6,6 @@ using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using ResCommonRes = Models.Base.Resources.CommonRes;
-using ResRequestFields = Models.WorkFlow.Resources.RequestFields;
 using valMsgRes = Models.Base.Resources.ValidationMessageRes;
 
 namespace Models.WorkFlow

@@ -170,7 +170,7 @@ namespace Models.WorkFlow
             // TrackCodeNavigation must already be loaded; if it is null this line throws
             // NullReferenceException. Arabic gets TrackName and every other language gets
             // TrackNameEn.
-            TrackName = language == Languages.Ar ? TrackCodeNavigation.TrackName : TrackCodeNavigation.TrackNameEn;
+            TrackName = language == Languages.Arabic ? TrackCodeNavigation.TrackName : TrackCodeNavigation.TrackNameEn;
             // Editing is locked once any approval exists, once the type is no longer New, or when
             // someone other than the creator opens it. Any one of these is enough.
             if (HaveAnyApproval || MainType != (byte)FormMainTypeEnum.New || RecordAddBy != currentUserCode)

@@ -1,7 +1,5 @@
 using Models.BasicData;
 using Models.Common;
-using Models.Core;
-using DALTATOArchitectureBase.ValidationAttribute;
 using System.Collections.Generic;
 
 namespace Models.WorkFlow

@@ -2,10 +2,8 @@ using Models.Base;
 using Models.BasicData;
 using Models.Common;
 using Models.Personal;
-using Models.Personal.PersonalValidation;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
-using ResRequestFields = Models.WorkFlow.Resources.RequestFields;
 
 namespace Models.WorkFlow
 {

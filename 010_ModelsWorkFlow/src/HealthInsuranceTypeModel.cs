@@ -1,8 +1,6 @@
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
-using Common.Enumerations;
-using Common.Resources;
 using Models.Base;
 using Models.WorkFlow.Resources;
 

@@ -1,7 +1,6 @@
 using Models.Common;
 using System.ComponentModel.DataAnnotations;
 using Models.WorkFlow.Resources;
-using DALTATOArchitecture.Core;
 using Models.Base;
 using Models.BasicData;
 using Models.WorkFlow.ApiDto;

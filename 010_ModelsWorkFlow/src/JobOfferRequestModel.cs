@@ -1,6 +1,8 @@
 using Models.Base;
 using Models.Common;
 using Models.Common.Resources;
+using Models.Recruitment;
+using Models.Recruitment.Resources;
 using Models.WorkFlow.ApiDto;
 using Models.WorkFlow.Resources;
 using System.Collections.Generic;

@@ -1,4 +1,5 @@
 using Models.Base;
+using Models.Base.Resources;
 using Models.Common;
 using Models.WorkFlow.Resources;
 using System;

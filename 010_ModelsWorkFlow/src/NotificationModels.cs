@@ -1,6 +1,5 @@
 using Models.Base;
 using Models.Base.Resources;
-using Models.Common.ApiDto;
 using Models.WorkFlow.Resources;
 using System;
 using System.ComponentModel.DataAnnotations;

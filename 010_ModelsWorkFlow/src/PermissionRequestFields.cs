@@ -1,7 +1,6 @@
 using Models.BasicData;
 using Models.Personal;
 using Models.WorkFlow.Resources;
-using DALTATOArchitecture.Utility.Core;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 

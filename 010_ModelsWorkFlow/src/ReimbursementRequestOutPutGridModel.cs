@@ -1,4 +1,5 @@
 using Models.Base;
+using Models.WorkFlow.ApiDto;
 using System.ComponentModel.DataAnnotations.Schema;
 
 namespace Models.WorkFlow

@@ -1,7 +1,6 @@
 using Models.Base;
 using Models.Common;
 using DALTATOArchitectureBase.Paging;
-using DALTATOArchitectureBase.Validation;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;

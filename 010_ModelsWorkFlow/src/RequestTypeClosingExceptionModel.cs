@@ -5,7 +5,6 @@ using Models.Base;
 using Models.Common;
 using Models.Personal;
 using Models.Personal.Resources;
-using DALTATOArchitectureBase.Resources;
 
 #endregion
 

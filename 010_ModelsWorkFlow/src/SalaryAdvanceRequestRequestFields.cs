@@ -6,7 +6,6 @@ using Models.Common;
 using Models.Personal;
 using Models.Personal.Resources;
 using Models.WorkFlow.Resources;
-using DALTATOArchitectureBase.Resources;
 
 #endregion
 

@@ -3,7 +3,6 @@ using Models.WorkFlow.ApiDto;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using ResTargetRequestRes = Models.WorkFlow.Resources.TargetRequestRes;
-using ResRequestFields = Models.WorkFlow.Resources.RequestFields;
 using System;
 
 namespace Models.WorkFlow

@@ -1,7 +1,6 @@
 using Models.Base;
 using Models.Common;
 using Models.Personal;
-using DALTATOArchitectureBase.Validation;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;

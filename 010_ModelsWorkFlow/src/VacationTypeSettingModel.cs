@@ -1,5 +1,4 @@
 using Models.Base;
-using DALTATOArchitectureBase.Validation;
 using System;
 using System.ComponentModel.DataAnnotations;
 

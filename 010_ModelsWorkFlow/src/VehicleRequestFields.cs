@@ -2,7 +2,6 @@ namespace Models.WorkFlow
 {
     using System.ComponentModel.DataAnnotations;
     using System.ComponentModel.DataAnnotations.Schema;
-    using Models.Requests;
     using Resources;
     using Models.Base;
     using Models.Personal;

@@ -3,7 +3,6 @@ using DAL.Recruitment.Repositories;
 using Models.Base;
 using Models.Recruitment;
 using DALTATOArchitectureBase.Paging;
-using DALTATOArchitectureBase.Resources;
 using System;
 using System.Collections.Generic;
 

@@ -48,6 +48,16 @@ namespace BLL.Recruitment.Services
 
         }
 
+        public PagingResult<JobModel> GetAll(Languages languageId, PagingRequest pagingRequest)
+        {
+            return _repository.GetAll(languageId, pagingRequest);
+        }
+
+        public void Remove(string id)
+        {
+            _repository.Remove(id);
+            OperationResult = _unitOfWork.Commit();
+        }
         #endregion
 
 

@@ -1,11 +1,10 @@
+using DALTATOArchitectureBase.Paging;
 using AutoMapper;
-using DAL.Recruitment.Models;
 using Models.Recruitment;
 using Models.Base;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using DALTATOWeb.Helpers;
 using System.Data.Entity;
 using Models.Dashboard;
 
@@ -185,5 +184,69 @@ namespace DAL.Recruitment.Repositories
 
 
         #endregion
+
+        /// <summary>
+        /// Stages whose invitation is still to be sent (SendInvetation set).
+        /// </summary>
+        public IEnumerable<CandidateApplyingStagesModel> GetCandidatesForInvitation(Languages languageId, CandidateApplyingStagesSearch search)
+        {
+            return GetCandidateApplyingStagesQuerable(languageId, search).Where(p => p.SendInvitation).ToList();
+        }
+
+        public List<CandidateApplyingStagesModel> GetCandidatpplyingStages(Languages languageId, CandidateApplyingStagesSearch search)
+        {
+            return GetCandidateApplyingStagesQuerable(languageId, search).ToList();
+        }
+
+        /// <summary>
+        /// Stages whose invitation went out, waiting for or holding an interview result.
+        /// </summary>
+        public PagingResult<CandidateApplyingStagesModel> GetCandidatesForInterviewResult(Languages languageId, CandidateApplyingStagesSearch search, PagingRequest pagingRequest)
+        {
+            return GetCandidateApplyingStagesQuerable(languageId, search).Where(p => !p.SendInvitation).ToPagingResult(pagingRequest);
+        }
+
+        /// <summary>
+        /// The applying stages narrowed by the search fields that are set; SrchInvetationSent keeps
+        /// only stages whose invitation went out, SrchResultStatus 0 the stages with no result yet.
+        /// </summary>
+        private IQueryable<CandidateApplyingStagesModel> GetCandidateApplyingStagesQuerable(Languages languageId, CandidateApplyingStagesSearch search)
+        {
+            search = search ?? new CandidateApplyingStagesSearch();
+            var quickSearch = search.IsQuickSearch && !string.IsNullOrEmpty(search.SrchQuickSearch);
+            var userCode = "," + search.StrUserCode + ",";
+            var stages = _context.Rec_JobApplyingStages
+                .Where(p => search.SrchRecruitJobCode == null || p.RecruitJobCode == search.SrchRecruitJobCode)
+                .Where(p => search.SrchPersonalInterviewStagesCode == null || p.PersonalInterviewStageCode == search.SrchPersonalInterviewStagesCode)
+                .Where(p => search.SrchForeignerUserCode == null || p.ForeignerUserCode == search.SrchForeignerUserCode)
+                .Where(p => search.SrchResultStatus == null || (p.TestResult ?? 0) == search.SrchResultStatus)
+                .Where(p => !search.SrchInvetationSent || !p.SendInvetation)
+                .Where(p => string.IsNullOrEmpty(search.StrUserCode) || ("," + p.Rec_RecruitJob.UserCodeResponsibleEvaluation + ",").Contains(userCode))
+                .Where(p => !quickSearch || p.ForeignerUser.Name.Contains(search.SrchQuickSearch) || p.ForeignerUser.Arabic_Name.Contains(search.SrchQuickSearch)
+                            || p.Rec_PersonalInterviewStages.Name.Contains(search.SrchQuickSearch) || p.Rec_PersonalInterviewStages.Arabic_Name.Contains(search.SrchQuickSearch));
+            return from p in stages
+                   let employee = _context.Rec_RecruitEmployee.FirstOrDefault(e => e.ForeignerUserCode == p.ForeignerUserCode)
+                   orderby p.JobApplyingStageCode descending
+                   select new CandidateApplyingStagesModel
+                   {
+                       JobApplyingStageCode = p.JobApplyingStageCode,
+                       ForeignerUserCode = p.ForeignerUserCode,
+                       RecruitJobCode = p.RecruitJobCode,
+                       ApplyForJobCode = _context.Rec_ApplyForJob.Where(a => a.RecruitJobCode == p.RecruitJobCode && a.ForeignerUserCode == p.ForeignerUserCode)
+                                                                 .Select(a => a.ApplyForJobCode).FirstOrDefault(),
+                       CandidateNmae = languageId == Languages.Arabic ? p.ForeignerUser.Arabic_Name : p.ForeignerUser.Name,
+                       CandidatePhone = p.ForeignerUser.PhoneNumber,
+                       GenderCode = employee.GenderCode,
+                       CountryName = languageId == Languages.Arabic ? employee.Country.Arabic_Name : employee.Country.Name,
+                       CityName = languageId == Languages.Arabic ? employee.City.Arabic_Name : employee.City.Name,
+                       JobPositionName = languageId == Languages.Arabic ? p.Rec_RecruitJob.Position.Arabic_Name : p.Rec_RecruitJob.Position.Name,
+                       SendInvitation = p.SendInvetation,
+                       SendToManger = p.SendToManger,
+                       TestResult = p.TestResult,
+                       CandidateOpinion = p.CandidateOpinion,
+                       PersonalInterviewStageCode = p.PersonalInterviewStageCode,
+                       PersonalInterviewStageName = languageId == Languages.Arabic ? p.Rec_PersonalInterviewStages.Arabic_Name : p.Rec_PersonalInterviewStages.Name
+                   };
+        }
     }
 }

@@ -1,5 +1,4 @@
 using AutoMapper;
-using DAL.Recruitment.Models;
 using Models.Recruitment;
 using Models.Base;
 using DALTATOArchitectureBase.Paging;
@@ -7,7 +6,6 @@ using DALTATOArchitectureBase.ExtensionMethods;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using DALTATOWeb.Helpers;
 using System.Data.Entity;
 
 namespace DAL.Recruitment.Repositories

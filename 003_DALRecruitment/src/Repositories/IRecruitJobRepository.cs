@@ -1,4 +1,3 @@
-using DAL.Base;
 using Models.Base;
 using Models.Recruitment;
 using DALTATOArchitectureBase.Paging;

@@ -1,4 +1,3 @@
-using DAL.Base;
 using Models.Recruitment;
 
 namespace DAL.Recruitment.Repositories

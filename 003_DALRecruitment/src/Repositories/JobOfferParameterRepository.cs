@@ -161,5 +161,16 @@ namespace DAL.Recruitment.Repositories
             }
         }
 
+        public void AddRange(IEnumerable<JobOfferParameterModel> entitiesModels)
+        {
+            var entities = Mapper.Map<IEnumerable<JobOfferParameterModel>, IEnumerable<Rec_JobOfferParameter>>(entitiesModels);
+            _context.Rec_JobOfferParameter.AddRange(entities);
+        }
+
+        public void RemoveRange(IEnumerable<JobOfferParameterModel> entitiesModels)
+        {
+            var entities = Mapper.Map<IEnumerable<JobOfferParameterModel>, IEnumerable<Rec_JobOfferParameter>>(entitiesModels);
+            _context.Rec_JobOfferParameter.RemoveRange(entities);
+        }
     }
 }

@@ -1,5 +1,4 @@
 using System.Linq;
-using DALTATOArchitectureBase;
 using DALTATOArchitectureBase.Paging;
 using AutoMapper;
 using System.Collections.Generic;
@@ -9,7 +8,6 @@ using System.Data.Entity;
 using System;
 using DALTATOArchitectureBase.ExtensionMethods;
 using System.Text;
-using DAL;
 using DAL.Base45;
 
 namespace DAL.Recruitment.Repositories
@@ -187,5 +185,30 @@ Query<string>(myConnection, "select ConfigValue from ConfigParameter where Confi
         }
 
         #endregion Extra Methods...
+
+        public IEnumerable<JobOfferModel> GetAll(Languages languageId)
+        {
+            return Mapper.Map<IEnumerable<Rec_JobOffer>, IEnumerable<JobOfferModel>>(_context.Rec_JobOffer.ToList());
+        }
+
+        public PagingResult<JobOfferModel> GetAll(Languages languageId, PagingRequest pagingRequest)
+        {
+            return Mapper.Map<PagingResult<Rec_JobOffer>, PagingResult<JobOfferModel>>(_context.Rec_JobOffer.ToPagingResult(pagingRequest));
+        }
+
+        public void AddRange(IEnumerable<JobOfferModel> entitiesModels)
+        {
+            _context.Rec_JobOffer.AddRange(Mapper.Map<IEnumerable<JobOfferModel>, IEnumerable<Rec_JobOffer>>(entitiesModels));
+        }
+
+        /// <summary>
+        /// Removes the offer with its detail rows.
+        /// </summary>
+        public void Remove(int id)
+        {
+            var offer = _context.Rec_JobOffer.Include(p => p.Rec_JobOfferDetail).Single(p => p.JobOfferCode == id);
+            _context.Rec_JobOfferDetail.RemoveRange(offer.Rec_JobOfferDetail);
+            _context.Rec_JobOffer.Remove(offer);
+        }
     }
     }

@@ -249,5 +249,30 @@ namespace DAL.Recruitment.Repositories
             }
             return (byte)EnumMatchingStatus.NoKiller;
         }
+
+        public JobQuestionAnswerModel GetById(int id, Languages languageId)
+        {
+            return Mapper.Map<Rec_RecruitJobAnswer, JobQuestionAnswerModel>(_context.Rec_RecruitJobAnswer.Find(id));
+        }
+
+        public IEnumerable<JobQuestionAnswerModel> GetAll(Languages languageId)
+        {
+            return Mapper.Map<IEnumerable<Rec_RecruitJobAnswer>, IEnumerable<JobQuestionAnswerModel>>(_context.Rec_RecruitJobAnswer.ToList());
+        }
+
+        public PagingResult<JobQuestionAnswerModel> GetAll(Languages languageId, PagingRequest pagingRequest)
+        {
+            return Mapper.Map<PagingResult<Rec_RecruitJobAnswer>, PagingResult<JobQuestionAnswerModel>>(_context.Rec_RecruitJobAnswer.ToPagingResult(pagingRequest));
+        }
+
+        public void AddRange(IEnumerable<JobQuestionAnswerModel> entitiesModels)
+        {
+            _context.Rec_RecruitJobAnswer.AddRange(Mapper.Map<IEnumerable<JobQuestionAnswerModel>, IEnumerable<Rec_RecruitJobAnswer>>(entitiesModels));
+        }
+
+        public void Remove(int id)
+        {
+            _context.Rec_RecruitJobAnswer.Remove(_context.Rec_RecruitJobAnswer.Find(id));
+        }
     }
 }

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using DAL.Recruitment.Interfaces.Repositories;
 using DALTATOArchitectureBase.Paging;
 using Models.Base;
 using Models.Recruitment;

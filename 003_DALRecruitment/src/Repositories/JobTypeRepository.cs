@@ -1,5 +1,4 @@
 using System.Linq;
-using DALTATOArchitectureBase;
 using DALTATOArchitectureBase.Paging;
 using AutoMapper;
 using System.Collections.Generic;

@@ -1,5 +1,4 @@
 using AutoMapper;
-using DAL.Recruitment.Interfaces;
 using Models.Base;
 using Models.Recruitment;
 using System;
@@ -162,6 +161,18 @@ namespace DAL.Recruitment.Repositories
             // caller can use the new stage's key; Add leaves it unset because it does not save.
             entityModel.PersonalInterviewStageCode = editedrec_PersonalInterviewStages.PersonalInterviewStageCode;
             return result;
+        }
+
+        public void AddRange(IEnumerable<PersonalInterviewStagesModel> entitiesModels)
+        {
+            var entities = Mapper.Map<IEnumerable<PersonalInterviewStagesModel>, IEnumerable<Rec_PersonalInterviewStages>>(entitiesModels);
+            _context.Rec_PersonalInterviewStages.AddRange(entities);
+        }
+
+        public void RemoveRange(IEnumerable<PersonalInterviewStagesModel> entitiesModels)
+        {
+            var entities = Mapper.Map<IEnumerable<PersonalInterviewStagesModel>, IEnumerable<Rec_PersonalInterviewStages>>(entitiesModels);
+            _context.Rec_PersonalInterviewStages.RemoveRange(entities);
         }
     }
 }

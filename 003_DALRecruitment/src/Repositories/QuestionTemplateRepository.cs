@@ -515,5 +515,15 @@ namespace DAL.Recruitment.Repositories
             entityModel.QuestionTemplateCode = DALEntity.QuestionTemplateCode;
             return val;
         }
+
+        public PagingResult<QuestionTemplateModel> GetAll(Languages languageId, PagingRequest pagingRequest)
+        {
+            return Mapper.Map<PagingResult<Rec_QuestionTemplate>, PagingResult<QuestionTemplateModel>>(_context.Rec_QuestionTemplate.ToPagingResult(pagingRequest));
+        }
+
+        public void AddRange(IEnumerable<QuestionTemplateModel> entitiesModels)
+        {
+            _context.Rec_QuestionTemplate.AddRange(Mapper.Map<IEnumerable<QuestionTemplateModel>, IEnumerable<Rec_QuestionTemplate>>(entitiesModels));
+        }
     }
 }

@@ -1,6 +1,5 @@
 using DALTATOArchitectureBase.Paging;
 using AutoMapper;
-using DAL.Recruitment.IRepositories;
 using Models.Base;
 using Models.Recruitment;
 using System;

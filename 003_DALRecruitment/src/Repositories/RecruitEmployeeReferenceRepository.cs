@@ -81,5 +81,20 @@ namespace DAL.Recruitment.Repositories
             entityModel.RecruitEmployeeReferenceCode = p.RecruitEmployeeReferenceCode;
             return res;
         }
+
+        public IEnumerable<Models.Recruitment.RecruitEmployeeReferenceModel> GetAll(Languages languageId)
+        {
+            return AutoMapper.Mapper.Map<IEnumerable<Rec_RecruitEmployeeReference>, IEnumerable<Models.Recruitment.RecruitEmployeeReferenceModel>>(_context.Rec_RecruitEmployeeReference.ToList());
+        }
+
+        public PagingResult<Models.Recruitment.RecruitEmployeeReferenceModel> GetAll(Languages languageId, PagingRequest pagingRequest)
+        {
+            return AutoMapper.Mapper.Map<PagingResult<Rec_RecruitEmployeeReference>, PagingResult<Models.Recruitment.RecruitEmployeeReferenceModel>>(_context.Rec_RecruitEmployeeReference.ToPagingResult(pagingRequest));
+        }
+
+        public void AddRange(IEnumerable<Models.Recruitment.RecruitEmployeeReferenceModel> entitiesModels)
+        {
+            _context.Rec_RecruitEmployeeReference.AddRange(AutoMapper.Mapper.Map<IEnumerable<Models.Recruitment.RecruitEmployeeReferenceModel>, IEnumerable<Rec_RecruitEmployeeReference>>(entitiesModels));
+        }
     }
 }

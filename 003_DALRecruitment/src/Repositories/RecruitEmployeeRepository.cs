@@ -106,5 +106,25 @@ namespace DAL.Recruitment.Repositories
                 })
                 .ToPagingResult(pagingRequest);
         }
+
+        public IEnumerable<Models.Recruitment.RecruitEmployeeModel> GetAll(Languages languageId)
+        {
+            return AutoMapper.Mapper.Map<IEnumerable<Rec_RecruitEmployee>, IEnumerable<Models.Recruitment.RecruitEmployeeModel>>(_context.Rec_RecruitEmployee.ToList());
+        }
+
+        public PagingResult<Models.Recruitment.RecruitEmployeeModel> GetAll(Languages languageId, PagingRequest pagingRequest)
+        {
+            return AutoMapper.Mapper.Map<PagingResult<Rec_RecruitEmployee>, PagingResult<Models.Recruitment.RecruitEmployeeModel>>(_context.Rec_RecruitEmployee.ToPagingResult(pagingRequest));
+        }
+
+        public void AddRange(IEnumerable<Models.Recruitment.RecruitEmployeeModel> entitiesModels)
+        {
+            _context.Rec_RecruitEmployee.AddRange(AutoMapper.Mapper.Map<IEnumerable<Models.Recruitment.RecruitEmployeeModel>, IEnumerable<Rec_RecruitEmployee>>(entitiesModels));
+        }
+
+        public void Remove(int id)
+        {
+            _context.Rec_RecruitEmployee.Remove(_context.Rec_RecruitEmployee.Find(id));
+        }
     }
 }

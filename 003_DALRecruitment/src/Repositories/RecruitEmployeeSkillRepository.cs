@@ -3,7 +3,6 @@ using Models.Recruitment;
 using DALTATOArchitectureBase.Paging;
 using System.Collections.Generic;
 using System.Linq;
-using HR.Recruitment.DAL.Interface.Interfaces;
 
 namespace DAL.Recruitment.Repositories
 {

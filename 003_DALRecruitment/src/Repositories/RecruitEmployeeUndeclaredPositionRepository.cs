@@ -97,5 +97,20 @@ namespace DAL.Recruitment.Repositories
             // position gets null here.
             return AutoMapper.Mapper.Map<Rec_RecruitEmployeeUndeclaredPosition, RecruitEmployeeUndeclaredPositionModel>(_context.Rec_RecruitEmployeeUndeclaredPosition.Where(x=> x.PositionCode== positionCode && x.RecruitEmployeeCode==recruitEmployeeCode && x.IsAppliedForJob==false).FirstOrDefault());
         }
+
+        public IEnumerable<RecruitEmployeeUndeclaredPositionModel> GetAll(Languages languageId)
+        {
+            return AutoMapper.Mapper.Map<IEnumerable<Rec_RecruitEmployeeUndeclaredPosition>, IEnumerable<RecruitEmployeeUndeclaredPositionModel>>(_context.Rec_RecruitEmployeeUndeclaredPosition.ToList());
+        }
+
+        public PagingResult<RecruitEmployeeUndeclaredPositionModel> GetAll(Languages languageId, PagingRequest pagingRequest)
+        {
+            return AutoMapper.Mapper.Map<PagingResult<Rec_RecruitEmployeeUndeclaredPosition>, PagingResult<RecruitEmployeeUndeclaredPositionModel>>(_context.Rec_RecruitEmployeeUndeclaredPosition.ToPagingResult(pagingRequest));
+        }
+
+        public void AddRange(IEnumerable<RecruitEmployeeUndeclaredPositionModel> entitiesModels)
+        {
+            _context.Rec_RecruitEmployeeUndeclaredPosition.AddRange(AutoMapper.Mapper.Map<IEnumerable<RecruitEmployeeUndeclaredPositionModel>, IEnumerable<Rec_RecruitEmployeeUndeclaredPosition>>(entitiesModels));
+        }
     }
 }

@@ -6,7 +6,6 @@ using System;
 using System.Collections.Generic;
 using System.Data.Entity;
 using System.Linq;
-using HR.Recruitment.DAL.Interface.Interfaces;
 
 namespace DAL.Recruitment.Repositories
 {

@@ -1,10 +1,5 @@
-using DAL.Base;
-using DAL.Recruitment.Context;
-using DAL.Recruitment.Filters;
-using DAL.Repository.Base;
 using Models.Base;
 using Models.Recruitment;
-using Models.Recruitment.ViewModel;
 using DALTATOWeb.Helper;
 using System.Data.Entity;
 using System.Linq;

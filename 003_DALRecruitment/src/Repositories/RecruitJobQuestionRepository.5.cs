@@ -2,7 +2,6 @@ using System.Data.Entity;
 using System.Linq;
 using DALTATOWeb.Helper;
 using Models.Base;
-using Models.Common;
 using Models.Recruitment;
 using DAL.Recruitment;
 

@@ -2,12 +2,9 @@ using System.Collections.Generic;
 using System.Linq;
 using Models.Base;
 using Models.Recruitment;
-using DALTATOArchitectureBase;
 using AutoMapper;
 
 using System.Data.Entity;
-using DALTATOWeb.Helper.Extensions;
-using DALTATOWeb.Helper.LINQ;
 using System;
 using System.Linq.Expressions;
 

@@ -95,5 +95,17 @@ namespace DAL.Recruitment.Repositories
 
             return result;
         }
+
+        public void AddRange(IEnumerable<RejectHiringModel> entitiesModels)
+        {
+            var entities = Mapper.Map<IEnumerable<RejectHiringModel>, IEnumerable<Rec_ReasonsRejectHiring>>(entitiesModels);
+            _context.Rec_ReasonsRejectHiring.AddRange(entities);
+        }
+
+        public void RemoveRange(IEnumerable<RejectHiringModel> entitiesModels)
+        {
+            var entities = Mapper.Map<IEnumerable<RejectHiringModel>, IEnumerable<Rec_ReasonsRejectHiring>>(entitiesModels);
+            _context.Rec_ReasonsRejectHiring.RemoveRange(entities);
+        }
     }
 }

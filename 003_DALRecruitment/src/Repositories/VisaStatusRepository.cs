@@ -85,5 +85,17 @@ namespace DAL.Recruitment.Repositories
 
             return result;
         }
+
+        public void AddRange(IEnumerable<VisaStatusModel> entitiesModels)
+        {
+            var entities = Mapper.Map<IEnumerable<VisaStatusModel>, IEnumerable<Rec_VisaStatus>>(entitiesModels);
+            this._context.Rec_VisaStatus.AddRange(entities);
+        }
+
+        public void RemoveRange(IEnumerable<VisaStatusModel> entitiesModels)
+        {
+            var entities = Mapper.Map<IEnumerable<VisaStatusModel>, IEnumerable<Rec_VisaStatus>>(entitiesModels);
+            this._context.Rec_VisaStatus.RemoveRange(entities);
+        }
     }
 }

@@ -104,5 +104,15 @@ namespace DAL.Recruitment.Repositories
 
             return result;
         }
+
+        public PagingResult<WorkSiteModel> GetAll(Languages languageId, PagingRequest pagingRequest)
+        {
+            return Mapper.Map<PagingResult<Rec_WorkSite>, PagingResult<WorkSiteModel>>(_context.Rec_WorkSite.ToPagingResult(pagingRequest));
+        }
+
+        public void AddRange(IEnumerable<WorkSiteModel> entitiesModels)
+        {
+            _context.Rec_WorkSite.AddRange(Mapper.Map<IEnumerable<WorkSiteModel>, IEnumerable<Rec_WorkSite>>(entitiesModels));
+        }
     }
 }

@@ -1,4 +1,3 @@
-using DALTATOArchitectureBase.Models;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;

@@ -1,6 +1,5 @@
 using Models.WorkFlow.AcademicResources;
 using Models.WorkFlow.ApiDto;
-using DALTATOArchitectureBase.Models;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;

@@ -1,5 +1,4 @@
 using Models.WorkFlow.ApiDto;
-using DALTATOArchitectureBase.Models;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;

@@ -1,8 +1,4 @@
-using Models.BasicData.Lookup;
-using Models.BasicData.Setting;
 using Models.Personal;
-using Models.Personal.Common;
-using Models.WorkFlow.User_Delegation;
 using System;
 using System.Collections.Generic;
 

@@ -1,5 +1,4 @@
 using Models.Personal;
-using DALTATOArchitectureBase.Validation;
 using System.ComponentModel.DataAnnotations;
 
 namespace Models.WorkFlow.ClientRequestsDto

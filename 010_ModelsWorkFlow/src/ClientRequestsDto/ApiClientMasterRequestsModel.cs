@@ -199,7 +199,7 @@ namespace Models.WorkFlow.ClientRequestsDto
             ModifiedBy = currentUserCode;
             ModificationDate = clientDateTime;
             ModificationDateHijri = dateHijri;
-            TrackName = language == Languages.ar ? TrackCodeNavigation.TrackName : TrackCodeNavigation.TrackNameEn;
+            TrackName = language == Languages.Arabic ? TrackCodeNavigation.TrackName : TrackCodeNavigation.TrackNameEn;
             // Editing is refused once anyone has approved, when the request is not an Add, or when
             // the current user did not create it. Only ever sets CantEdit to true, never clears
             // it.

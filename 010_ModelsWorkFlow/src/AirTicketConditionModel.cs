@@ -1,0 +1,9 @@
+namespace Models.WorkFlow
+{
+    /// <summary>
+    /// The condition under which an air ticket is granted.
+    /// </summary>
+    public class AirTicketConditionModel
+    {
+    }
+}

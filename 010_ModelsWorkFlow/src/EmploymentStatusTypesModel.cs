@@ -1,0 +1,9 @@
+namespace Models.WorkFlow
+{
+    /// <summary>
+    /// An employment status type of a new employee.
+    /// </summary>
+    public class EmploymentStatusTypesModel
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace Models.WorkFlow
+{
+    /// <summary>
+    /// A health-certificate request.
+    /// </summary>
+    public class HealthCertificateRequestModel
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace Models.WorkFlow
+{
+    /// <summary>
+    /// A helpdesk request.
+    /// </summary>
+    public class HelpdeskRequestModel
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace Models.WorkFlow
+{
+    /// <summary>
+    /// A manpower-budget request.
+    /// </summary>
+    public class ManpowerBudgetRequestModel
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace Models.WorkFlow
+{
+    /// <summary>
+    /// The kinds of workflow request.
+    /// </summary>
+    public enum RequestType
+    {
+    }
+}

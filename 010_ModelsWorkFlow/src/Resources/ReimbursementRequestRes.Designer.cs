@@ -1,0 +1,60 @@
+namespace Models.WorkFlow.Resources {
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "16.0.0.0")]
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
+    public class ReimbursementRequestRes {
+        
+        private static global::System.Resources.ResourceManager resourceMan;
+        
+        private static global::System.Globalization.CultureInfo resourceCulture;
+        
+        [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
+        internal ReimbursementRequestRes() {
+        }
+        
+        [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
+        public static global::System.Resources.ResourceManager ResourceManager {
+            get {
+                if (object.ReferenceEquals(resourceMan, null)) {
+                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("Models.WorkFlow.Resources.ReimbursementRequestRes", typeof(ReimbursementRequestRes).Assembly);
+                    resourceMan = temp;
+                }
+                return resourceMan;
+            }
+        }
+        
+        [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
+        public static global::System.Globalization.CultureInfo Culture {
+            get {
+                return resourceCulture;
+            }
+            set {
+                resourceCulture = value;
+            }
+        }
+        
+        public static string BeneficiaryNameLabel {
+            get {
+                return ResourceManager.GetString("BeneficiaryNameLabel", resourceCulture);
+            }
+        }
+        
+        public static string BeneficiaryNameRequired {
+            get {
+                return ResourceManager.GetString("BeneficiaryNameRequired", resourceCulture);
+            }
+        }
+        
+        public static string MemberNumberLabel {
+            get {
+                return ResourceManager.GetString("MemberNumberLabel", resourceCulture);
+            }
+        }
+        
+        public static string MemberNumberRequired {
+            get {
+                return ResourceManager.GetString("MemberNumberRequired", resourceCulture);
+            }
+        }
+    }
+}

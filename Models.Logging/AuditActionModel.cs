@@ -1,0 +1,28 @@
+using System;
+
+namespace Models.Logging
+{
+    /// <summary>
+    /// One page request of a user (menu, area, HTTP method and data); SrchUserCode, FromDate and
+    /// ToDate are the search filters.
+    /// </summary>
+    public class AuditActionModel
+    {
+        public Guid AuditID { get; set; }
+        public string AreaAccessed { get; set; }
+        public DateTime TimeAccessed { get; set; }
+        public int UserCode { get; set; }
+        public string IPAddress { get; set; }
+        public string HttpMethod { get; set; }
+        public string RequestData { get; set; }
+        public int? MenuCode { get; set; }
+        public string UserDescription { get; set; }
+        public string UserDescriptionAr { get; set; }
+        public string MenuDescription { get; set; }
+        public string MenuDescriptionAr { get; set; }
+        public string UserNameWin { get; set; }
+        public int? SrchUserCode { get; set; }
+        public DateTime? FromDate { get; set; }
+        public DateTime? ToDate { get; set; }
+    }
+}

@@ -1,0 +1,19 @@
+using System;
+
+namespace Models.Logging
+{
+    /// <summary>
+    /// One login attempt; SecurityLoginLogCode is given by the database.
+    /// </summary>
+    public class SecurityLoginLogModel
+    {
+        public int SecurityLoginLogCode { get; set; }
+        public int? SecurityUserCode { get; set; }
+        public DateTime? LoginDate { get; set; }
+        public string LoginType { get; set; }
+        public byte? Status { get; set; }
+        public string IPAddress { get; set; }
+        public string UserName { get; set; }
+        public string WinUserName { get; set; }
+    }
+}

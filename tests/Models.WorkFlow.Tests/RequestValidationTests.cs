@@ -1,0 +1,100 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel.DataAnnotations;
+using System.Linq;
+using Models.Base.Resources;
+using Models.WorkFlow;
+using Models.WorkFlow.Resources;
+using Xunit;
+
+namespace Models.WorkFlow.Tests
+{
+    public class RequestValidationTests
+    {
+        private static List<string> Errors(object model)
+        {
+            var results = new List<ValidationResult>();
+            Validator.TryValidateObject(model, new ValidationContext(model), results, true);
+            return results.Select(r => r.ErrorMessage).ToList();
+        }
+
+        private static List<string> PropertyErrors(object model, string property)
+        {
+            var results = new List<ValidationResult>();
+            var value = model.GetType().GetProperty(property).GetValue(model);
+            Validator.TryValidateProperty(value, new ValidationContext(model) { MemberName = property }, results);
+            return results.Select(r => r.ErrorMessage).ToList();
+        }
+
+        private static VacationRequestModel Vacation() => new VacationRequestModel
+        {
+            EmployeeId = 7, VacationTypeId = 1, TrackCode = 3, DaysCount = 5,
+            FromDate = new DateTime(2024, 3, 10), ToDate = new DateTime(2024, 3, 14),
+            FromDateHijri = "1445/08/29", ToDateHijri = "1445/09/04", DisclaimerSignatureDateHijri = "1445/08/28"
+        };
+
+        private static CombinedVacationsRequestDetailModel Detail(DateTime from, DateTime to) => new CombinedVacationsRequestDetailModel
+        {
+            VacationTypeId = 1, DaysCount = 1, FromDate = from, ToDate = to, FromDateHijri = "1445/08/29", ToDateHijri = "1445/09/01"
+        };
+
+        [Fact]
+        public void RequiredAndRangeRejectAMissingFieldWithTheRequestsMessage()
+        {
+            Assert.Empty(Errors(Vacation()));
+
+            var noHijri = Vacation();
+            noHijri.FromDateHijri = null;
+            Assert.Equal(new[] { VacationRequestRes.FromDateHijriRequired }, Errors(noHijri));
+
+            var noTrack = Vacation();
+            noTrack.TrackCode = 0;
+            Assert.Equal(new[] { VacationRequestRes.TrackCodeRequired }, Errors(noTrack));
+        }
+
+        [Theory]
+        [InlineData("1445/09/04", true)]
+        [InlineData("1445/08/30", false)]   // Sha'ban has 29 days
+        public void HijriDatesMustBeYearMonthDay(string hijri, bool valid)
+        {
+            var request = Vacation();
+            request.ToDateHijri = hijri;
+            Assert.Equal(valid ? new string[0] : new[] { ValidationMessageRes.MsgInvalidHijriDateFormat }, Errors(request));
+        }
+
+        [Theory]
+        [InlineData(14, true)]
+        [InlineData(10, true)]    // same day is allowed (EnableEquality)
+        [InlineData(9, false)]
+        public void VacationDetailToDateMayNotPrecedeFromDate(int toDay, bool valid)
+        {
+            var detail = Detail(new DateTime(2024, 3, 10), new DateTime(2024, 3, toDay));
+            Assert.Equal(valid ? new string[0] : new[] { CombinedVacationsRequestRes.MsgToDateLessThanFromDate }, Errors(detail));
+        }
+
+        [Theory]
+        [InlineData(12, true)]
+        [InlineData(10, false)]   // no equality here: the return leg must be later
+        [InlineData(8, false)]
+        public void AirTicketOfferGoingToDateMustFollowGoingFromDate(int toDay, bool valid)
+        {
+            var offer = new AirTicketOfferModel { GoingFromDate = new DateTime(2024, 5, 10), GoingToDate = new DateTime(2024, 5, toDay) };
+            Assert.Equal(valid ? new string[0] : new[] { AirTicketRequestRes.GoingToDateGreaterThanGoingFromDate }, PropertyErrors(offer, "GoingToDate"));
+        }
+
+        [Fact]
+        public void VacationValidateComparesTheDatesOnceTheFieldsPass()
+        {
+            var reversed = Vacation();
+            reversed.ToDate = reversed.FromDate.AddDays(-1);
+            var results = new List<ValidationResult>();
+            Assert.False(Validator.TryValidateObject(reversed, new ValidationContext(reversed), results, true));
+            Assert.Equal(VacationRequestRes.MsgFromDateGreaterThanToDate, results.Single().ErrorMessage);
+            Assert.Equal(new[] { "ToDate" }, results.Single().MemberNames);
+
+            var sameDay = Vacation();
+            sameDay.ToDate = sameDay.FromDate;
+            Assert.Empty(Errors(sameDay));
+        }
+    }
+}

@@ -1,0 +1,101 @@
+using System;
+
+using System.Data.Entity;
+using System.Linq;
+using AutoMapper;
+using DAL.Recruitment;
+using DALTATOWeb.Helper;
+using Models.Recruitment;
+using Xunit;
+
+namespace Recruitment.Tests
+{
+    public class RecruitmentTests
+    {
+        static RecruitmentTests()
+        {
+            AppBranchProperties.BranchAppConnection = "Data Source=127.0.0.1;Initial Catalog=HR;User ID=hr;Password=hr";
+            Database.SetInitializer<RecruitmentEntities>(null);
+            Mapper.Initialize(cfg => RecruitmentAutoMapperConfig.Configure(cfg));
+        }
+
+        public static TheoryData<string> EntitySets()
+        {
+            var data = new TheoryData<string>();
+            foreach (var p in typeof(RecruitmentEntities).GetProperties().Where(p => p.PropertyType.IsGenericType && p.PropertyType.GetGenericTypeDefinition() == typeof(DbSet<>)))
+                data.Add(p.Name);
+            return data;
+        }
+
+        // The model loads from the shipped .csdl/.ssdl/.msl and every entity set turns into SQL.
+        [Theory]
+        [MemberData(nameof(EntitySets))]
+        public void EntitySetTranslatesToSql(string set)
+        {
+            using (var context = new RecruitmentEntities(AppBranchProperties.BranchAppConnection))
+            {
+                var query = (IQueryable)typeof(RecruitmentEntities).GetProperty(set).GetValue(context);
+                Assert.StartsWith("SELECT", query.ToString());
+            }
+        }
+
+        [Fact]
+        public void JobQuestionNeighbourQueryTranslates()
+        {
+            using (var context = new RecruitmentEntities(AppBranchProperties.BranchAppConnection))
+            {
+                var sql = context.Rec_RecruitJobQuestion.Where(p => p.RecruitJobQuestionCode > 3).OrderBy(p => p.RecruitJobQuestionCode)
+                    .Where(p => p.RecruitJobCode == 1).Select(p => new { p.QuestionGrade, p.Rec_QuestionTemplate.QuestionDescription }).ToString();
+                Assert.Contains("Rec_QuestionTemplate", sql);
+            }
+        }
+
+        [Fact]
+        public void LookupMapsRoundTrip()
+        {
+            var entity = new Rec_JobType { JobTypeCode = 7, Name = "Full time", Arabic_Name = "دوام كامل" };
+            var model = Mapper.Map<Rec_JobType, JobTypeModel>(entity);
+            Assert.Equal(7, model.JobTypeCode);
+            var back = Mapper.Map<JobTypeModel, Rec_JobType>(model);
+            Assert.Equal(new[] { "Full time", "دوام كامل" }, new[] { back.Name, back.Arabic_Name });
+        }
+
+        [Fact]
+        public void StageDetailMapsEvaluations()
+        {
+            var detail = new Rec_JobApplyingStageDetail { JobApplyingStageDetailCode = 3, ResultStatus = 1 };
+            detail.Rec_JobApplyingStageEvaluation.Add(new Rec_JobApplyingStageEvaluation { EvaluationInterviewStageCode = 5 });
+            var model = Mapper.Map<Rec_JobApplyingStageDetail, JobApplyingStageDetailModel>(detail);
+            Assert.Equal(5, model.JobApplyingStageEvaluations.Single().EvaluationInterviewStageCode);
+            Assert.Single(Mapper.Map<JobApplyingStageDetailModel, Rec_JobApplyingStageDetail>(model).Rec_JobApplyingStageEvaluation);
+        }
+
+        // Interview result rules: absence needs a reason, attendance a time, a final stage a result.
+        [Theory]
+        [InlineData((byte)0, null, (byte)1, (byte)1, "AbsenceReason")]
+        [InlineData((byte)1, null, (byte)1, (byte)1, "AttendTime")]
+        [InlineData((byte)1, "10:00", (byte)0, (byte)0, "ResultStatus")]
+        [InlineData((byte)1, "10:00", (byte)0, (byte)1, null)]
+        public void InterviewResultRules(byte attend, string attendTime, byte another, byte result, string failing)
+        {
+            var model = new JobApplyingStageDetailModel
+            {
+                FromTime = TimeSpan.FromHours(9), ToTime = TimeSpan.FromHours(10), AttendInterview = attend,
+                AttendTime = attendTime == null ? (TimeSpan?)null : TimeSpan.Parse(attendTime), HasAnotherInterview = another, ResultStatus = result
+            };
+            var errors = model.Validate(new System.ComponentModel.DataAnnotations.ValidationContext(model)).SelectMany(e => e.MemberNames).ToList();
+            if (failing == null) Assert.Empty(errors); else Assert.Equal(new[] { failing }, errors);
+        }
+
+        // An evaluated question needs a positive grade; other kinds do not.
+        [Theory]
+        [InlineData((int)QuestionKinds.Evaluated, null, true)]
+        [InlineData((int)QuestionKinds.Evaluated, 5, false)]
+        [InlineData((int)QuestionKinds.KillerQuestion, null, false)]
+        public void EvaluatedQuestionNeedsGrade(int kind, int? grade, bool fails)
+        {
+            var model = new ClosedQuestionTemplateModel { QuestionKind = kind, QuestionGrade = grade };
+            Assert.Equal(fails, model.Validate(new System.ComponentModel.DataAnnotations.ValidationContext(model)).Any());
+        }
+    }
+}
