@@ -58,6 +58,7 @@ namespace HrHost
             {
                 DAL.Recruitment.RecruitmentAutoMapperConfig.Configure(cfg);
                 DAL.Logging.LoggingAutoMapperConfig.Configure(cfg);
+                DAL.Housing.HousingAutoMapperConfig.Configure(cfg);
             });
         }
 
@@ -66,9 +67,42 @@ namespace HrHost
             var type = FindType(className);
             var methods = type.GetMethods(BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static)
                 .Where(m => m.Name == methodName).ToList();
-            var method = methods.FirstOrDefault(m => m.GetParameters().Count(p => !FromSettings(p.ParameterType)) == arguments.Length)
-                ?? methods.FirstOrDefault(m => m.GetParameters().Count(p => !FromSettings(p.ParameterType) && !p.IsOptional) <= arguments.Length)
-                ?? throw new MissingMethodException(type.FullName, methodName);
+            // Of the overloads that take this many arguments, the first whose arguments convert.
+            var candidates = methods.Where(m => m.GetParameters().Count(p => !FromSettings(p.ParameterType)) == arguments.Length)
+                .Concat(methods.Where(m => m.GetParameters().Count(p => !FromSettings(p.ParameterType) && !p.IsOptional) <= arguments.Length));
+            MethodInfo method = null;
+            object[] values = null;
+            foreach (var candidate in candidates)
+            {
+                try
+                {
+                    values = Arguments(candidate, arguments);
+                    method = candidate;
+                    break;
+                }
+                catch (Exception ex) when (ex is FormatException || ex is JsonException || ex is ArgumentException || ex is InvalidCastException || ex is OverflowException)
+                {
+                }
+            }
+            if (method == null)
+            {
+                throw new MissingMethodException(type.FullName, methodName);
+            }
+            var instance = method.IsStatic ? null : Create(type, new Dictionary<Type, object>());
+            try
+            {
+                var result = method.Invoke(instance, values);
+                return method.ReturnType != typeof(void) ? result
+                    : type.GetProperty("OperationResult")?.GetValue(instance) ?? "done";
+            }
+            finally
+            {
+                (instance as IDisposable)?.Dispose();
+            }
+        }
+
+        private static object[] Arguments(MethodInfo method, string[] arguments)
+        {
             var values = new List<object>();
             var next = 0;
             foreach (var parameter in method.GetParameters())
@@ -80,17 +114,7 @@ namespace HrHost
                 else
                     values.Add(parameter.DefaultValue);
             }
-            var instance = method.IsStatic ? null : Create(type, new Dictionary<Type, object>());
-            try
-            {
-                var result = method.Invoke(instance, values.ToArray());
-                return method.ReturnType != typeof(void) ? result
-                    : type.GetProperty("OperationResult")?.GetValue(instance) ?? "done";
-            }
-            finally
-            {
-                (instance as IDisposable)?.Dispose();
-            }
+            return values.ToArray();
         }
 
         private static IEnumerable<Type> Types()

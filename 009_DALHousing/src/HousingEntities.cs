@@ -3,7 +3,7 @@ namespace DAL.Housing
 	using System.Data.Entity;
 	using System.Data.Entity.Infrastructure;
 	
-	using ElleRel.Helper;
+	using DALTATOWeb.Helper;
 	
 	public partial class HousingEntities : DbContext
 	{

@@ -7,6 +7,11 @@ namespace HrHost.Tests
 {
     public class HostTests
     {
+        static HostTests()
+        {
+            Program.Configure();
+        }
+
         [Fact]
         public void RunsAJobNamedByClassAndMethod()
         {
@@ -15,11 +20,14 @@ namespace HrHost.Tests
             Assert.Equal("1438/09/25", Program.Run("DALTATO.Utilities.DateTimeUtilities", "ConvertDateToHijri", new[] { "2017-06-20" }));
         }
 
-        [Fact]
-        public void BuildsAServiceWithItsRepositoryAndUnitOfWorkUpToTheDatabase()
+        [Theory]
+        [InlineData("VisaStatusService", "GetAll", new[] { "English" })]
+        [InlineData("HousingLookupService", "GetHousingTypes", new string[0])]
+        [InlineData("HousingTransactionService", "GetById", new[] { "5", "Arabic" })]
+        [InlineData("AuditingRepository", "GetAllAuditActions", new[] { "{}", "false", "", "{\"PageSize\":20}" })]
+        public void BuildsTheClassAsTheFrontEndDidUpToTheDatabase(string className, string method, string[] arguments)
         {
-            Program.Configure();
-            var error = Assert.Throws<TargetInvocationException>(() => Program.Run("VisaStatusService", "GetAll", new[] { "English" }));
+            var error = Assert.Throws<TargetInvocationException>(() => Program.Run(className, method, arguments));
             Assert.IsType<SqlException>(Assert.IsType<EntityException>(error.InnerException).InnerException);
         }
     }
