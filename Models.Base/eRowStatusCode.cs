@@ -1,0 +1,11 @@
+namespace Models.Base
+{
+    /// <summary>
+    /// Whether a row is in use or marked deleted.
+    /// </summary>
+    public enum eRowStatusCode : byte
+    {
+        Active = 1,
+        Deleted = 2
+    }
+}
