@@ -5,7 +5,7 @@ namespace Models.Base
     /// </summary>
     public enum eRowStatusCode : byte
     {
-        Active = 1,
+        Added = 1,
         Deleted = 2
     }
 }

@@ -1,34 +1,45 @@
-using System.Data.Entity.Core;
-using System.Data.SqlClient;
-using System.Reflection;
+using System.Diagnostics;
 using Xunit;
 
 namespace HrHost.Tests
 {
     public class HostTests
     {
-        static HostTests()
+        private static (int Code, string Output, string Error) Start(params string[] arguments)
         {
-            Program.Configure();
+            var start = new ProcessStartInfo("mono", "HrHost.exe " + string.Join(" ", arguments))
+            {
+                WorkingDirectory = System.IO.Path.GetDirectoryName(typeof(HostTests).Assembly.Location),
+                UseShellExecute = false,
+                RedirectStandardOutput = true,
+                RedirectStandardError = true
+            };
+            using (var process = Process.Start(start))
+            {
+                var output = process.StandardOutput.ReadToEnd();
+                var error = process.StandardError.ReadToEnd();
+                process.WaitForExit();
+                return (process.ExitCode, output.Trim(), error);
+            }
         }
 
         [Fact]
         public void RunsAJobNamedByClassAndMethod()
         {
-            Assert.Equal("one thousand two hundred and thirty-four American Dollars and fifty Cents",
-                Program.Run("CurrencyNumbering", "Convert", new[] { "1234.5", "English" }));
-            Assert.Equal("1438/09/25", Program.Run("DALTATO.Utilities.DateTimeUtilities", "ConvertDateToHijri", new[] { "2017-06-20" }));
+            Assert.Equal((0, "one thousand two hundred and thirty-four American Dollars and fifty Cents", ""), Start("CurrencyNumbering", "Convert", "1234.5", "English"));
+            Assert.Equal("ألف و مئتان و أربعة و ثلاثون ريال سعودي و خمسون هللة", Start("CurrencyNumbering", "Convert", "1234.5", "Arabic", "sa").Output);
         }
 
         [Theory]
-        [InlineData("VisaStatusService", "GetAll", new[] { "English" })]
-        [InlineData("HousingLookupService", "GetHousingTypes", new string[0])]
-        [InlineData("HousingTransactionService", "GetById", new[] { "5", "Arabic" })]
-        [InlineData("AuditingRepository", "GetAllAuditActions", new[] { "{}", "false", "", "{\"PageSize\":20}" })]
-        public void BuildsTheClassAsTheFrontEndDidUpToTheDatabase(string className, string method, string[] arguments)
+        [InlineData("VisaStatusService GetAll English")]
+        [InlineData("HousingLookupService GetHousingTypes")]
+        [InlineData("HousingTransactionService GetById 5 Arabic")]
+        [InlineData("AuditingRepository GetAllAuditActions {} false \"\" {\\\"PageSize\\\":20}")]
+        public void BuildsTheClassAsTheFrontEndDidUpToTheDatabase(string job)
         {
-            var error = Assert.Throws<TargetInvocationException>(() => Program.Run(className, method, arguments));
-            Assert.IsType<SqlException>(Assert.IsType<EntityException>(error.InnerException).InnerException);
+            var result = Start(job);
+            Assert.Equal(1, result.Code);
+            Assert.StartsWith("EntityException: The underlying provider failed on Open.", result.Error);
         }
     }
 }

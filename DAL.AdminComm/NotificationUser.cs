@@ -1,0 +1,14 @@
+namespace DAL.AdminComm
+{
+    using System;
+    using System.Collections.Generic;
+
+    public partial class NotificationUser
+    {
+        public int NotificationUserCode { get; set; }
+        public int NotificationCode { get; set; }
+        public int SecurityUserCode { get; set; }
+
+        public virtual Notification Notification { get; set; }
+    }
+}
