@@ -1,5 +1,7 @@
 using System;
 using System.Globalization;
+using DALTATO.Utilities;
+using DALTATOWeb.Helper;
 
 namespace BLL.Base
 {
@@ -17,6 +19,27 @@ namespace BLL.Base
                 return date.Date;
             }
             return null;
+        }
+
+        /// <summary>
+        /// The connection string of the payroll database, from the configuration.
+        /// </summary>
+        public static string GetConnectionStringByConfig()
+        {
+            return AppBranchProperties.PayrollAppConnection;
+        }
+
+        public static void GetYearMonthFromDate(bool isHijri, DateTime? date, string dateHijri, out int year, out int month)
+        {
+            DateTimeUtilities.GetYearMonthFromDate(isHijri, date.GetValueOrDefault(), dateHijri, out year, out month);
+        }
+
+        /// <summary>
+        /// The number of days of that month in the current year.
+        /// </summary>
+        public static int GetMonthDays(int month)
+        {
+            return DateTime.DaysInMonth(DateTime.Today.Year, month);
         }
     }
 }

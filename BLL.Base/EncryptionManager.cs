@@ -41,6 +41,14 @@ namespace BLL.Base
         }
 
         /// <summary>
+        /// Whether the stored encrypted text is the encryption of the plain text.
+        /// </summary>
+        public static bool Verify(string encrypted, string plain)
+        {
+            return encrypted == Encrypt(plain);
+        }
+
+        /// <summary>
         /// The encrypted text, escaped to stand in a query string.
         /// </summary>
         public static string EncryptUrl(string value)

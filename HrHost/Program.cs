@@ -53,6 +53,10 @@ namespace HrHost
             AppBranchProperties.BranchAppConnection = ConfigurationManager.ConnectionStrings["BranchAppConnection"].ConnectionString;
             AppBranchProperties.PayrollAppConnection = ConfigurationManager.ConnectionStrings["PayrollAppConnection"].ConnectionString;
             AppBranchProperties.IsHijri = bool.Parse(ConfigurationManager.AppSettings["IsHijri"]);
+            AppBranchProperties.SelectedBranch = new Models.DALTATOWebClients.BranchModel
+            {
+                AppSettings = ConfigurationManager.AppSettings.AllKeys.ToDictionary(k => k, k => ConfigurationManager.AppSettings[k])
+            };
             language = (Languages)Enum.Parse(typeof(Languages), ConfigurationManager.AppSettings["Language"]);
             Mapper.Initialize(cfg =>
             {

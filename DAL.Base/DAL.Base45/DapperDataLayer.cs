@@ -20,5 +20,17 @@ namespace DAL.Base45
                 return connection.Query<T>(sql, parameters);
             }
         }
+
+        /// <summary>
+        /// Runs a command that may take long, waiting up to commandTimeout seconds; gives the rows it
+        /// changed.
+        /// </summary>
+        public static int ExecuteWithCommandTimeout(string connectionString, string sql, int commandTimeout)
+        {
+            using (var connection = new SqlConnection(connectionString))
+            {
+                return connection.Execute(sql, commandTimeout: commandTimeout);
+            }
+        }
     }
 }
