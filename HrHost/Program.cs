@@ -53,6 +53,7 @@ namespace HrHost
             AppBranchProperties.BranchAppConnection = ConfigurationManager.ConnectionStrings["BranchAppConnection"].ConnectionString;
             AppBranchProperties.PayrollAppConnection = ConfigurationManager.ConnectionStrings["PayrollAppConnection"].ConnectionString;
             AppBranchProperties.IsHijri = bool.Parse(ConfigurationManager.AppSettings["IsHijri"]);
+            DALTATO.Utilities.DateTimeUtilities.HijriTypeVal = int.Parse(ConfigurationManager.AppSettings["HijriTypeVal"] ?? "0");
             AppBranchProperties.SelectedBranch = new Models.DALTATOWebClients.BranchModel
             {
                 AppSettings = ConfigurationManager.AppSettings.AllKeys.ToDictionary(k => k, k => ConfigurationManager.AppSettings[k])

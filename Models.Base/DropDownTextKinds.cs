@@ -8,6 +8,7 @@ namespace Models.Base
         NameOnly,
         Code,
         NameAndCode,
-        Arabic
+        Arabic,
+        OnlyLabel = NameOnly
     }
 }

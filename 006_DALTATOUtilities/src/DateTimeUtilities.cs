@@ -6,6 +6,11 @@ namespace DALTATO.Utilities
 {
     public class DateTimeUtilities
     {
+        /// <summary>
+        /// The days added to a Gregorian date before it is written in Hijri; set at start-up.
+        /// </summary>
+        public static int HijriTypeVal { get; set; }
+
         #region Convert Date
 
         /// <summary>

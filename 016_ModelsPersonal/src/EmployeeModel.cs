@@ -5,5 +5,26 @@ namespace Models.Personal
     /// </summary>
     public class EmployeeModel
     {
+        public int EmployeeCode { get; set; }
+
+        public string Name { get; set; }
+
+        public string Arabic_Name { get; set; }
+
+        public string English_Name { get; set; }
+
+        public string EMail { get; set; }
+
+        public byte? LevelCode { get; set; }
+
+        public int? DelegationId { get; set; }
+
+        public string Mobile { get; set; }
+
+        public byte? Active { get; set; }
+
+        public int? UserId { get; set; }
+
+        public bool IsSelected { get; set; }
     }
 }

@@ -1,9 +1,11 @@
+using Models.Base;
+
 namespace Models.Personal
 {
     /// <summary>
     /// The filters of an employee search.
     /// </summary>
-    public class EmployeeSearch
+    public class EmployeeSearch : QuickSearchModel
     {
     }
 }
