@@ -103,6 +103,8 @@ namespace Models.Common.Tests
         [Theory]
         [InlineData(typeof(SecurityUserModel))]
         [InlineData(typeof(BranchModel))]
+        [InlineData(typeof(Models.Personal.PositionModel))]
+        [InlineData(typeof(Models.Dashboard.ChartModel))]
         public void EveryNamedResourceKeyIsShipped(Type anyTypeOfTheAssembly)
         {
             var missing = new List<string>();
@@ -123,6 +125,22 @@ namespace Models.Common.Tests
                 }
             }
             Assert.Empty(missing.Distinct());
+        }
+
+        [Theory]
+        [InlineData(typeof(SecurityUserModel))]
+        [InlineData(typeof(BranchModel))]
+        [InlineData(typeof(Models.Personal.PositionModel))]
+        [InlineData(typeof(Models.Dashboard.ChartModel))]
+        [InlineData(typeof(Models.Base.Languages))]
+        public void EveryResourceClassFindsAllItsStrings(Type anyTypeOfTheAssembly)
+        {
+            var missing = anyTypeOfTheAssembly.Assembly.GetTypes()
+                .Where(t => t.GetProperty("ResourceManager", BindingFlags.Public | BindingFlags.Static) != null)
+                .SelectMany(t => t.GetProperties(BindingFlags.Public | BindingFlags.Static).Where(p => p.PropertyType == typeof(string)))
+                .Where(p => p.GetValue(null) == null)
+                .Select(p => p.DeclaringType.Name + "." + p.Name);
+            Assert.Empty(missing);
         }
 
         [Theory]
