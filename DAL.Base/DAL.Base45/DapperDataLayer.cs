@@ -22,6 +22,17 @@ namespace DAL.Base45
         }
 
         /// <summary>
+        /// Runs a command; gives the rows it changed.
+        /// </summary>
+        public static int Execute(string connectionString, string sql)
+        {
+            using (var connection = new SqlConnection(connectionString))
+            {
+                return connection.Execute(sql);
+            }
+        }
+
+        /// <summary>
         /// Runs a command that may take long, waiting up to commandTimeout seconds; gives the rows it
         /// changed.
         /// </summary>
