@@ -79,13 +79,13 @@ namespace DAL.AdminComm
         public virtual DbSet<Notification> Notifications { get; set; }
         public virtual DbSet<NotificationUser> NotificationUsers { get; set; }
 
-        public virtual ObjectResult<GetPendingTransaction_Result> GetPendingTransaction(Nullable<int> authorityCode)
+        public virtual ObjectResult<Nullable<int>> GetPendingTransaction(Nullable<int> authorityCode)
         {
             var authorityCodeParameter = authorityCode.HasValue ?
                 new ObjectParameter("AuthorityCode", authorityCode) :
                 new ObjectParameter("AuthorityCode", typeof(int));
 
-            return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction<GetPendingTransaction_Result>("GetPendingTransaction", authorityCodeParameter);
+            return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction<Nullable<int>>("GetPendingTransaction", authorityCodeParameter);
         }
     }
 }

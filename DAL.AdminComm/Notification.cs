@@ -12,6 +12,9 @@ namespace DAL.AdminComm
 
         public int NotificationCode { get; set; }
         public int? EntityCode { get; set; }
+        public int NotificationTypeCode { get; set; }
+        public DateTime CreationDate { get; set; }
+        public bool IsClosed { get; set; }
 
         public virtual ICollection<NotificationUser> NotificationUsers { get; set; }
     }

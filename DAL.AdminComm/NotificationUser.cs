@@ -7,7 +7,7 @@ namespace DAL.AdminComm
     {
         public int NotificationUserCode { get; set; }
         public int NotificationCode { get; set; }
-        public int SecurityUserCode { get; set; }
+        public int UserCode { get; set; }
 
         public virtual Notification Notification { get; set; }
     }

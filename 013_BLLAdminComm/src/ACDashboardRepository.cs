@@ -2,15 +2,13 @@ using System;
 using System.Data.Entity;
 using System.Linq;
 using BLL.AdminComm;
-using DAL.AdminComm.RepositoryModels;
+using BLL.Base;
 using Models.AdminComm;
 using System.Collections.Generic;
 using Models.Base;
 using System.Data;
 using DAL.AdminComm;
-using BLL.Common.Converters;
 using Models.Dashboard;
-using Models.AdminComm.Reports;
 
 namespace BLL.AdminComm
 {

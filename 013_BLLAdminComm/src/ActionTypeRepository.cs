@@ -4,7 +4,6 @@ using DAL.AdminComm;
 using Models.AdminComm;
 using Models.Base;
 using DALTATOArchitectureBase.Paging;
-using DALTATOArchitectureBase.Paging.Models;
 using System;
 using System.Collections.Generic;
 using System.Data.Entity;

@@ -209,7 +209,7 @@ namespace BLL.AdminComm
             // Added whose FromDate..ToDate range covers today; times are cut off, so a delegation
             // ending today still counts. Codes the user already holds are excluded so none appears
             // twice.
-            var delegateAuthority = _dbContext.AC_AuthorityDelegation.Where(p => p.RowStatusCode == (byte) RowStatusCode.Added)
+            var delegateAuthority = _dbContext.AC_AuthorityDelegation.Where(p => p.RowStatusCode == (byte) eRowStatusCode.Added)
                 .Where(p => authorityCodeLst.Contains(p.DelegatorAuthorityCode) && !authorityCodeLst.Contains(p.AuthorityCode))
                 .Where(p => p.FromDate <= DbFunctions.TruncateTime(date)
                             && p.ToDate >= DbFunctions.TruncateTime(date))

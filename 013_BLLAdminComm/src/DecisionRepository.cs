@@ -376,5 +376,10 @@ namespace BLL.AdminComm
             var map = Mapper.Map<AC_Decision, DecisionModel>(model);
             return map;
         }
+
+        public List<DecisionModel> GetAll()
+        {
+            return Mapper.Map<List<AC_Decision>, List<DecisionModel>>(dbContext.AC_Decision.ToList());
+        }
     }
 }

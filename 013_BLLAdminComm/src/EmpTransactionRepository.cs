@@ -4,15 +4,13 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Data.Entity;
 using DAL.AdminComm;
-using DAL.Base;
 using Models.Base;
 using BLL.Base;
-using CalsaLor.Paging;
+using DALTATOArchitectureBase.Paging;
 using AutoMapper;
 using System.Data;
 using Models.Common;
 using System.Data.Entity.Validation;
-using CalsaLor.HelperModel;
 
 namespace BLL.AdminComm
 {
@@ -569,6 +567,11 @@ namespace BLL.AdminComm
         {
             var entity = dbContext.AC_EmpTransactionHistory.Where(p => p.EmpTransactionCode == id).ToList();
             return Mapper.Map<List<AC_EmpTransactionHistory>, List<EmpTransactionHistoryModel>>(entity);
+        }
+
+        public List<EmpTransactionModel> GetAll()
+        {
+            return Mapper.Map<List<AC_EmpTransaction>, List<EmpTransactionModel>>(dbContext.AC_EmpTransaction.ToList());
         }
     }
 }

@@ -8,7 +8,6 @@ using Models.AdminComm;
 using Models.Base;
 using DALTATOArchitectureBase.Paging;
 using System.Data.Entity;
-using DALTATOArchitectureBase.Paging.Models;
 
 namespace BLL.AdminComm
 {
@@ -111,11 +110,11 @@ namespace BLL.AdminComm
             {
                 EmployeeCode = s.EmployeeCode,
                 EmployeeTrackCode = s.EmployeeTrackCode,
-                EmployeeName = LanguageId == (int)Languages.Arabic ? s.Employee.Arabic_Name : s.Employee.Name,
+                EmployeeName = LanguageId == Languages.Arabic ? s.Employee.Arabic_Name : s.Employee.Name,
                 TransactionTypeCode = s.TransactionTypeCode,
-                TransactionTypeName = LanguageId == (int)Languages.Arabic ? s.AC_TransactionType.Arabic_Name : s.AC_TransactionType.Name,
+                TransactionTypeName = LanguageId == Languages.Arabic ? s.AC_TransactionType.Arabic_Name : s.AC_TransactionType.Name,
                 TrackCode = s.TrackCode,
-                TrackName = LanguageId == (int)Languages.Arabic ? s.AC_Track.Arabic_Name : s.AC_Track.Name,
+                TrackName = LanguageId == Languages.Arabic ? s.AC_Track.Arabic_Name : s.AC_Track.Name,
             }).ToList();
         }
         /// <summary>
@@ -155,11 +154,11 @@ namespace BLL.AdminComm
             {
                 EmployeeCode = s.EmployeeCode,
                 EmployeeTrackCode = s.EmployeeTrackCode,
-                EmployeeName = LanguageId == (int)Languages.Arabic ? s.Employee.Arabic_Name : s.Employee.Name,
+                EmployeeName = LanguageId == Languages.Arabic ? s.Employee.Arabic_Name : s.Employee.Name,
                 TransactionTypeCode = s.TransactionTypeCode,
-                TransactionTypeName = LanguageId == (int)Languages.Arabic ? s.AC_TransactionType.Arabic_Name : s.AC_TransactionType.Name,
+                TransactionTypeName = LanguageId == Languages.Arabic ? s.AC_TransactionType.Arabic_Name : s.AC_TransactionType.Name,
                 TrackCode = s.TrackCode,
-                TrackName = LanguageId == (int)Languages.Arabic ? s.AC_Track.Arabic_Name : s.AC_Track.Name,
+                TrackName = LanguageId == Languages.Arabic ? s.AC_Track.Arabic_Name : s.AC_Track.Name,
                 SectionCode = s.Employee.SectionCode,
                 SectionName = (int)LanguageId == 1 ? s.Employee.Section.Arabic_Name : s.Employee.Section.Name,
             });
@@ -188,7 +187,7 @@ namespace BLL.AdminComm
             return dbContext.AC_EmployeeTrack.Where(w => w.EmployeeCode == employeeCode && w.TransactionTypeCode == transactionTypeCode).Select(s => new EmployeeTrackModel()
             {
                 TrackCode = s.TrackCode,
-                TrackName = LanguageId == (int)Languages.Arabic ? s.AC_Track.Arabic_Name : s.AC_Track.Name,
+                TrackName = LanguageId == Languages.Arabic ? s.AC_Track.Arabic_Name : s.AC_Track.Name,
                 TransactionType = new TransactionTypeModel() { IsTrackRequired = s.AC_TransactionType.IsTrackRequired }
             }).SingleOrDefault();
         }

@@ -8,7 +8,6 @@ using BLL.Base;
 using Models.AdminComm;
 using System.Linq;
 using Models.Base;
-using DALTATOArchitectureBase.Entity;
 
 
 namespace BLL.AdminComm

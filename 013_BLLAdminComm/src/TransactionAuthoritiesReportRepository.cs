@@ -93,7 +93,7 @@ namespace BLL.AdminComm
                     TransactionAuthorities = p.AC_TransactionAuthorities.Select(x => new TransactionAuthorityModel
                     {
                         AuthorityCode = x.AuthorityCode,
-                        AuthorityName = LanguageId == (byte)Languages.Arabic ? x.AC_Authority.Arabic_Name : x.AC_Authority.Name
+                        AuthorityName = LanguageId == Languages.Arabic ? x.AC_Authority.Arabic_Name : x.AC_Authority.Name
                     }).ToList(),
                     TransactionLocations = p.AC_TransactionLocations.Select(x => x.LocationCode).ToList(),
                     TransactionHistories = p.AC_TransactionHistories.Select(x => new TransactionHistoryModel
@@ -127,7 +127,7 @@ namespace BLL.AdminComm
                     ShortName = s.ShortName,
                     AuthorityKind = s.AuthorityKind,
                     LocationCode = s.LocationCode,
-                    Name = LanguageId == (byte)Languages.Arabic ? s.Arabic_Name : s.Name
+                    Name = LanguageId == Languages.Arabic ? s.Arabic_Name : s.Name
                 }).ToList();
             }
             else
@@ -140,7 +140,7 @@ namespace BLL.AdminComm
                         ShortName = s.ShortName,
                         AuthorityKind = s.AuthorityKind,
                         LocationCode = s.LocationCode,
-                        Name = LanguageId == (byte)Languages.Arabic ? s.Arabic_Name : s.Name
+                        Name = LanguageId == Languages.Arabic ? s.Arabic_Name : s.Name
                     }).ToList();
             }
             return authorities;
@@ -430,18 +430,18 @@ namespace BLL.AdminComm
                   .Where(p => p.TransactionStatusCode != (byte)EntityEnums.TransactionStatus.Draft).Select(p => new TransactionModel()
                   {
                       TransactionCode = p.TransactionCode,
-                      LocationName = LanguageId == (byte)Languages.Arabic ? p.Location.Arabic_Name : p.Location.Name,
+                      LocationName = LanguageId == Languages.Arabic ? p.Location.Arabic_Name : p.Location.Name,
                       TransactionSerial = p.TransactionSerial,
                       AuthoritySerial = p.AuthoritySerial,
                       TransactionYear = p.TransactionYear,
                       LocationCode = p.LocationCode,
                       TransactionDate = p.TransactionDate,
-                      AuthorityName = LanguageId == (byte)Languages.Arabic ? p.AC_AuthorityRelease.Arabic_Name : p.AC_AuthorityRelease.Name,
+                      AuthorityName = LanguageId == Languages.Arabic ? p.AC_AuthorityRelease.Arabic_Name : p.AC_AuthorityRelease.Name,
                       Subject = p.Subject.Length > 100 ? p.Subject.Substring(0, 100) + " ..." : p.Subject,
-                      TransactionStatusName = LanguageId == (byte)Languages.Arabic ? p.AC_TransactionStatus.Arabic_Name : p.AC_TransactionStatus.Name,
+                      TransactionStatusName = LanguageId == Languages.Arabic ? p.AC_TransactionStatus.Arabic_Name : p.AC_TransactionStatus.Name,
                       IsExternal = p.IsExternal,
                       ReferralDate = p.AC_TransactionHistories.OrderByDescending(x => x.ChangeDate).Select(x => x.ChangeDate).FirstOrDefault(),
-                      PendingAuthorityName = p.AC_TransactionHistories.OrderByDescending(x => x.ChangeDate).Select(x => LanguageId == (byte)Languages.Arabic ? x.AC_AuthorityExport.Arabic_Name : x.AC_AuthorityExport.Name).FirstOrDefault(),
+                      PendingAuthorityName = p.AC_TransactionHistories.OrderByDescending(x => x.ChangeDate).Select(x => LanguageId == Languages.Arabic ? x.AC_AuthorityExport.Arabic_Name : x.AC_AuthorityExport.Name).FirstOrDefault(),
                       Comment = p.AC_TransactionNotes.OrderByDescending(o => o.TransactionNoteCode).Where(w => securityUserCodeLst.Contains(w.CreatedBy)).Select(o => o.Note).FirstOrDefault()
                   }).OrderBy(p => p.TransactionSerial).ThenByDescending(p => p.TransactionDate).ToList();
 
@@ -590,29 +590,29 @@ namespace BLL.AdminComm
             {
                 case 1:
                     // Arabic names are fixed here. Other languages come from the resources.
-                    return LanguageId == (byte)Languages.Arabic ? "يناير" : Models.Base.Resources.CommonRes.January;
+                    return LanguageId == Languages.Arabic ? "يناير" : Models.Base.Resources.CommonRes.January;
                 case 2:
-                    return LanguageId == (byte)Languages.Arabic ? "فبراير" : Models.Base.Resources.CommonRes.February;
+                    return LanguageId == Languages.Arabic ? "فبراير" : Models.Base.Resources.CommonRes.February;
                 case 3:
-                    return LanguageId == (byte)Languages.Arabic ? "مارس" : Models.Base.Resources.CommonRes.March;
+                    return LanguageId == Languages.Arabic ? "مارس" : Models.Base.Resources.CommonRes.March;
                 case 4:
-                    return LanguageId == (byte)Languages.Arabic ? "إبريل" : Models.Base.Resources.CommonRes.April;
+                    return LanguageId == Languages.Arabic ? "إبريل" : Models.Base.Resources.CommonRes.April;
                 case 5:
-                    return LanguageId == (byte)Languages.Arabic ? "مايو" : Models.Base.Resources.CommonRes.May;
+                    return LanguageId == Languages.Arabic ? "مايو" : Models.Base.Resources.CommonRes.May;
                 case 6:
-                    return LanguageId == (byte)Languages.Arabic ? "يونيه" : Models.Base.Resources.CommonRes.June;
+                    return LanguageId == Languages.Arabic ? "يونيه" : Models.Base.Resources.CommonRes.June;
                 case 7:
-                    return LanguageId == (byte)Languages.Arabic ? "يوليه" : Models.Base.Resources.CommonRes.July;
+                    return LanguageId == Languages.Arabic ? "يوليه" : Models.Base.Resources.CommonRes.July;
                 case 8:
-                    return LanguageId == (byte)Languages.Arabic ? "اغسطس" : Models.Base.Resources.CommonRes.August;
+                    return LanguageId == Languages.Arabic ? "اغسطس" : Models.Base.Resources.CommonRes.August;
                 case 9:
-                    return LanguageId == (byte)Languages.Arabic ? "سبتمبر" : Models.Base.Resources.CommonRes.September;
+                    return LanguageId == Languages.Arabic ? "سبتمبر" : Models.Base.Resources.CommonRes.September;
                 case 10:
-                    return LanguageId == (byte)Languages.Arabic ? "أكتوبر" : Models.Base.Resources.CommonRes.October;
+                    return LanguageId == Languages.Arabic ? "أكتوبر" : Models.Base.Resources.CommonRes.October;
                 case 11:
-                    return LanguageId == (byte)Languages.Arabic ? "نوفمبر" : Models.Base.Resources.CommonRes.November;
+                    return LanguageId == Languages.Arabic ? "نوفمبر" : Models.Base.Resources.CommonRes.November;
                 default:
-                    return LanguageId == (byte)Languages.Arabic ? "ديسمبر" : Models.Base.Resources.CommonRes.December;
+                    return LanguageId == Languages.Arabic ? "ديسمبر" : Models.Base.Resources.CommonRes.December;
             }
         }
 

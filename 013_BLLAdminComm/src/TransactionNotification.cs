@@ -542,7 +542,7 @@ namespace BLL.AdminComm
 
         private static void SendMailWithEmbeddedImages(string connectionString, List<MailAddress> to, List<MailAddress> cc, List<Attachment> attachments, string subject, string mailBody)
         {
-            var mailManager = new ConfigParameterRepository(connectionString, Languages.Persian);
+            var mailManager = new ConfigParameterRepository(connectionString, Languages.English);
             List<ConfigParameterModel> lstEmailConfigs = mailManager.GetByCategory((byte)CommonEnums.ConfigParameterCategories.Mail);
             // Single requires exactly one entry for each mail key in the Mail category. Otherwise
             // it throws.

@@ -221,7 +221,7 @@ namespace BLL.AdminComm
             {
                 TransactionReplyCode = x.TransactionReplyCode,
                 TransactionCode = x.TransactionCode,
-                AuthorityName = LanguageId == (int)Constants.Language.Arabic ? x.AC_Authority.Arabic_Name : x.AC_Authority.Name,
+                AuthorityName = LanguageId == Languages.Arabic ? x.AC_Authority.Arabic_Name : x.AC_Authority.Name,
                 AuthorityCode = x.AuthorityCode,
                 ConfidentialityDegree = x.ConfidentialityDegree,
                 BodyConfidentialityDegree = x.BodyConfidentialityDegree,
@@ -232,10 +232,10 @@ namespace BLL.AdminComm
                 CreatedBy = x.CreatedBy,
                 CreationDate = x.CreationDate,
                 ReplyStatusCode = x.ReplyStatusCode,
-                ReplyStatusName = LanguageId == (int)Constants.Language.Arabic ? x.AC_TransactionStatus.Arabic_Name : x.AC_TransactionStatus.Name,
-                CreatedByName = LanguageId == (int)Constants.Language.Arabic ? x.CreatedUser.Arabic_Name : x.CreatedUser.Name,
-                ExportAuthorityName = LanguageId == (int)Constants.Language.Arabic ? x.AC_AuthorityExport.Arabic_Name : x.AC_AuthorityExport.Name,
-                ActionName = LanguageId == (int)Constants.Language.Arabic ? x.AC_ActionType.Arabic_Name : x.AC_ActionType.Name,
+                ReplyStatusName = LanguageId == Languages.Arabic ? x.AC_TransactionStatus.Arabic_Name : x.AC_TransactionStatus.Name,
+                CreatedByName = LanguageId == Languages.Arabic ? x.CreatedUser.Arabic_Name : x.CreatedUser.Name,
+                ExportAuthorityName = LanguageId == Languages.Arabic ? x.AC_AuthorityExport.Arabic_Name : x.AC_AuthorityExport.Name,
+                ActionName = LanguageId == Languages.Arabic ? x.AC_ActionType.Arabic_Name : x.AC_ActionType.Name,
                 TransactionReplyFiles = x.AC_TransactionReplyFiles.Where(w => w.TransactionReplyCode == x.TransactionReplyCode).Select(p => new TransactionReplyFileModel
                 {
                     FilePath = p.FilePath,
@@ -356,8 +356,8 @@ namespace BLL.AdminComm
             var queryableHistory = dbContext.AC_TransactionHistory.Where(p => p.TransactionReplyCode ==
                transactionReplyCode).Select(p => new TransactionHistoryModel
                {
-                   TransactionStatusName = LanguageId == (int)Constants.Language.Arabic ? p.AC_TransactionStatus.Arabic_Name : p.AC_TransactionStatus.Name,
-                   ChangedByName = LanguageId == (int)Constants.Language.Arabic ? p.SecurityUser.Arabic_Name : p.SecurityUser.Name,
+                   TransactionStatusName = LanguageId == Languages.Arabic ? p.AC_TransactionStatus.Arabic_Name : p.AC_TransactionStatus.Name,
+                   ChangedByName = LanguageId == Languages.Arabic ? p.SecurityUser.Arabic_Name : p.SecurityUser.Name,
                    ChangeDate = p.ChangeDate,
                    Comment = p.Comment
                });
@@ -386,22 +386,22 @@ namespace BLL.AdminComm
                     TransactionReplyCode = p.TransactionReplyCode,
                     FilePath = p.FilePath
                 }).ToList(),
-                AuthorityName = LanguageId == (int)Constants.Language.Arabic ? x.AC_Authority.Arabic_Name : x.AC_Authority.Name,
-                ReplyStatusName = LanguageId == (int)Constants.Language.Arabic ? x.AC_TransactionStatus.Arabic_Name : x.AC_TransactionStatus.Name,
+                AuthorityName = LanguageId == Languages.Arabic ? x.AC_Authority.Arabic_Name : x.AC_Authority.Name,
+                ReplyStatusName = LanguageId == Languages.Arabic ? x.AC_TransactionStatus.Arabic_Name : x.AC_TransactionStatus.Name,
                 ModifiedBy = x.ModifiedBy,
                 ModificationDate = x.ModificationDate,
                 ModificationDateHijri = x.ModificationDateHijri,
-                CreatedByName = LanguageId == (int)Constants.Language.Arabic ? x.CreatedUser.Arabic_Name : x.CreatedUser.Name,
-                ModifiedByName = LanguageId == (int)Constants.Language.Arabic ? x.ModifiedUser.Arabic_Name : x.ModifiedUser.Name,
+                CreatedByName = LanguageId == Languages.Arabic ? x.CreatedUser.Arabic_Name : x.CreatedUser.Name,
+                ModifiedByName = LanguageId == Languages.Arabic ? x.ModifiedUser.Arabic_Name : x.ModifiedUser.Name,
                 TransactionReplyHistories = x.AC_TransactionHistories.Select(p => new TransactionHistoryModel
                 {
-                    TransactionStatusName = LanguageId == (int)Constants.Language.Arabic ? p.AC_TransactionStatus.Arabic_Name : p.AC_TransactionStatus.Name,
-                    ChangedByName = LanguageId == (int)Constants.Language.Arabic ? p.SecurityUser.Arabic_Name : p.SecurityUser.Name,
+                    TransactionStatusName = LanguageId == Languages.Arabic ? p.AC_TransactionStatus.Arabic_Name : p.AC_TransactionStatus.Name,
+                    ChangedByName = LanguageId == Languages.Arabic ? p.SecurityUser.Arabic_Name : p.SecurityUser.Name,
                     ChangeDate = p.ChangeDate,
                     Comment = p.Comment
                 }).ToList(),
                 ExportAuthorityCode = x.ExportAuthorityCode,
-                ExportAuthorityName = LanguageId == (int)Constants.Language.Arabic ? x.AC_AuthorityExport.Arabic_Name : x.AC_AuthorityExport.Name,
+                ExportAuthorityName = LanguageId == Languages.Arabic ? x.AC_AuthorityExport.Arabic_Name : x.AC_AuthorityExport.Name,
                 RecommendedAuthorityCode = x.RecommendedAuthorityCode,
                 IsTransactionHasMultiLocation = x.AC_Transaction.AC_TransactionLocations.Any(),
                 ActionTypeCode = x.ActionTypeCode,
@@ -415,10 +415,10 @@ namespace BLL.AdminComm
             {
 
                 TransactionReplyCode = x.TransactionReplyCode,
-                AuthorityName = LanguageId == (int)Constants.Language.Arabic ? x.AC_Authority.Arabic_Name : x.AC_Authority.Name,
+                AuthorityName = LanguageId == Languages.Arabic ? x.AC_Authority.Arabic_Name : x.AC_Authority.Name,
                 TransactionEncode = x.AC_Transaction.LocationCode + "/" + x.AC_Transaction.AuthoritySerial + "/" +
                    x.AC_Transaction.TransactionYear + "/" + x.AC_Transaction.TransactionSerial,
-                CreatedByName = LanguageId == (int)Constants.Language.Arabic ? x.CreatedUser.Arabic_Name : x.CreatedUser.Name,
+                CreatedByName = LanguageId == Languages.Arabic ? x.CreatedUser.Arabic_Name : x.CreatedUser.Name,
                 TransactionReplyHistories = x.AC_TransactionHistories.Select(p => new TransactionHistoryModel
                 {
                     TransactionStatusCode = p.TransactionStatusCode,

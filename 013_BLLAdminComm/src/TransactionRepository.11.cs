@@ -8,7 +8,6 @@ using System.Data;
 using AutoMapper.QueryableExtensions;
 using Models.Base;
 using AutoMapper;
-using DALTATOArchitectureBase.Exceptions;
 
 namespace BLL.AdminComm
 {

@@ -13,8 +13,6 @@ using DALTATOArchitectureBase.Paging;
 using AutoMapper;
 using DALTATOArchitectureBase.ExtensionMethods;
 using BLL.Common;
-using DALTATOArchitectureBase.Helpers;
-using DALTATOArchitectureBase.StaticTexts;
 
 namespace BLL.AdminComm
 {

@@ -12,10 +12,8 @@ using DAL.AdminComm;
 using Models.AdminComm;
 using Models.Base;
 using Models.Common;
-using RazorEngine.Templating;
 using DALTATOArchitectureBase;
 using DALTATOArchitectureBase.ExtensionMethods;
-using DALTATOArchitectureBase.UoW;
 
 namespace BLL.AdminComm
 {
@@ -111,15 +109,15 @@ namespace BLL.AdminComm
                                                    TransactionYear = p.TransactionYear,
                                                    AuthoritySerial = p.AuthoritySerial,
                                                    TransactionDate = p.TransactionDate,
-                                                   AuthorityName = LanguageId == (int)Language.Arabic ? p.AC_AuthorityRelease.Arabic_Name :
+                                                   AuthorityName = LanguageId == Languages.Arabic ? p.AC_AuthorityRelease.Arabic_Name :
                                                        p.AC_AuthorityRelease.Name,
-                                                   TransactionCategoryName = LanguageId == (int)Language.Arabic ? p.AC_TransactionCategory.Arabic_Name :
+                                                   TransactionCategoryName = LanguageId == Languages.Arabic ? p.AC_TransactionCategory.Arabic_Name :
                                                        p.AC_TransactionCategory.Name,
                                                    Subject = p.Subject.Length > 100 ? (p.Subject.Substring(0, 100) + " ...") : p.Subject,
-                                                   PriorityDegreeName = LanguageId == (int)Language.Arabic ? p.AC_PriorityDegree.Arabic_Name :
+                                                   PriorityDegreeName = LanguageId == Languages.Arabic ? p.AC_PriorityDegree.Arabic_Name :
                                                        p.AC_PriorityDegree.Name,
                                                    TransactionStatusCode = p.TransactionStatusCode,
-                                                   TransactionStatusName = LanguageId == (int)Language.Arabic ? p.AC_TransactionStatus.Arabic_Name
+                                                   TransactionStatusName = LanguageId == Languages.Arabic ? p.AC_TransactionStatus.Arabic_Name
                                                                             + (p.AC_TransactionReplies.OrderByDescending(o => o.TransactionReplyCode).Any(f => f.TransactionCode == p.TransactionCode && f.ReplyStatusCode == 6) == true ? " -  مطلوب تعديل الرد" : string.Empty)
                                                                           : p.AC_TransactionStatus.Name
                                                                             + (p.AC_TransactionReplies.OrderByDescending(o => o.TransactionReplyCode).Any(f => f.TransactionCode == p.TransactionCode && f.ReplyStatusCode == 6) == true ? " - Updating Reply  Requested " : string.Empty),
@@ -147,7 +145,7 @@ namespace BLL.AdminComm
                                                .WhereIf(!isForRelated, p => p.TransactionDate.Year == year || (p.TransactionDate.Year != year && p.TransactionStatusCode != (int)TransactionTransactionStatus.ApprovedToEntity))
                                                .WhereIf(isForRelated, p => p.TransactionStatusCode != (int)TransactionTransactionStatus.Draft)
                                                .WhereIf(isForRelated, p => p.TransactionStatusCode != (int)TransactionTransactionStatus.OpenSave)
-                                               .WhereIf(search.IsImageTransaction, p => imageTransactionCodes.Contains(p.TransactionCode));
+                                               .WhereIf(search.IsImageTransaction, p => imageTransactionCodes.Contains((int)p.TransactionCode));
 
             // These filters run after the projection and paging-independent ordering, so they work
             // on TransactionModel properties such as IsReceived.

@@ -7,7 +7,6 @@ using System.Collections.Generic;
 using System.Linq;
 using AutoMapper;
 using Models.Dashboard;
-using BLL.AdminResources;
 
 namespace BLL.AdminComm
 {

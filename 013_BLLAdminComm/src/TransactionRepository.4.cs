@@ -5,11 +5,11 @@ using System.Data.Entity;
 using System.Linq;
 using AutoMapper;
 using BLL.Base;
+using Models.Base;
 using DAL.AdminComm;
 using Models.AdminComm;
 using Models.Common;
 using DALTATOArchitectureBase.Paging;
-using So.Core.DALTATO.Sys.MigratedForm;
 
 namespace BLL.AdminComm
 {
@@ -48,11 +48,11 @@ namespace BLL.AdminComm
                 PriorityDegreeCode = p.PriorityDegreeCode,
                 BodyConfidentialityDegree = p.BodyConfidentialityDegree,
                 ConfidentialityDegree = p.ConfidentialityDegree,
-                AuthorityName = (LanguageId == (int) Enums.ScreenLanguage.Arabic) ? p.AC_AuthorityRelease.Arabic_Name : p.AC_AuthorityRelease.Name,
+                AuthorityName = (LanguageId == Languages.Arabic) ? p.AC_AuthorityRelease.Arabic_Name : p.AC_AuthorityRelease.Name,
                 Subject = p.Subject,
-                PriorityDegreeName = (LanguageId == (int) Enums.ScreenLanguage.Arabic) ? p.AC_PriorityDegree.Arabic_Name : p.AC_PriorityDegree.Name,
+                PriorityDegreeName = (LanguageId == Languages.Arabic) ? p.AC_PriorityDegree.Arabic_Name : p.AC_PriorityDegree.Name,
                 TransactionCategoryName =
-                    (LanguageId == (int) Enums.ScreenLanguage.Arabic) ? p.AC_TransactionCategory.Arabic_Name : p.AC_TransactionCategory.Name,
+                    (LanguageId == Languages.Arabic) ? p.AC_TransactionCategory.Arabic_Name : p.AC_TransactionCategory.Name,
                 TransactionStatusCode = p.TransactionStatusCode,
                 AuthorityCode = p.AuthorityCode,
                 Body = p.Body,
@@ -65,15 +65,15 @@ namespace BLL.AdminComm
                     FilePath = x.FilePath,
                 }).ToList(),
                 TransactionDateHijri = p.TransactionDateHijri,
-                TransactionStatusName = (LanguageId == (int) Enums.ScreenLanguage.Arabic) ? p.AC_TransactionStatus.Arabic_Name : p.AC_TransactionStatus.Name,
+                TransactionStatusName = (LanguageId == Languages.Arabic) ? p.AC_TransactionStatus.Arabic_Name : p.AC_TransactionStatus.Name,
                 CreatedBy = p.CreatedBy,
                 CreationDate = p.CreationDate,
                 CreationDateHijri = p.CreationDateHijri,
-                CreatedByName = (LanguageId == (int) Enums.ScreenLanguage.Arabic) ? p.SecurityUserCreate.Arabic_Name : p.SecurityUserCreate.Name,
+                CreatedByName = (LanguageId == Languages.Arabic) ? p.SecurityUserCreate.Arabic_Name : p.SecurityUserCreate.Name,
                 ModifiedBy = p.ModifiedBy,
                 ModificationDate = p.ModificationDate,
                 ModificationDateHijri = p.ModificationDateHijri,
-                ModifiedByName = (LanguageId == (int) Enums.ScreenLanguage.Arabic) ? p.SecurityUserModify.Arabic_Name : p.SecurityUserModify.Name,
+                ModifiedByName = (LanguageId == Languages.Arabic) ? p.SecurityUserModify.Arabic_Name : p.SecurityUserModify.Name,
                 IsExternal = p.IsExternal,
                 LocationCode = p.LocationCode,
                 EmpTransactionCode = p.EmpTransactionCode,
@@ -102,14 +102,14 @@ namespace BLL.AdminComm
                 BodyConfidentialityDegree = p.BodyConfidentialityDegree,
                 ConfidentialityDegree = p.ConfidentialityDegree,
                 Subject = p.Subject,
-                AuthorityName = (LanguageId == (int) Enums.ScreenLanguage.Arabic) ? p.AC_AuthorityRelease.Arabic_Name : p.AC_AuthorityRelease.Name,
-                PriorityDegreeName = (LanguageId == (int) Enums.ScreenLanguage.Arabic) ? p.AC_PriorityDegree.Arabic_Name : p.AC_PriorityDegree.Name,
+                AuthorityName = (LanguageId == Languages.Arabic) ? p.AC_AuthorityRelease.Arabic_Name : p.AC_AuthorityRelease.Name,
+                PriorityDegreeName = (LanguageId == Languages.Arabic) ? p.AC_PriorityDegree.Arabic_Name : p.AC_PriorityDegree.Name,
                 LocationCode = p.LocationCode,
                 TransactionStatusCode = p.TransactionStatusCode,
                 IsExternal = p.IsExternal,
                 AuthorityCode = p.AuthorityCode,
 
-                TransactionStatusName = (LanguageId == (int) Enums.ScreenLanguage.Arabic) ? p.AC_TransactionStatus.Arabic_Name : p.AC_TransactionStatus.Name,
+                TransactionStatusName = (LanguageId == Languages.Arabic) ? p.AC_TransactionStatus.Arabic_Name : p.AC_TransactionStatus.Name,
                 Body = p.Body, AuthorityContent = p.AuthorityContent,
                 TransactionTemplateCode = p.TransactionTemplateCode,
                 TransactionFiles = p.AC_TransactionFiles.Select(x => new TransactionFileModel
@@ -142,15 +142,15 @@ namespace BLL.AdminComm
             // oldest first.
             return dbContext.AC_TransactionHistory.Where(p => p.TransactionCode == id).OrderBy(a => a.TransactionHistoryCode).Select(x => new TransactionHistoryModel
             {
-                TransactionStatusName = (LanguageId == (int)Enums.ScreenLanguage.Arabic) ? x.AC_TransactionStatus.Arabic_Name : x.AC_TransactionStatus.Name,
-                AuthorityReleaseName = (LanguageId == (int)Enums.ScreenLanguage.Arabic) ? x.AC_AuthorityRelease.Arabic_Name : x.AC_AuthorityRelease.Name,
-                AuthorityExportName = (LanguageId == (int)Enums.ScreenLanguage.Arabic) ? x.AC_AuthorityExport.Arabic_Name : x.AC_AuthorityExport.Name,
-                ChangedByName = (LanguageId == (int)Enums.ScreenLanguage.Arabic) ? x.SecurityUser.Arabic_Name : x.SecurityUser.Name,
+                TransactionStatusName = (LanguageId == Languages.Arabic) ? x.AC_TransactionStatus.Arabic_Name : x.AC_TransactionStatus.Name,
+                AuthorityReleaseName = (LanguageId == Languages.Arabic) ? x.AC_AuthorityRelease.Arabic_Name : x.AC_AuthorityRelease.Name,
+                AuthorityExportName = (LanguageId == Languages.Arabic) ? x.AC_AuthorityExport.Arabic_Name : x.AC_AuthorityExport.Name,
+                ChangedByName = (LanguageId == Languages.Arabic) ? x.SecurityUser.Arabic_Name : x.SecurityUser.Name,
 
                 ChangeDate = x.ChangeDate,
                 Comment = x.Comment ?? string.Empty,
                 IsRecieved = x.IsRecieved??false,
-                RecievedByName = (LanguageId == (int) Enums.ScreenLanguage.Arabic) ? x.ReceiverUser.Arabic_Name : x.ReceiverUser.Name,
+                RecievedByName = (LanguageId == Languages.Arabic) ? x.ReceiverUser.Arabic_Name : x.ReceiverUser.Name,
                 ReceivingDate = x.ReceivingDate
             }).ToList();
         }
@@ -229,9 +229,9 @@ namespace BLL.AdminComm
                     TransactionYear = p.TransactionYear,
                     AuthoritySerial = p.AuthoritySerial,
                     TransactionDate = p.TransactionDate,
-                    AuthorityName = LanguageId == (int) Enums.ScreenLanguage.Arabic ? p.AC_AuthorityRelease.Arabic_Name : p.AC_AuthorityRelease.Name,
+                    AuthorityName = LanguageId == Languages.Arabic ? p.AC_AuthorityRelease.Arabic_Name : p.AC_AuthorityRelease.Name,
                     Subject = p.Subject.Length > 100 ? p.Subject.Substring(0, 100 ) + " ..." : p.Subject,
-                    PriorityDegreeName = (LanguageId == (int) Enums.ScreenLanguage.Arabic) ? p.AC_PriorityDegree.Arabic_Name : p.AC_PriorityDegree.Name,
+                    PriorityDegreeName = (LanguageId == Languages.Arabic) ? p.AC_PriorityDegree.Arabic_Name : p.AC_PriorityDegree.Name,
                     IsExternal = p.IsExternal,
                     LocationCode = p.LocationCode,
                     PriorityDegree = new PriorityDegreeModel { DegreeColor = p.AC_PriorityDegree.DegreeColor }

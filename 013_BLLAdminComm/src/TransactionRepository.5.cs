@@ -95,7 +95,7 @@ namespace BLL.AdminComm {
                                 authCodes.Add(unitCode);
                             } else if (tr.ReplyStatusCode == 4 || tr.ReplyStatusCode == 7) {
                                 // supervisor
-                                authCodes.Add(tr.ExportAuthorityCode.GetValueOrDefault());
+                                authCodes.Add(tr.ExportAuthorityCode);
                             } else if (tr.ReplyStatusCode == 1 || tr.ReplyStatusCode == 6) {
                                 // Minister if to authority task OR All minister
                                 authCodes.Add(tr.AuthorityCode);
@@ -337,7 +337,7 @@ namespace BLL.AdminComm {
                 // location code are overwritten on each pass; the counts depend on these two
                 // fields being set before the call, and the object keeps the values of the last
                 // location afterwards.
-                transactionSearch.MyAuthoritiesIdz = dbContext.SecurityUserAuthorities.Where(p => !p.IsDeleted).Where(w => w.SecurityUserCode == transactionSearch.SrchSecurityUserCode && w.AC_Authority.LocationCode == userLocation.LocationCode).Select(a => a.AuthorityCode).ToList();
+                transactionSearch.MyAuthoritiesIdz = dbContext.SecurityUserAuthorities.Where(p => !p.IsDeleted).Where(w => w.SecurityUserCode == transactionSearch.SrchSecurityUserCode && w.AC_Authority.LocationCode == userLocation.LocationCode).Select(a => (int?)a.AuthorityCode).ToList();
                 PendingTransactionLocationModel pendingTransaction = new PendingTransactionLocationModel();
                 pendingTransaction.LocationCode = userLocation.LocationCode;
                 pendingTransaction.LocationName = userLocation.LocationName;

@@ -110,12 +110,12 @@ namespace BLL.AdminComm
                  TransactionYear = p.TransactionYear,
                  AuthoritySerial = p.AuthoritySerial,
                  TransactionDate = p.TransactionDate,
-                 AuthorityName = LanguageId == (byte)LanguageType.Arabic ? p.AC_AuthorityRelease.Arabic_Name : p.AC_AuthorityRelease.Name,
-                 TransactionCategoryName = LanguageId == (byte)LanguageType.Arabic ? p.AC_TransactionCategory.Arabic_Name : p.AC_TransactionCategory.Name,
+                 AuthorityName = LanguageId == Languages.Arabic ? p.AC_AuthorityRelease.Arabic_Name : p.AC_AuthorityRelease.Name,
+                 TransactionCategoryName = LanguageId == Languages.Arabic ? p.AC_TransactionCategory.Arabic_Name : p.AC_TransactionCategory.Name,
                  Subject = p.Subject.Length > 100 ? p.Subject.Substring(0, 100) + " ..." : p.Subject,
-                 PriorityDegreeName = LanguageId == (byte)LanguageType.Arabic ? p.AC_PriorityDegree.Arabic_Name : p.AC_PriorityDegree.Name,
+                 PriorityDegreeName = LanguageId == Languages.Arabic ? p.AC_PriorityDegree.Arabic_Name : p.AC_PriorityDegree.Name,
                  TransactionStatusCode = p.TransactionStatusCode,
-                 TransactionStatusName = LanguageId == (byte)LanguageType.Arabic ? p.AC_TransactionStatus.Arabic_Name + (p.AC_TransactionReplies.OrderByDescending(o => o.TransactionReplyCode).Any(f => f.TransactionCode == p.TransactionCode && f.ReplyStatusCode == (int)ReplyStatusType.FollowReply) == true ? " -  مطلوب تعديل الرد" : string.Empty) : p.AC_TransactionStatus.Name + (p.AC_TransactionReplies.OrderByDescending(o => o.TransactionReplyCode).Any(f => f.TransactionCode == p.TransactionCode && f.ReplyStatusCode == (int)ReplyStatusType.FollowReply) == true ? " - Updating Reply  Requested " : string.Empty),
+                 TransactionStatusName = LanguageId == Languages.Arabic ? p.AC_TransactionStatus.Arabic_Name + (p.AC_TransactionReplies.OrderByDescending(o => o.TransactionReplyCode).Any(f => f.TransactionCode == p.TransactionCode && f.ReplyStatusCode == (int)ReplyStatusType.FollowReply) == true ? " -  مطلوب تعديل الرد" : string.Empty) : p.AC_TransactionStatus.Name + (p.AC_TransactionReplies.OrderByDescending(o => o.TransactionReplyCode).Any(f => f.TransactionCode == p.TransactionCode && f.ReplyStatusCode == (int)ReplyStatusType.FollowReply) == true ? " - Updating Reply  Requested " : string.Empty),
                  StatusColor = p.AC_TransactionStatus.StatusColor,
                  CreatedBy = p.CreatedBy,
                  LocationCode = p.LocationCode,
@@ -153,6 +153,11 @@ namespace BLL.AdminComm
                 pagingRequest.Sort = new[] { new SortObject { ColumnName = "TransactionDate", SortDirection = SortDirection.Descending } };
             }
             return query.ToPagingResult(pagingRequest);
+        }
+
+        public List<TransactionModel> GetAll()
+        {
+            return Mapper.Map<List<AC_Transaction>, List<TransactionModel>>(dbContext.AC_Transaction.ToList());
         }
     }
 }

@@ -24,6 +24,22 @@ namespace AdminComm.Tests
         }
 
         [Fact]
+        public void ReminderLookupReadsTheNotificationColumns()
+        {
+            // The query TransactionNotification runs to throttle reminders.
+            using (var context = new AdminCommEntities(Connection))
+            {
+                var codes = new int?[] { 3 };
+                string sql = context.NotificationUsers.Where(p => p.Notification.EntityCode == 9 && p.Notification.NotificationTypeCode == 2)
+                    .Where(p => codes.Contains(p.UserCode)).OrderByDescending(p => p.Notification.CreationDate)
+                    .Select(p => p.Notification.CreationDate).ToString();
+                Assert.Contains("[NotificationTypeCode]", sql);
+                Assert.Contains("[UserCode]", sql);
+                Assert.Contains("[CreationDate] DESC", sql);
+            }
+        }
+
+        [Fact]
         public void NavigationsJoinOnTheirOwnKeys()
         {
             using (var context = new AdminCommEntities(Connection))
@@ -50,7 +66,7 @@ namespace AdminComm.Tests
                     table.Rows.Add(9);
                     return table;
                 };
-                Assert.Equal(9, context.GetPendingTransaction(5).Single().TransactionCode);
+                Assert.Equal(9, context.GetPendingTransaction(5).Single());
                 Assert.Contains("[dbo].[GetPendingTransaction]", capture.Sql);
                 Assert.Equal(5, capture.Parameter("AuthorityCode"));
             }
