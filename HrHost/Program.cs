@@ -64,6 +64,7 @@ namespace HrHost
                 DAL.Recruitment.RecruitmentAutoMapperConfig.Configure(cfg);
                 DAL.Logging.LoggingAutoMapperConfig.Configure(cfg);
                 DAL.Housing.HousingAutoMapperConfig.Configure(cfg);
+                BLL.Personal.PersonalAutoMapperConfig.Configure(cfg);
             });
         }
 

@@ -5,5 +5,8 @@ namespace Models.Base
     /// </summary>
     public class LookupModel
     {
+        public int LookupCode { get; set; }
+
+        public string LookupName { get; set; }
     }
 }

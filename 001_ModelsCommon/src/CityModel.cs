@@ -5,5 +5,12 @@ namespace Models.Common
     /// </summary>
     public class CityModel
     {
+        public int CityCode { get; set; }
+
+        public string Arabic_Name { get; set; }
+
+        public string Name { get; set; }
+
+        public string CountryName { get; set; }
     }
 }

@@ -5,5 +5,10 @@ namespace Models.Common
     /// </summary>
     public class CurrencyModel
     {
+        public int CurrencyCode { get; set; }
+
+        public string Name { get; set; }
+
+        public string Arabic_Name { get; set; }
     }
 }

@@ -5,5 +5,8 @@ namespace Models.Common
     /// </summary>
     public class CurrencyRateModel
     {
+        public int CurrencyCode { get; set; }
+
+        public decimal? Rate { get; set; }
     }
 }

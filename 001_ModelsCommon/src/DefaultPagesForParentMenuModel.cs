@@ -5,5 +5,6 @@ namespace Models.Common
     /// </summary>
     public class DefaultPagesForParentMenuModel
     {
+        public int? DefaultPageCode { get; set; }
     }
 }

@@ -5,5 +5,10 @@ namespace Models.Common
     /// </summary>
     public class DivisionModel
     {
+        public string DivisionCode { get; set; }
+
+        public string Name { get; set; }
+
+        public string Arabic_Name { get; set; }
     }
 }

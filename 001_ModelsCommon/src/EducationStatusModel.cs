@@ -5,5 +5,7 @@ namespace Models.Common
         public int EducationStatusCode { get; set; }
 
         public string Name { get; set; }
+
+        public string Arabic_Name { get; set; }
     }
 }

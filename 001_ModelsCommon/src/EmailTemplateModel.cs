@@ -18,5 +18,15 @@ namespace Models.Common
         public string Subject { get; set; }
 
         public string Body { get; set; }
+
+        public int JobTypeCode { get; set; }
+
+        public int? SubjectAppendCode { get; set; }
+
+        public string MessageTemplate { get; set; }
+
+        public bool IsDefault { get; set; }
+
+        public int RequestTypeCode { get; set; }
     }
 }

@@ -5,5 +5,12 @@ namespace Models.Common
     /// </summary>
     public class ForeignerUserModel
     {
+        public int ForeignerUserCode { get; set; }
+
+        public string Arabic_Name { get; set; }
+
+        public string Name { get; set; }
+
+        public int? BranchId { get; set; }
     }
 }

@@ -5,5 +5,14 @@ namespace Models.Common
     /// </summary>
     public class OrientationModel
     {
+        public int OrientationCode { get; set; }
+
+        public string OrientationFiles { get; set; }
+
+        public string EmployeOrientations { get; set; }
+
+        public string Name { get; set; }
+
+        public string Arabic_Name { get; set; }
     }
 }

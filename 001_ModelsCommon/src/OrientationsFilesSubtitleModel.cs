@@ -5,5 +5,12 @@ namespace Models.Common
     /// </summary>
     public class OrientationsFilesSubtitleModel
     {
+        public int OrientationFileCode { get; set; }
+
+        public string FileName { get; set; }
+
+        public int? LanguageId { get; set; }
+
+        public int? FileTranslationCode { get; set; }
     }
 }

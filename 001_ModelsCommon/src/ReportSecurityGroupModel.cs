@@ -5,5 +5,8 @@ namespace Models.Common
     /// </summary>
     public class ReportSecurityGroupModel
     {
+        public int ReportCode { get; set; }
+
+        public int? SecurityGroupCode { get; set; }
     }
 }

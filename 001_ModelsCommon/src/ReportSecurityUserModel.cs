@@ -5,5 +5,8 @@ namespace Models.Common
     /// </summary>
     public class ReportSecurityUserModel
     {
+        public int ReportCode { get; set; }
+
+        public int? SecurityUserCode { get; set; }
     }
 }

@@ -5,5 +5,10 @@ namespace Models.Common
     /// </summary>
     public class SecurityUserEmailNotificationModel
     {
+        public int? SecurityUserEmailNotificationCode { get; set; }
+
+        public int SecurityUserCode { get; set; }
+
+        public int EmailTemplateTypeCode { get; set; }
     }
 }

@@ -5,5 +5,12 @@ namespace Models.Common
     /// </summary>
     public class SecurityUserFavoriteMenuModel
     {
+        public int? SecurityUserFavoriteMenuCode { get; set; }
+
+        public int SecurityUserCode { get; set; }
+
+        public int SystemMenuCode { get; set; }
+
+        public int OrderNo { get; set; }
     }
 }

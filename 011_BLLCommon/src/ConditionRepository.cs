@@ -51,6 +51,11 @@ namespace BLL.Common
         /// method to get all Condition 
         /// </summary>
         /// <returns>List of ConditionModel</returns>
+        public List<ConditionModel> GetAll()
+        {
+            return GetAll(new Models.Common.CommonQuickSearchModel());
+        }
+
         public List<ConditionModel> GetAll(Models.Common.CommonQuickSearchModel quickSearch)
         {
 
@@ -61,7 +66,7 @@ namespace BLL.Common
                 ConditionCode = s.ConditionCode,
                 Name = s.Name,
                 Arabic_Name = s.Arabic_Name,
-                ConditionCategoryName = (int)LanguageId == (int)Languages.AR ? s.ConditionCategory.Arabic_Name : s.ConditionCategory.Name
+                ConditionCategoryName = (int)LanguageId == (int)Languages.Arabic ? s.ConditionCategory.Arabic_Name : s.ConditionCategory.Name
 
             }).ToList();
         }
@@ -78,7 +83,7 @@ namespace BLL.Common
                 ConditionCode = s.ConditionCode,
                 Name = s.Name,
                 Arabic_Name = s.Arabic_Name,
-                ConditionCategoryName = (int)LanguageId == (int)Languages.AR ? s.ConditionCategory.Arabic_Name : s.ConditionCategory.Name
+                ConditionCategoryName = (int)LanguageId == (int)Languages.Arabic ? s.ConditionCategory.Arabic_Name : s.ConditionCategory.Name
 
             }).ToPagingResult(pagingRequest, 0);
         }
@@ -207,10 +212,10 @@ namespace BLL.Common
                     ConditionCode = x.ConditionCode,
                     PositionCode = positionCode,
                     IsMandatory = x.PositionConditions?.FirstOrDefault(p=>p.PositionCode==positionCode)?.IsMandatory ?? false,
-                    ConditionName = LanguageId == Languages.EN ? x.Name : x.Arabic_Name,
+                    ConditionName = LanguageId == Languages.English ? x.Name : x.Arabic_Name,
                     IsSelected = (x.PositionConditions?.FirstOrDefault(p=>p.PositionCode==positionCode)?.PositionConditionCode ?? 0) > 0,
                     ConditioncategoryCode = x.ConditioncategoryCode,
-                    ConditioncategoryName = LanguageId == Languages.EN ? x.ConditionCategory.Name : x.ConditionCategory.Arabic_Name
+                    ConditioncategoryName = LanguageId == Languages.English ? x.ConditionCategory.Name : x.ConditionCategory.Arabic_Name
             }).OrderByDescending(o => o.IsSelected).ToList();
 
 
@@ -234,10 +239,10 @@ namespace BLL.Common
                         ConditionCode = x.ConditionCode,
                         PositionCode = positionCode,
                         IsMandatory = x.IsMandatory,
-                        ConditionName = LanguageId == Languages.EN ? x.Condition.Name : x.Condition.Arabic_Name,
+                        ConditionName = LanguageId == Languages.English ? x.Condition.Name : x.Condition.Arabic_Name,
                         IsSelected = true,
                         ConditioncategoryCode = x.Condition.ConditioncategoryCode,
-                        ConditioncategoryName = LanguageId == Languages.EN ? x.Condition.ConditionCategory.Name : x.Condition.ConditionCategory.Arabic_Name
+                        ConditioncategoryName = LanguageId == Languages.English ? x.Condition.ConditionCategory.Name : x.Condition.ConditionCategory.Arabic_Name
                     }
                 ).Union(dbContext.Conditions.Where(w=>!positionConditionality.Contains(w.ConditionCode) && conditionCategoryIdz.Contains(w.ConditioncategoryCode))
                     .Select(p => new PositionConditionModel()
@@ -246,10 +251,10 @@ namespace BLL.Common
                         ConditionCode = p.ConditionCode,
                         PositionCode = positionCode,
                         IsMandatory = false,
-                        ConditionName = LanguageId == Languages.EN ? p.Name : p.Arabic_Name,
+                        ConditionName = LanguageId == Languages.English ? p.Name : p.Arabic_Name,
                         IsSelected = false,
                         ConditioncategoryCode = p.ConditioncategoryCode,
-                        ConditioncategoryName = LanguageId == Languages.EN ? p.ConditionCategory.Name : p.ConditionCategory.Arabic_Name
+                        ConditioncategoryName = LanguageId == Languages.English ? p.ConditionCategory.Name : p.ConditionCategory.Arabic_Name
                     })).OrderByDescending(o=>o.IsSelected).ToList();
             }
 
@@ -293,7 +298,7 @@ namespace BLL.Common
                         ConditionCode = x.ConditionCode,
                         PositionCode = positionCode,
                         IsMandatory = x.IsMandatory,
-                        ConditionName = LanguageId == Languages.EN ? x.Condition.Name : x.Condition.Arabic_Name,
+                        ConditionName = LanguageId == Languages.English ? x.Condition.Name : x.Condition.Arabic_Name,
                         IsSelected = false
                     }).ToList();
                 notExistPositionCondition.AddRange(positionConditionListByConditionCategory);

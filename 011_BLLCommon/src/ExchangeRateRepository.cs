@@ -11,7 +11,6 @@ using System.Collections.Generic;
 using System.Data.Entity;
 using System.Linq;
 using DALTATOArchitectureBase;
-using DALTATOArchitectureBase.Utilities.FileUtility;
 using DALTATOArchitectureBase.ExtensionMethods;
 #endregion
 

@@ -13,8 +13,8 @@ using AutoMapper;
 using BLL.Base;
 using System.Data;
 using Dapper;
-using DALTATOArchitectureBase.Configuration;
 using Models.WorkFlow;
+using LevelModel = Models.Common.LevelModel;
 
 namespace BLL.Common
 {
@@ -179,7 +179,7 @@ namespace BLL.Common
                     ConsolidatedReportCode = s.ConsolidatedReportCode,
                     Name = s.Name,
                     Arabic_Name = s.Arabic_Name,
-                    ReportName = LanguageId == (byte)Models.Base.Languages.innerEnglish ? s.ReportName : s.ReportNameAr
+                    ReportName = LanguageId == Models.Base.Languages.English ? s.ReportName : s.ReportNameAr
                 }).ToList();
         }
 
@@ -192,7 +192,7 @@ namespace BLL.Common
                     ConsolidatedReportCode = s.ConsolidatedReportCode,
                     Name = s.Name,
                     Arabic_Name = s.Arabic_Name,
-                    ReportName = LanguageId == (byte)Models.Base.Languages.innerEnglish ? s.ReportName : s.ReportNameAr
+                    ReportName = LanguageId == Models.Base.Languages.English ? s.ReportName : s.ReportNameAr
                 }).ToList();
         }
         public List<UserTypeModel> GetUserTypesNotification(int[] userTypeSelect)
@@ -247,7 +247,7 @@ namespace BLL.Common
                     LevelCode = s.LevelCode,
                     Name = s.Name,
                     Arabic_Name = s.Arabic_Name,
-                    LevelName = (int)currentLanguage == (int)Languages.innerArabic ? s.Arabic_Name : s.Name
+                    LevelName = (int)currentLanguage == (int)Languages.Arabic ? s.Arabic_Name : s.Name
 
                 }).ToList();
             }
@@ -256,7 +256,7 @@ namespace BLL.Common
                 LevelCode = s.LevelCode,
                 Name = s.LevelCode + "-" + s.Name,
                 Arabic_Name = s.LevelCode + "-" + s.Arabic_Name,
-                LevelName = (int)currentLanguage == (int)Languages.innerArabic ? s.Arabic_Name : s.Name
+                LevelName = (int)currentLanguage == (int)Languages.Arabic ? s.Arabic_Name : s.Name
 
             }).ToList();
 

@@ -8,7 +8,7 @@ using AutoMapper;
 using Models.Common;
 using Models.Personal;
 using System.Linq.Expressions;
-using DALTATOArchitectureBase.ExtensionMethods.LinqExtensions;
+using DALTATOArchitectureBase.ExtensionMethods;
 using Models.Base;
 
 namespace BLL.Common

@@ -1,6 +1,4 @@
 using Models.Base;
-using Models.ConsolidatedDashboard.Request;
-using Models.ConsolidatedDashboard.Response;
 using Models.WorkFlow;
 using System;
 using System.Collections.Generic;

@@ -43,7 +43,7 @@ namespace BLL.Common
                 List<PromotionRequestSignatureModel> UaserSig = GetPermissionRequestSig(id);
                 // The security-user repository is always created with Arabic, whatever language
                 // this repository uses.
-                var secUsersRepository = new SecurityUserRepository(ConnectionString, Languages.ar);
+                var secUsersRepository = new SecurityUserRepository(ConnectionString, Languages.Arabic);
                 // Only the first seven signatures fill a slot; any further rows are still loaded
                 // and their image decoded, but nothing is stored for them. Slot order follows the
                 // row order of the signature query, which has no ORDER BY.
@@ -218,7 +218,7 @@ namespace BLL.Common
             {
 
                 List<PromotionRequestSignatureModel> UaserSig = GetPermissionRequestSig(id);
-                var secUsersRepository = new SecurityUserRepository(ConnectionString, Languages.ar);
+                var secUsersRepository = new SecurityUserRepository(ConnectionString, Languages.Arabic);
                 for (int i = 0; i < UaserSig.Count; i++)
                 {
                     byte[] res = null;

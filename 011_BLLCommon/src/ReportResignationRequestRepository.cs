@@ -1,5 +1,6 @@
 using DAL.Base45;
 using DAL.Common;
+using DAL.WorkFlow;
 using Dapper;
 using Models.Base;
 using Models.BasicData;

@@ -4,7 +4,6 @@ using AutoMapper;
 using Models.Common;
 using DAL.Common;
 using Models.Base;
-using DALBase45;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -9,9 +9,7 @@ using Models.Base;
 using Models.Base.Resources;
 using Dapper;
 using System.Data;
-using DALTATOArchitectureBase.Models;
 using System.Text;
-using DALTATOArchitectureBase.BLOperation.Parameters;
 
 namespace BLL.Common
 {

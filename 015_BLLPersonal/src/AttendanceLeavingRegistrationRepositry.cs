@@ -12,7 +12,6 @@ using System.Data;
 using System.Text;
 using DALTATO.Utilities;
 using Models.Personal;
-using DAL.Base;
 using BLL.Common;
 
  namespace BLL.Personal

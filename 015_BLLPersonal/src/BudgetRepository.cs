@@ -71,5 +71,27 @@ namespace BLL.Personal
         {
             return (dbContext.Budgets.Where(p => sectionCodes.Contains(p.SectionCode) && p.PositionCode == positionCode)).Sum(p => p.Actual);
         }
+
+        // Budgets are keyed by section and position, not by one number, and are maintained
+        // elsewhere: the rest of IRepository is not offered here.
+        public BudgetModel GetById(int id)
+        {
+            throw new NotSupportedException();
+        }
+
+        public int Add(BudgetModel model)
+        {
+            throw new NotSupportedException();
+        }
+
+        public void Edit(BudgetModel model)
+        {
+            throw new NotSupportedException();
+        }
+
+        public void Delete(int id)
+        {
+            throw new NotSupportedException();
+        }
     }
 }

@@ -226,6 +226,13 @@ namespace BLL.Personal
             return lstTracksModel;
         }
 
+        // Delegations are listed only through the search above, which limits them to the caller's
+        // sections; an unfiltered list is not offered.
+        public List<EmpDelegationModel> GetAll()
+        {
+            throw new NotSupportedException();
+        }
+
         public EmpDelegationModel GetById(int id)
         {
             return Mapper.Map<Emp_Delegation, EmpDelegationModel>(dbContext.Emp_Delegation.Include(p => p.Emp_DelegationSection).Include(p => p.Emp_DelegationDetail).Single(p => p.DelegationId == id));

@@ -134,6 +134,11 @@ namespace BLL.Personal
             }).ToList();
         }
 
+        public List<EmployeeGroupModel> GetAll()
+        {
+            return Mapper.Map<List<EmployeeGroup>, List<EmployeeGroupModel>>(_dbContext.EmployeeGroups.ToList());
+        }
+
         public EmployeeGroupModel GetById(int id)
         {
             return Mapper.Map<EmployeeGroup, EmployeeGroupModel>(_dbContext.EmployeeGroups.Single(p => p.EmployeeGroupCode == id));

@@ -26,5 +26,17 @@ namespace Models.Personal
         public int? UserId { get; set; }
 
         public bool IsSelected { get; set; }
+
+        public byte LocationCode { get; set; }
+
+        public string PositionCode { get; set; }
+
+        public string UserFullName { get; set; }
+
+        public string SectionName { get; set; }
+
+        public string Sex { get; set; }
+
+        public System.Guid? EmployeeGuide { get; set; }
     }
 }

@@ -7,5 +7,12 @@ namespace Models.Personal
     /// </summary>
     public class EmployeeSearch : QuickSearchModel
     {
+        public int? EmpCode { get; set; }
+
+        public byte? LocationCode { get; set; }
+
+        public string SectionCode { get; set; }
+
+        public System.Collections.Generic.List<int> UserEmployees { get; set; }
     }
 }

@@ -36,7 +36,7 @@ namespace DALTATOArchitectureBase.Paging
             {
                 query = query.Skip((Math.Max(pagingRequest.Page, 1) - 1) * pagingRequest.PageSize).Take(pagingRequest.PageSize);
             }
-            result.Data = query.ToList();
+            result.Items = query.ToList();
             return result;
         }
 

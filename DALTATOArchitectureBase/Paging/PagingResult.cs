@@ -7,7 +7,7 @@ namespace DALTATOArchitectureBase.Paging
     /// </summary>
     public class PagingResult<T>
     {
-        public List<T> Data { get; set; } = new List<T>();
+        public List<T> Items { get; set; } = new List<T>();
 
         public int Total { get; set; }
     }

@@ -117,14 +117,14 @@ namespace Models.Base.Tests
                 Filter = new[] { new FilterObject { ColumnName = "Code", Operator = "gt", Value = "1" } }
             });
             Assert.Equal(4, result.Total);
-            Assert.Equal(new[] { 3, 2 }, result.Data.Select(r => r.Code));
+            Assert.Equal(new[] { 3, 2 }, result.Items.Select(r => r.Code));
         }
 
         [Fact]
         public void WithoutSortAnUnorderedQueryIsOrderedByTheFirstColumnAndAnOrderedOneKeepsItsOrder()
         {
-            Assert.Equal(new[] { 1, 2, 3, 4, 5 }, Rows.ToPagingResult(new PagingRequest()).Data.Select(r => r.Code));
-            Assert.Equal(new[] { "e", "d" }, Rows.OrderByDescending(r => r.Name).ToPagingResult(new PagingRequest { PageSize = 2 }, 0).Data.Select(r => r.Name));
+            Assert.Equal(new[] { 1, 2, 3, 4, 5 }, Rows.ToPagingResult(new PagingRequest()).Items.Select(r => r.Code));
+            Assert.Equal(new[] { "e", "d" }, Rows.OrderByDescending(r => r.Name).ToPagingResult(new PagingRequest { PageSize = 2 }, 0).Items.Select(r => r.Name));
         }
     }
 }

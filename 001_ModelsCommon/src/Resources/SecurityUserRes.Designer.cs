@@ -224,5 +224,35 @@ namespace Models.Common.Resources {
                 return ResourceManager.GetString("UserTypeRequired", resourceCulture);
             }
         }
+        
+        public static string FailedToSendResetEmail {
+            get {
+                return ResourceManager.GetString("FailedToSendResetEmail", resourceCulture);
+            }
+        }
+        
+        public static string LoggedInPasswordChanged {
+            get {
+                return ResourceManager.GetString("LoggedInPasswordChanged", resourceCulture);
+            }
+        }
+        
+        public static string PasswordNotPreviouslySet {
+            get {
+                return ResourceManager.GetString("PasswordNotPreviouslySet", resourceCulture);
+            }
+        }
+        
+        public static string PasswordSetForAdmin {
+            get {
+                return ResourceManager.GetString("PasswordSetForAdmin", resourceCulture);
+            }
+        }
+        
+        public static string RandomPasswordHasNotBeenSentPreviously {
+            get {
+                return ResourceManager.GetString("RandomPasswordHasNotBeenSentPreviously", resourceCulture);
+            }
+        }
     }
 }

@@ -1,0 +1,10 @@
+namespace Models.Common
+{
+    /// <summary>
+    /// Outcome of an edit that found nothing to change.
+    /// </summary>
+    public enum OperationStatus
+    {
+        NoDataChanged = 2
+    }
+}

@@ -1,0 +1,9 @@
+namespace DAL.Common
+{
+    using System;
+
+    public partial class AC_SecurityGroupLevel
+    {
+        public int SecurityGroupCode { get; set; }
+    }
+}

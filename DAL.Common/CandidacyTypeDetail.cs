@@ -1,0 +1,9 @@
+namespace DAL.Common
+{
+    using System;
+
+    public partial class CandidacyTypeDetail
+    {
+        public int CandidacyTypeDetailCode { get; set; }
+    }
+}

@@ -1,0 +1,10 @@
+namespace DAL.Common
+{
+    using System;
+
+    public partial class CloseAttendanceDetail
+    {
+        public int CloseAttendanceCode { get; set; }
+        public int? EmployeeCode { get; set; }
+    }
+}

@@ -1,0 +1,17 @@
+namespace DAL.Common
+{
+    using System;
+
+    public partial class ConfigParameter
+    {
+        public int ConfigCategoryCode { get; set; }
+        public string ConfigKey { get; set; }
+        public int RequestTypeId { get; set; }
+        public string ConfigValue { get; set; }
+        public int? OrderNo { get; set; }
+        public int ModifiedBy { get; set; }
+        public DateTime ModificationDate { get; set; }
+        public string Name { get; set; }
+        public string Arabic_Name { get; set; }
+    }
+}

@@ -1,0 +1,12 @@
+namespace DAL.Common
+{
+    using System;
+
+    public partial class Currencies
+    {
+        public int CurrencyCode { get; set; }
+        public string Arabic_Name { get; set; }
+        public string Name { get; set; }
+        public string ExchangeRates { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+namespace DAL.Common
+{
+    using System;
+
+    public partial class DefaultPagesForParentMenu
+    {
+        public int SecurityUserCode { get; set; }
+    }
+}

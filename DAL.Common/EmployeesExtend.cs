@@ -1,0 +1,9 @@
+namespace DAL.Common
+{
+    using System;
+
+    public partial class EmployeesExtend
+    {
+        public int ManagerCode { get; set; }
+    }
+}

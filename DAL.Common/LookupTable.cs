@@ -1,0 +1,16 @@
+namespace DAL.Common
+{
+    using System;
+
+    public partial class LookupTable
+    {
+        public int LookupTableId { get; set; }
+        public int CategoryCode { get; set; }
+        public string TableName { get; set; }
+        public string ControllerName { get; set; }
+        public string ActionName { get; set; }
+        public string DataValueField { get; set; }
+        public string DataTextFieldEn { get; set; }
+        public string DataTextFieldAr { get; set; }
+    }
+}

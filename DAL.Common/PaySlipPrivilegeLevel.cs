@@ -1,0 +1,9 @@
+namespace DAL.Common
+{
+    using System;
+
+    public partial class PaySlipPrivilegeLevel
+    {
+        public int PaySlipPrivilegeLevelCode { get; set; }
+    }
+}

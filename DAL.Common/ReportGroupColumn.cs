@@ -1,0 +1,9 @@
+namespace DAL.Common
+{
+    using System;
+
+    public partial class ReportGroupColumn
+    {
+        public int ReportGroupColumnCode { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+namespace DAL.Common
+{
+    using System;
+
+    public partial class ReportVariableFormula
+    {
+        public int ReportVariableFormulaCode { get; set; }
+    }
+}

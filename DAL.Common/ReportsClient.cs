@@ -1,0 +1,9 @@
+namespace DAL.Common
+{
+    using System;
+
+    public partial class ReportsClient
+    {
+        public int ReportCode { get; set; }
+    }
+}

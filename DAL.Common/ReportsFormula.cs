@@ -1,0 +1,9 @@
+namespace DAL.Common
+{
+    using System;
+
+    public partial class ReportsFormula
+    {
+        public int ReportsFormulaCode { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+namespace DAL.Common
+{
+    using System;
+
+    public partial class SecurityPrivilegeAction
+    {
+        public int ID { get; set; }
+    }
+}

@@ -1,0 +1,11 @@
+namespace DAL.Common
+{
+    using System;
+
+    public partial class SecurityUserFavoriteMenu
+    {
+        public int SystemMenuCode { get; set; }
+        public int SecurityUserCode { get; set; }
+        public int OrderNo { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+namespace DAL.Common
+{
+    using System;
+
+    public partial class SqlInterfaceHistory
+    {
+        public int SqlInterfaceHistoryCode { get; set; }
+    }
+}

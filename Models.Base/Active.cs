@@ -1,0 +1,8 @@
+namespace Models.Base
+{
+    public enum Active
+    {
+        No = 0,
+        Yes = 1
+    }
+}

@@ -1,0 +1,94 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.Common;
+using System.Data.Entity.Infrastructure.Interception;
+using System.Linq;
+using System.Reflection;
+using System.Transactions;
+
+namespace BLL.Personal.Tests
+{
+    /// <summary>
+    /// Lets Entity Framework run against no server: opening, closing and enlisting the
+    /// SqlConnection are suppressed, every command is recorded (text and parameters) instead of being
+    /// sent, and Reply gives the rows it reads back (by default one 0 for a COUNT, else none).
+    /// </summary>
+    public sealed class SqlCapture : IDbConnectionInterceptor, IDbCommandInterceptor, IDisposable
+    {
+        private readonly HashSet<DbConnection> opened = new HashSet<DbConnection>();
+
+        // An ambient transaction that the connection "joins" keeps SaveChanges from beginning a
+        // store transaction; it is never completed.
+        private readonly TransactionScope scope = new TransactionScope();
+
+        public SqlCapture()
+        {
+            DbInterception.Add(this);
+        }
+
+        public List<KeyValuePair<string, Dictionary<string, object>>> Commands { get; } = new List<KeyValuePair<string, Dictionary<string, object>>>();
+
+        public Func<string, DataTable> Reply { get; set; } = text =>
+        {
+            var table = new DataTable();
+            table.Columns.Add("A1", typeof(int));
+            if (text.Contains("COUNT(1)")) table.Rows.Add(0);
+            return table;
+        };
+
+        public string Sql => string.Join("\n", Commands.Select(c => c.Key));
+
+        public object Parameter(string name) => Commands.Last().Value[name];
+
+        public void Dispose()
+        {
+            DbInterception.Remove(this);
+            scope.Dispose();
+        }
+
+        private void Record(DbCommand command) =>
+            Commands.Add(new KeyValuePair<string, Dictionary<string, object>>(command.CommandText,
+                command.Parameters.Cast<DbParameter>().ToDictionary(p => p.ParameterName, p => p.Value)));
+
+        public void Opening(DbConnection c, DbConnectionInterceptionContext i)
+        {
+            i.SuppressExecution();
+            opened.Add(c);
+            // Entity Framework follows the store connection's StateChange event.
+            c.GetType().GetMethod("OnStateChange", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(c, new object[] { new StateChangeEventArgs(ConnectionState.Closed, ConnectionState.Open) });
+        }
+
+        public void StateGetting(DbConnection c, DbConnectionInterceptionContext<ConnectionState> i) { if (opened.Contains(c)) i.Result = ConnectionState.Open; }
+        public void Closing(DbConnection c, DbConnectionInterceptionContext i) { if (opened.Remove(c)) i.SuppressExecution(); }
+        public void EnlistingTransaction(DbConnection c, EnlistTransactionInterceptionContext i) { i.SuppressExecution(); }
+        public void NonQueryExecuting(DbCommand c, DbCommandInterceptionContext<int> i) { Record(c); i.Result = 1; }
+        public void ReaderExecuting(DbCommand c, DbCommandInterceptionContext<DbDataReader> i) { Record(c); i.Result = Reply(c.CommandText).CreateDataReader(); }
+        public void ScalarExecuting(DbCommand c, DbCommandInterceptionContext<object> i) { Record(c); i.Result = null; }
+
+        public void BeganTransaction(DbConnection c, BeginTransactionInterceptionContext i) { }
+        public void Closed(DbConnection c, DbConnectionInterceptionContext i) { }
+        public void ConnectionStringGetting(DbConnection c, DbConnectionInterceptionContext<string> i) { }
+        public void ConnectionStringGot(DbConnection c, DbConnectionInterceptionContext<string> i) { }
+        public void ConnectionStringSet(DbConnection c, DbConnectionPropertyInterceptionContext<string> i) { }
+        public void ConnectionStringSetting(DbConnection c, DbConnectionPropertyInterceptionContext<string> i) { }
+        public void ConnectionTimeoutGetting(DbConnection c, DbConnectionInterceptionContext<int> i) { }
+        public void ConnectionTimeoutGot(DbConnection c, DbConnectionInterceptionContext<int> i) { }
+        public void DatabaseGetting(DbConnection c, DbConnectionInterceptionContext<string> i) { }
+        public void DatabaseGot(DbConnection c, DbConnectionInterceptionContext<string> i) { }
+        public void DataSourceGetting(DbConnection c, DbConnectionInterceptionContext<string> i) { }
+        public void DataSourceGot(DbConnection c, DbConnectionInterceptionContext<string> i) { }
+        public void Disposed(DbConnection c, DbConnectionInterceptionContext i) { }
+        public void Disposing(DbConnection c, DbConnectionInterceptionContext i) { }
+        public void EnlistedTransaction(DbConnection c, EnlistTransactionInterceptionContext i) { }
+        public void BeginningTransaction(DbConnection c, BeginTransactionInterceptionContext i) { }
+        public void Opened(DbConnection c, DbConnectionInterceptionContext i) { }
+        public void ServerVersionGetting(DbConnection c, DbConnectionInterceptionContext<string> i) { }
+        public void ServerVersionGot(DbConnection c, DbConnectionInterceptionContext<string> i) { }
+        public void StateGot(DbConnection c, DbConnectionInterceptionContext<ConnectionState> i) { }
+        public void NonQueryExecuted(DbCommand c, DbCommandInterceptionContext<int> i) { }
+        public void ReaderExecuted(DbCommand c, DbCommandInterceptionContext<DbDataReader> i) { }
+        public void ScalarExecuted(DbCommand c, DbCommandInterceptionContext<object> i) { }
+    }
+}
