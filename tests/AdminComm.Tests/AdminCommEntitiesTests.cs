@@ -3,6 +3,7 @@ using System.Data;
 using System.Data.Entity.Infrastructure;
 using System.Linq;
 using DAL.AdminComm;
+using Tests.Shared;
 using Xunit;
 
 namespace AdminComm.Tests

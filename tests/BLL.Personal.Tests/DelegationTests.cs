@@ -5,6 +5,7 @@ using System.Linq;
 using DALTATOArchitectureBase.Paging;
 using Models.Base;
 using Models.Personal;
+using Tests.Shared;
 using Xunit;
 
 namespace BLL.Personal.Tests

@@ -9,6 +9,7 @@ using DAL.Personal;
 using Models.Attendance;
 using Models.Personal;
 using Models.Base;
+using Tests.Shared;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]

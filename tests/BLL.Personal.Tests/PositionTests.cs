@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Models.Base;
+using Tests.Shared;
 using Xunit;
 
 namespace BLL.Personal.Tests

@@ -11,6 +11,7 @@ using DAL.Logging;
 using DALTATOArchitectureBase.Paging;
 using Models.Base;
 using Models.Logging;
+using Tests.Shared;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]

@@ -7,7 +7,7 @@ using System.Linq;
 using System.Reflection;
 using System.Transactions;
 
-namespace Logging.Tests
+namespace Tests.Shared
 {
     /// <summary>
     /// Lets Entity Framework run against no server: opening, closing and enlisting the
