@@ -4,9 +4,9 @@ namespace DAL.Common
 
     public partial class AuditAction
     {
-        public int MenuCode { get; set; }
+        public int? MenuCode { get; set; }
         public int? UserCode { get; set; }
-        public string TimeAccessed { get; set; }
+        public DateTime TimeAccessed { get; set; }
         public int? AuditID { get; set; }
         public string AreaAccessed { get; set; }
         public string IPAddress { get; set; }

@@ -5,5 +5,7 @@ namespace DAL.Common
     public partial class CandidacyTypeDetail
     {
         public int CandidacyTypeDetailCode { get; set; }
+        public int CandidacyTypeCode { get; set; }
+        public int CandidatesTypeCode { get; set; }
     }
 }

@@ -5,6 +5,7 @@ namespace DAL.Common
     public partial class CloseAttendanceDetail
     {
         public int CloseAttendanceCode { get; set; }
-        public int? EmployeeCode { get; set; }
+        public int EmployeeCode { get; set; }
+        public int CloseAttendanceDetailCode { get; set; }
     }
 }

@@ -171,5 +171,17 @@ namespace DAL.Common
         public virtual DbSet<Rec_RankingAnswer> Rec_RankingAnswer { get; set; }
         public virtual DbSet<ForeignerUser> ForeignerUsers { get; set; }
         public virtual DbSet<PositionsGroup> PositionsGroups { get; set; }
+        public virtual DbSet<Org4> Org4 { get; set; }
+        public virtual DbSet<Org5> Org5 { get; set; }
+        public virtual DbSet<Org6> Org6 { get; set; }
+        public virtual DbSet<Org7> Org7 { get; set; }
+        public virtual DbSet<Org8> Org8 { get; set; }
+        public virtual DbSet<Org9> Org9 { get; set; }
+        public virtual DbSet<AC_Authority> AC_Authority { get; set; }
+        public virtual DbSet<AC_AuthorityDelegation> AC_AuthorityDelegation { get; set; }
+        public virtual DbSet<Companies> Companies { get; set; }
+        public virtual DbSet<SecurityUserFavoriteMenu> SecurityUserFavoriteMenus { get; set; }
+        public virtual DbSet<EmployeesExtend> EmployeesExtend { get; set; }
+        public virtual DbSet<Rec_QuestionType> Rec_QuestionType { get; set; }
     }
 }

@@ -14,7 +14,7 @@ namespace DAL.Common
         public string Name { get; set; }
         public string Arabic_Name { get; set; }
         public virtual ConditionCategory ConditionCategory { get; set; }
-        public int? ConditioncategoryCode { get; set; }
+        public int ConditioncategoryCode { get; set; }
         public virtual ICollection<PositionCondition> PositionConditions { get; set; }
     }
 }

@@ -6,9 +6,9 @@ namespace DAL.Common
     {
         public int ConfigCategoryCode { get; set; }
         public string ConfigKey { get; set; }
-        public int RequestTypeId { get; set; }
+        public int? RequestTypeId { get; set; }
         public string ConfigValue { get; set; }
-        public int? OrderNo { get; set; }
+        public int OrderNo { get; set; }
         public int ModifiedBy { get; set; }
         public DateTime ModificationDate { get; set; }
         public string Name { get; set; }

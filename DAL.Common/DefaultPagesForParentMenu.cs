@@ -5,5 +5,7 @@ namespace DAL.Common
     public partial class DefaultPagesForParentMenu
     {
         public int SecurityUserCode { get; set; }
+        public int ParentMenuCode { get; set; }
+        public int? DefaultPageCode { get; set; }
     }
 }

@@ -1,9 +1,15 @@
 namespace DAL.Common
 {
     using System;
+    using System.Collections.Generic;
 
     public partial class EmailTemplate
     {
+        public EmailTemplate()
+        {
+            this.EmailTemplateLevels = new HashSet<EmailTemplateLevel>();
+        }
+
         public int EmailTemplateCode { get; set; }
         public virtual EmailTemplateType EmailTemplateType { get; set; }
         public int EmailTemplateTypeCode { get; set; }
@@ -11,7 +17,7 @@ namespace DAL.Common
         public string MessageTemplate { get; set; }
         public string Name { get; set; }
         public string Arabic_Name { get; set; }
-        public string EmailTemplateLevels { get; set; }
+        public virtual ICollection<EmailTemplateLevel> EmailTemplateLevels { get; set; }
         public int JobTypeCode { get; set; }
         public byte? GeneralTypeCode { get; set; }
         public string Subject { get; set; }

@@ -10,7 +10,7 @@ namespace DAL.Common
         public DateTime? ClosedDate { get; set; }
         public string EmployeNote { get; set; }
         public DateTime? LastRemindTime { get; set; }
-        public int? EmployeCode { get; set; }
+        public int EmployeCode { get; set; }
         public DateTime DisplayOrientationFromDate { get; set; }
         public DateTime DisplayOrientationToDate { get; set; }
     }

@@ -11,7 +11,7 @@ namespace DAL.Common
         }
 
         public int EmployeeCandidacyID { get; set; }
-        public int? CandidacySetupCode { get; set; }
+        public int CandidacySetupCode { get; set; }
         public int? EmployeeCode { get; set; }
         public string SectionCode { get; set; }
         public virtual ICollection<EmployeeCandidacyQuality> EmployeeCandidacyQualities { get; set; }

@@ -7,13 +7,14 @@ namespace DAL.Common
     {
         public Event()
         {
+            this.EventSections = new HashSet<EventSection>();
             this.EventEmployees = new HashSet<EventEmployee>();
         }
 
         public int EventCode { get; set; }
         public int CreatedBy { get; set; }
         public virtual ICollection<EventEmployee> EventEmployees { get; set; }
-        public string EventSections { get; set; }
+        public virtual ICollection<EventSection> EventSections { get; set; }
         public DateTime? CreationDate { get; set; }
         public DateTime? CreationDateHijri { get; set; }
         public string Description { get; set; }

@@ -6,7 +6,7 @@ namespace DAL.Common
     {
         public int ExchangeRateId { get; set; }
         public virtual Currencies Currency { get; set; }
-        public decimal? Rate { get; set; }
+        public double Rate { get; set; }
         public DateTime RateDate { get; set; }
         public int CurrencyCode { get; set; }
     }

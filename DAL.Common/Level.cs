@@ -4,7 +4,7 @@ namespace DAL.Common
 
     public partial class Level
     {
-        public int LevelCode { get; set; }
+        public byte LevelCode { get; set; }
         public string Name { get; set; }
         public string Arabic_Name { get; set; }
     }

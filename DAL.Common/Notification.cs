@@ -1,11 +1,17 @@
 namespace DAL.Common
 {
     using System;
+    using System.Collections.Generic;
 
     public partial class Notification
     {
+        public Notification()
+        {
+            this.NotificationUsers = new HashSet<NotificationUser>();
+        }
+
         public int NotificationCode { get; set; }
-        public string NotificationUsers { get; set; }
+        public virtual ICollection<NotificationUser> NotificationUsers { get; set; }
         public int NotificationTypeCode { get; set; }
         public int? EntityCode { get; set; }
         public DateTime CreationDate { get; set; }

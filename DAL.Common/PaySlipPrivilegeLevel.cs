@@ -5,5 +5,6 @@ namespace DAL.Common
     public partial class PaySlipPrivilegeLevel
     {
         public int PaySlipPrivilegeLevelCode { get; set; }
+        public int PaySlipPrivilegeId { get; set; }
     }
 }

@@ -7,7 +7,7 @@ namespace DAL.Common
         public int PositionConditionCode { get; set; }
         public string PositionCode { get; set; }
         public virtual Condition Condition { get; set; }
-        public int? ConditionCode { get; set; }
+        public int ConditionCode { get; set; }
         public bool IsMandatory { get; set; }
     }
 }

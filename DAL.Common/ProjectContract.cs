@@ -5,6 +5,6 @@ namespace DAL.Common
     public partial class ProjectContract
     {
         public int ProjectCode { get; set; }
-        public int? ContractCode { get; set; }
+        public byte ContractCode { get; set; }
     }
 }

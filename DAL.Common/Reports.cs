@@ -7,6 +7,10 @@ namespace DAL.Common
     {
         public Reports()
         {
+            this.ReportsClients = new HashSet<ReportsClient>();
+            this.ReportsFormulas = new HashSet<ReportsFormula>();
+            this.ReportsExceptCountries = new HashSet<ReportsExceptCountry>();
+            this.ParameterReports = new HashSet<ParameterReport>();
             this.ReportsAppModules = new HashSet<ReportsAppModule>();
             this.ReportSecurityGroups = new HashSet<ReportSecurityGroup>();
             this.ReportSecurityUsers = new HashSet<ReportSecurityUser>();
@@ -14,10 +18,10 @@ namespace DAL.Common
 
         public int ReportCode { get; set; }
         public virtual ICollection<ReportsAppModule> ReportsAppModules { get; set; }
-        public string ParameterReports { get; set; }
-        public string ReportsExceptCountries { get; set; }
-        public string ReportsFormulas { get; set; }
-        public string ReportsClients { get; set; }
+        public virtual ICollection<ParameterReport> ParameterReports { get; set; }
+        public virtual ICollection<ReportsExceptCountry> ReportsExceptCountries { get; set; }
+        public virtual ICollection<ReportsFormula> ReportsFormulas { get; set; }
+        public virtual ICollection<ReportsClient> ReportsClients { get; set; }
         public virtual ICollection<ReportSecurityGroup> ReportSecurityGroups { get; set; }
         public virtual ICollection<ReportSecurityUser> ReportSecurityUsers { get; set; }
         public bool IsPredefined { get; set; }

@@ -5,5 +5,6 @@ namespace DAL.Common
     public partial class ReportsClient
     {
         public int ReportCode { get; set; }
+        public int ClientCode { get; set; }
     }
 }

@@ -5,5 +5,6 @@ namespace DAL.Common
     public partial class ReportsExceptCountry
     {
         public int ReportCode { get; set; }
+        public int CountryCode { get; set; }
     }
 }

@@ -5,5 +5,6 @@ namespace DAL.Common
     public partial class ReportsFormula
     {
         public int ReportsFormulaCode { get; set; }
+        public int ReportCode { get; set; }
     }
 }

@@ -18,7 +18,7 @@ namespace DAL.Common
         public int SecurityGroupCode { get; set; }
         public string Arabic_Name { get; set; }
         public string Name { get; set; }
-        public string PasswordPolicy { get; set; }
+        public virtual PasswordPolicy PasswordPolicy { get; set; }
         public bool IsEditable { get; set; }
         public virtual ICollection<SecurityUser> SecurityUsers { get; set; }
         public virtual ICollection<SecurityGrouplevel> SecurityGrouplevels { get; set; }
@@ -27,5 +27,6 @@ namespace DAL.Common
         public virtual ICollection<AC_SecurityGroupLevel> AC_SecurityGroupLevel { get; set; }
         public virtual ICollection<AC_SecurityGroupTransType> AC_SecurityGroupTransType { get; set; }
         public bool IsDefault { get; set; }
+        public int? PasswordPolicyCode { get; set; }
     }
 }

@@ -8,6 +8,7 @@ namespace DAL.Common
         public string DescriptionAR { get; set; }
         public string DescriptionEN { get; set; }
         public int? SystemMenuCode { get; set; }
-        public int PrivilegeType { get; set; }
+        public byte PrivilegeType { get; set; }
+        public virtual SystemMenu SystemMenu { get; set; }
     }
 }

@@ -7,6 +7,7 @@ namespace DAL.Common
     {
         public SecurityUser()
         {
+            this.SecurityUserDetails = new HashSet<SecurityUserDetail>();
             this.SecurityUserFavoriteMenus = new HashSet<SecurityUserFavoriteMenu>();
             this.SecurityUserEmailNotification = new HashSet<SecurityUserEmailNotification>();
             this.SecurityUserLocations = new HashSet<SecurityUserLocation>();
@@ -45,7 +46,7 @@ namespace DAL.Common
         public virtual ICollection<SecurityUserBranch> SecurityUserBranches { get; set; }
         public string SignaturePhoto { get; set; }
         public int? ClientUserCode { get; set; }
-        public string SecurityUserDetails { get; set; }
+        public virtual ICollection<SecurityUserDetail> SecurityUserDetails { get; set; }
         public bool IsHr { get; set; }
         public bool RecruitResponsibleInterview { get; set; }
     }

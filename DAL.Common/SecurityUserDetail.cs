@@ -8,5 +8,6 @@ namespace DAL.Common
         public int SecurityUserID { get; set; }
         public int CreatedBy { get; set; }
         public DateTime CreationDate { get; set; }
+        public int ID { get; set; }
     }
 }

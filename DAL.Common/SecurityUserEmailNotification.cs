@@ -6,5 +6,6 @@ namespace DAL.Common
     {
         public int SecurityUserCode { get; set; }
         public int EmailTemplateTypeCode { get; set; }
+        public int SecurityUserEmailNotificationCode { get; set; }
     }
 }

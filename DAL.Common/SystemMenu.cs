@@ -7,6 +7,7 @@ namespace DAL.Common
     {
         public SystemMenu()
         {
+            this.SubSystemMenus = new HashSet<SystemMenu>();
             this.SystemMenuModules = new HashSet<SystemMenuModule>();
         }
 
@@ -21,5 +22,7 @@ namespace DAL.Common
         public int ParentID { get; set; }
         public virtual SystemMenu ParentSystemMenu { get; set; }
         public int? Sequence { get; set; }
+        public virtual ICollection<SystemMenu> SubSystemMenus { get; set; }
+        public string ImageURL { get; set; }
     }
 }

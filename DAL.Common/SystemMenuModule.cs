@@ -7,5 +7,6 @@ namespace DAL.Common
         public int SystemMenuModuleCode { get; set; }
         public int SystemMenuCode { get; set; }
         public int AppModuleCode { get; set; }
+        public virtual AppModule AppModule { get; set; }
     }
 }

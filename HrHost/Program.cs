@@ -65,6 +65,8 @@ namespace HrHost
                 DAL.Logging.LoggingAutoMapperConfig.Configure(cfg);
                 DAL.Housing.HousingAutoMapperConfig.Configure(cfg);
                 BLL.Personal.PersonalAutoMapperConfig.Configure(cfg);
+                BLL.Common.CommonAutoMapperConfig.Configure(cfg);
+                BLL.AdminComm.AdminCommAutoMapperConfig.Configure(cfg);
             });
         }
 

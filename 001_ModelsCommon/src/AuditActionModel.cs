@@ -16,13 +16,13 @@ namespace Models.Common
 
         public string IPAddress { get; set; }
 
-        public int MenuCode { get; set; }
+        public int? MenuCode { get; set; }
 
         public string MenuFullName { get; set; }
 
         public int? SrchUserCode { get; set; }
 
-        public string TimeAccessed { get; set; }
+        public DateTime TimeAccessed { get; set; }
 
         public DateTime? ToDate { get; set; }
 

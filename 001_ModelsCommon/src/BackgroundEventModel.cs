@@ -12,9 +12,9 @@ namespace Models.Common
 
         public int? Code { get; set; }
 
-        public DateTime? DateFtom { get; set; }
+        public DateTime DateFtom { get; set; }
 
-        public DateTime? DateTo { get; set; }
+        public DateTime DateTo { get; set; }
 
         public string FileName { get; set; }
     }

@@ -16,9 +16,9 @@ namespace Models.Common
 
         public List<CandidacyTypePenaltyModel> CandidacyTypePenalty { get; set; }
 
-        public string FinishedTestPeriod { get; set; }
+        public bool FinishedTestPeriod { get; set; }
 
-        public DateTime? MonthsCountAfterHiringDate { get; set; }
+        public int MonthsCountAfterHiringDate { get; set; }
 
         public string Name { get; set; }
     }

@@ -17,6 +17,6 @@ namespace Models.Common
 
         public string PenaltyCategoryName { get; set; }
 
-        public string PreventFromCandidature { get; set; }
+        public bool? PreventFromCandidature { get; set; }
     }
 }

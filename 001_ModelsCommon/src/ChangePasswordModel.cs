@@ -10,7 +10,7 @@ namespace Models.Common
     {
         public string OldPassword { get; set; }
 
-        public List<PasswordModel> Password { get; set; }
+        public string Password { get; set; }
 
         public int? SecurityUserCode { get; set; }
     }

@@ -10,7 +10,7 @@ namespace Models.Common
     {
         public int CloseAttendanceCode { get; set; }
 
-        public string CloseAttendanceDetail { get; set; }
+        public List<CloseAttendanceDetailModel> CloseAttendanceDetail { get; set; }
 
         public string CreatedBy { get; set; }
 

@@ -5,7 +5,7 @@ namespace Models.Common
     /// </summary>
     public class ConditionCategoryModel
     {
-        public int ConditioncategoryCode { get; set; }
+        public int? ConditioncategoryCode { get; set; }
 
         public string Name { get; set; }
 

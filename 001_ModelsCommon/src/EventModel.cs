@@ -24,7 +24,7 @@ namespace Models.Common
 
         public List<EventEmployeeModel> EventEmployees { get; set; }
 
-        public string EventSections { get; set; }
+        public List<EventSectionModel> EventSections { get; set; }
 
         public bool IsAllDay { get; set; }
 

@@ -10,15 +10,15 @@ namespace Models.Common
     {
         public DateTime? FromCreationDate { get; set; }
 
-        public bool IsReaded { get; set; }
+        public bool? IsReaded { get; set; }
 
         public int? NotificationCode { get; set; }
 
         public int? NotificationTypeCode { get; set; }
 
-        public string SortBy { get; set; }
+        public int? SortBy { get; set; }
 
-        public string SrchIsAction { get; set; }
+        public bool? SrchIsAction { get; set; }
 
         public DateTime? ToCreationDate { get; set; }
 

@@ -5,5 +5,8 @@ namespace Models.Common
     /// </summary>
     public class NotificationUserModel
     {
+        public int UserCode { get; set; }
+
+        public bool IsReaded { get; set; }
     }
 }

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 namespace Models.Common
 {
     /// <summary>
@@ -5,11 +6,11 @@ namespace Models.Common
     /// </summary>
     public class OrientationModel
     {
-        public int OrientationCode { get; set; }
+        public int? OrientationCode { get; set; }
 
-        public string OrientationFiles { get; set; }
+        public List<OrientationFileModel> OrientationFiles { get; set; }
 
-        public string EmployeOrientations { get; set; }
+        public List<EmployeOrientationModel> EmployeOrientations { get; set; }
 
         public string Name { get; set; }
 

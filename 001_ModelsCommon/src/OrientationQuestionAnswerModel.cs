@@ -28,8 +28,8 @@ namespace Models.Common
 
         public int? QuestionTypeCode { get; set; }
 
-        public string RankingAnswers { get; set; }
+        public List<RankingAnswerModel> RankingAnswers { get; set; }
 
-        public string RatingAnswers { get; set; }
+        public List<RatingAnswerModel> RatingAnswers { get; set; }
     }
 }

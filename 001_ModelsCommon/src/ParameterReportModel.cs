@@ -8,8 +8,20 @@ namespace Models.Common
     /// </summary>
     public class ParameterReportModel
     {
-        public List<ParameterModel> Parameter { get; set; }
+        public ParameterModel Parameter { get; set; }
 
         public int ParameterCode { get; set; }
+
+        public bool IsSelected { get; set; }
+
+        public bool IsRequired { get; set; }
+
+        public bool DisplayMultiSelect { get; set; }
+
+        public string DefaultValueFrom { get; set; }
+
+        public string DefaultValueTo { get; set; }
+
+        public int SelectionTable { get; set; }
     }
 }

@@ -12,12 +12,12 @@ namespace Models.Common
 
         public DateTime? HiringDate { get; set; }
 
-        public int? IdNumber { get; set; }
+        public string IdNumber { get; set; }
 
         public string PassportNum { get; set; }
 
         public string UserName { get; set; }
 
-        public string YearOfBirth { get; set; }
+        public int? YearOfBirth { get; set; }
     }
 }

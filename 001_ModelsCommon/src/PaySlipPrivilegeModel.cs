@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 namespace Models.Common
 {
     /// <summary>
@@ -5,8 +6,8 @@ namespace Models.Common
     /// </summary>
     public class PaySlipPrivilegeModel
     {
-        public int PaySlipPrivilegeId { get; set; }
+        public int? PaySlipPrivilegeId { get; set; }
 
-        public string PaySlipPrivilegeLevels { get; set; }
+        public List<PaySlipPrivilegeLevelsModel> PaySlipPrivilegeLevels { get; set; }
     }
 }

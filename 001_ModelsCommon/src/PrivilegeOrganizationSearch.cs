@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 namespace Models.Common
 {
     /// <summary>
@@ -5,26 +6,26 @@ namespace Models.Common
     /// </summary>
     public class PrivilegeOrganizationSearch
     {
-        public int? DepartmentCode { get; set; }
+        public string DepartmentCode { get; set; }
 
-        public int? DepartmentOutOrgCode { get; set; }
+        public string DepartmentOutOrgCode { get; set; }
 
-        public int? DivisionCode { get; set; }
+        public string DivisionCode { get; set; }
 
-        public int? EmployeeCode { get; set; }
+        public int EmployeeCode { get; set; }
 
-        public int? LocationCode { get; set; }
+        public byte? LocationCode { get; set; }
 
         public bool OutOrganization { get; set; }
 
-        public int? SectionCode { get; set; }
+        public string SectionCode { get; set; }
 
-        public int? SectionOutOrgCode { get; set; }
+        public string SectionOutOrgCode { get; set; }
 
-        public string UserEmployees { get; set; }
+        public List<int> UserEmployees { get; set; }
 
         public int? UserId { get; set; }
 
-        public string UserLocations { get; set; }
+        public List<byte> UserLocations { get; set; }
     }
 }

@@ -11,7 +11,7 @@ namespace Models.Common
 
         public string QuestionDescription { get; set; }
 
-        public string QuestionKind { get; set; }
+        public byte QuestionKind { get; set; }
 
         public int? QuestionTemplateCode { get; set; }
 

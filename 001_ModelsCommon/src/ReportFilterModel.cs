@@ -18,13 +18,13 @@ namespace Models.Common
 
         public string DescriptionEn { get; set; }
 
-        public string DisplayMultiSelect { get; set; }
+        public bool DisplayMultiSelect { get; set; }
 
         public string FilterTableName { get; set; }
 
         public bool IsRequired { get; set; }
 
-        public List<LookupTableModel> LookupTable { get; set; }
+        public LookupTableModel LookupTable { get; set; }
 
         public int ParameterCode { get; set; }
 

@@ -14,15 +14,15 @@ namespace Models.Common
 
         public string Name { get; set; }
 
-        public int ReportCode { get; set; }
+        public int? ReportCode { get; set; }
 
-        public string ReportFilterList { get; set; }
+        public List<ReportFilterModel> ReportFilterList { get; set; }
 
         public string ReportName { get; set; }
 
         public string ReportNameEn { get; set; }
 
-        public string ReportsAppModules { get; set; }
+        public List<ReportsAppModuleModel> ReportsAppModules { get; set; }
 
         public string ReportsAppModulesNames { get; set; }
 

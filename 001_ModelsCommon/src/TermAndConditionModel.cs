@@ -12,6 +12,8 @@ namespace Models.Common
 
         public bool Closed { get; set; }
 
+        public bool CanEdit { get; set; }
+
         public DateTime? CreationDate { get; set; }
 
         public string Subject { get; set; }

@@ -22,9 +22,9 @@ namespace Models.Common
 
         public int? SecurityUserCode { get; set; }
 
-        public string UserEmailNotifications { get; set; }
+        public List<SecurityUserEmailNotificationModel> UserEmailNotifications { get; set; }
 
-        public string UserFavoriteMenus { get; set; }
+        public List<SecurityUserFavoriteMenuModel> UserFavoriteMenus { get; set; }
 
         public string UserImage { get; set; }
 

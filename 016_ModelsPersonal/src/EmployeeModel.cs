@@ -27,16 +27,12 @@ namespace Models.Personal
 
         public bool IsSelected { get; set; }
 
-        public byte LocationCode { get; set; }
+        public byte? LocationCode { get; set; }
 
         public string PositionCode { get; set; }
 
         public string UserFullName { get; set; }
 
         public string SectionName { get; set; }
-
-        public string Sex { get; set; }
-
-        public System.Guid? EmployeeGuide { get; set; }
     }
 }

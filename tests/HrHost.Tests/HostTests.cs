@@ -34,6 +34,9 @@ namespace HrHost.Tests
         [InlineData("VisaStatusService GetAll English")]
         [InlineData("HousingLookupService GetHousingTypes")]
         [InlineData("HousingTransactionService GetById 5 Arabic")]
+        [InlineData("AppModuleRepository GetLicensedAppModules")]
+        [InlineData("PriorityDegreeRepository GetAll")]
+        [InlineData("MachineRepository GetAll")]
         [InlineData("AuditingRepository GetAllAuditActions {} false \"\" {\\\"PageSize\\\":20}")]
         public void BuildsTheClassAsTheFrontEndDidUpToTheDatabase(string job)
         {

@@ -1,0 +1,157 @@
+using AutoMapper;
+using DAL.Common;
+using DAL.WorkFlow;
+using DALTATOArchitectureBase.Paging;
+using Models.Common;
+using Models.WorkFlow;
+
+namespace BLL.Common
+{
+    /// <summary>
+    /// The entity/model maps that the common repositories map with (Mapper.Map&lt;A, B&gt;), for the
+    /// start's one Mapper.Initialize.
+    /// </summary>
+    public static class CommonAutoMapperConfig
+    {
+        public static void Configure(IMapperConfigurationExpression cfg)
+        {
+            // Paged results map their rows through the element maps below.
+            cfg.CreateMap(typeof(PagingResult<>), typeof(PagingResult<>));
+            cfg.CreateMap<AuditActionModel, AuditAction>();
+            cfg.CreateMap<CandidacySetup, CandidacySetupModel>();
+            cfg.CreateMap<CandidacySetupModel, CandidacySetup>();
+            cfg.CreateMap<CandidacySetupMonthModel, CandidacySetupMonth>();
+            cfg.CreateMap<CandidacyType, CandidacyTypeModel>();
+            cfg.CreateMap<CandidacyTypeDetailModel, CandidacyTypeDetail>();
+            cfg.CreateMap<CandidacyTypeModel, CandidacyType>();
+            cfg.CreateMap<CandidacyTypePenaltyModel, CandidacyTypePenalty>();
+            cfg.CreateMap<CategoryTask, CategoryTaskModel>();
+            cfg.CreateMap<CategoryTaskModel, CategoryTask>();
+            cfg.CreateMap<City, CityModel>();
+            cfg.CreateMap<CityModel, City>();
+            cfg.CreateMap<CloseAttendance, CloseAttendanceModel>();
+            cfg.CreateMap<CloseAttendanceDetailModel, CloseAttendanceDetail>();
+            cfg.CreateMap<CloseAttendanceModel, CloseAttendance>();
+            cfg.CreateMap<CompanyRegulation, CompanyRegulationModel>();
+            cfg.CreateMap<CompanyRegulationModel, CompanyRegulation>();
+            cfg.CreateMap<ConditionCategory, ConditionCategoryModel>();
+            cfg.CreateMap<ConditionCategoryModel, ConditionCategory>();
+            cfg.CreateMap<ConditionModel, DAL.Common.Condition>();
+            cfg.CreateMap<ConfigCategory, ConfigCategoryModel>();
+            cfg.CreateMap<ConfigParameter, ConfigParameterModel>();
+            cfg.CreateMap<ConfigParameterModel, ConfigParameter>();
+            cfg.CreateMap<ConfigurationUpdate, ConfigurationUpdateModel>();
+            cfg.CreateMap<Currencies, CurrencyModel>();
+            cfg.CreateMap<CurrencyModel, Currencies>();
+            cfg.CreateMap<DAL.Common.Condition, ConditionModel>();
+            cfg.CreateMap<DAL.Common.DefaultPagesForParentMenu, DefaultPagesForParentMenuModel>();
+            cfg.CreateMap<DAL.Common.LookupTable, LookupTableModel>();
+            cfg.CreateMap<DAL.Common.Parameter, ParameterModel>();
+            cfg.CreateMap<DAL.Common.Reports, ReportsModel>();
+            cfg.CreateMap<DAL.Common.Task, TaskModel>();
+            cfg.CreateMap<DAL.Common.UserEmployeeOrganization, UserEmployeeOrganizationModel>();
+            cfg.CreateMap<DefaultPagesForParentMenu, DefaultPagesForParentMenuModel>();
+            cfg.CreateMap<DefaultPagesForParentMenuModel, DefaultPagesForParentMenu>();
+            cfg.CreateMap<EmailTemplate, EmailTemplateModel>();
+            cfg.CreateMap<EmailTemplateModel, EmailTemplate>();
+            cfg.CreateMap<EmployeOrientationModel, EmployeOrientation>();
+            cfg.CreateMap<EmployeeCandidacy, EmployeeCandidacyModel>();
+            cfg.CreateMap<EmployeeCandidacyModel, EmployeeCandidacy>();
+            cfg.CreateMap<EmployeeCandidacyQualityModel, EmployeeCandidacyQuality>();
+            cfg.CreateMap<EmployeeSkillModel, EmployeesSkill>();
+            cfg.CreateMap<EmployeesSkill, EmployeeSkillModel>();
+            cfg.CreateMap<Event, EventModel>();
+            cfg.CreateMap<EventEmployee, EventEmployeeModel>();
+            cfg.CreateMap<EventEmployeeModel, EventEmployee>();
+            cfg.CreateMap<EventModel, Event>();
+            cfg.CreateMap<EventSectionModel, EventSection>();
+            cfg.CreateMap<ExchangeRate, ExchangeRateModel>();
+            cfg.CreateMap<ExchangeRateModel, ExchangeRate>();
+            cfg.CreateMap<INV_ItemUnits, InvItemUnitsModel>();
+            cfg.CreateMap<INV_Items, InvItemsModel>();
+            cfg.CreateMap<INV_Stores, InvStoresModel>();
+            cfg.CreateMap<LabelsName, LabelsNameModel>();
+            cfg.CreateMap<LabelsNameModel, LabelsName>();
+            cfg.CreateMap<Location, LocationModel>();
+            cfg.CreateMap<MobileNotificationTemplate, MobileNotificationTemplateModel>();
+            cfg.CreateMap<MobileNotificationTemplateModel, MobileNotificationTemplate>();
+            cfg.CreateMap<MobileNotificationType, MobileNotificationTypeModel>();
+            cfg.CreateMap<Models.Common.SqlInterfaceHistoryModel, DAL.Common.SqlInterfaceHistory>();
+            cfg.CreateMap<News, NewsModel>();
+            cfg.CreateMap<NewsModel, DAL.Common.News>();
+            cfg.CreateMap<Notification, NotificationModel>();
+            cfg.CreateMap<NotificationModel, Notification>();
+            cfg.CreateMap<Orientation, OrientationModel>();
+            cfg.CreateMap<OrientationFile, OrientationFileModel>();
+            cfg.CreateMap<OrientationFileModel, OrientationFile>();
+            cfg.CreateMap<OrientationModel, Orientation>();
+            cfg.CreateMap<OrientationQuestionAnswer, OrientationQuestionAnswerModel>();
+            cfg.CreateMap<OrientationsFilesSubtitle, OrientationsFilesSubtitleModel>();
+            cfg.CreateMap<OrientationsFilesSubtitleModel, OrientationsFilesSubtitle>();
+            cfg.CreateMap<OrientationsQuestionModel, OrientationsQuestion>();
+            cfg.CreateMap<PagingResult<DAL.Common.Task>, PagingResult<TaskModel>>();
+            cfg.CreateMap<PasswordPolicy, PasswordPolicyModel>();
+            cfg.CreateMap<SecurityGroup, SecurityGroupModel>();
+            cfg.CreateMap<Parameter, ParameterModel>();
+            cfg.CreateMap<ParameterModel, Parameter>();
+            cfg.CreateMap<ParameterReport, ParameterReportModel>();
+            cfg.CreateMap<PasswordPolicyModel, PasswordPolicy>();
+            cfg.CreateMap<PaySlipNotificationModel, PaySlipNotification>();
+            cfg.CreateMap<PaySlipPrivilege, PaySlipPrivilegeModel>();
+            cfg.CreateMap<PaySlipPrivilegeLevelsModel, PaySlipPrivilegeLevel>();
+            cfg.CreateMap<PaySlipPrivilegeModel, PaySlipPrivilege>();
+            cfg.CreateMap<PositionConditionModel, DAL.Common.PositionCondition>();
+            cfg.CreateMap<QualityStandard, QualityStandardModel>();
+            cfg.CreateMap<QualityStandardModel, QualityStandard>();
+            cfg.CreateMap<RelativeType, RelativeTypeModel>();
+            cfg.CreateMap<RelativeTypeModel, RelativeType>();
+            cfg.CreateMap<ReportGroupColumn, ReportGroupColumnModel>();
+            cfg.CreateMap<ReportGroupTable, ReportGroupTableModel>();
+            cfg.CreateMap<ReportSortTable, ReportSortTableModel>();
+            cfg.CreateMap<ReportVariableFormula, ReportVariableFormulaModel>();
+            cfg.CreateMap<ReportsGroup, ReportsGroupModel>();
+            cfg.CreateMap<ReportsGroupModel, ReportsGroup>();
+            cfg.CreateMap<ReportsModel, DAL.Common.Reports>();
+            cfg.CreateMap<ReportsModel, Reports>();
+            cfg.CreateMap<SecUserGeneralTypeModel, SecUserGeneralType>();
+            cfg.CreateMap<SecurityGroupDetail, SecurityGroupDetailModel>();
+            cfg.CreateMap<SecurityGroupExportAuthorityModel, AC_SecurityGroupExportAuthority>();
+            cfg.CreateMap<SecurityGroupGeneralTypeModel, SecurityGroupGeneralType>();
+            cfg.CreateMap<SecurityGroupLevelModel, AC_SecurityGroupLevel>();
+            cfg.CreateMap<SecurityGroupModel, SecurityGroup>();
+            cfg.CreateMap<SecurityGroupTransTypeModel, AC_SecurityGroupTransType>();
+            cfg.CreateMap<SecurityGrouplevelsModel, SecurityGrouplevel>();
+            cfg.CreateMap<SecurityLoginLogModel, SecurityLoginLog>();
+            cfg.CreateMap<SecurityPrivilege, SecurityPrivilegeModel>();
+            cfg.CreateMap<SecurityPrivilegeAction, SecurityPrivilegeActionModel>();
+            cfg.CreateMap<SecurityPrivilegeModel, SecurityPrivilege>();
+            cfg.CreateMap<SecurityUser, LoggedUser>();
+            cfg.CreateMap<SecurityUser, SecurityUserModel>();
+            cfg.CreateMap<SecurityUserBranchModel, SecurityUserBranch>();
+            cfg.CreateMap<SecurityUserDetail, SecurityUserDetailModel>();
+            cfg.CreateMap<SecurityUserEmailNotificationModel, SecurityUserEmailNotification>();
+            cfg.CreateMap<SecurityUserEmployee, SecurityUserEmployeeModel>();
+            cfg.CreateMap<SecurityUserFavoriteMenuModel, SecurityUserFavoriteMenu>();
+            cfg.CreateMap<SecurityUserForgotPassword, SecurityUserForgotPasswordModel>();
+            cfg.CreateMap<SecurityUserForgotPasswordModel, SecurityUserForgotPassword>();
+            cfg.CreateMap<SecurityUserLocationModel, SecurityUserLocation>();
+            cfg.CreateMap<SecurityUserModel, SecurityUser>();
+            cfg.CreateMap<SecurityUserSection, SecurityUserSectionModel>();
+            cfg.CreateMap<SkillTypeModel, SkillsType>();
+            cfg.CreateMap<SkillsType, SkillTypeModel>();
+            cfg.CreateMap<SystemMenu, SystemMenuModel>();
+            cfg.CreateMap<SystemMenuModel, SystemMenu>();
+            cfg.CreateMap<SystemMenuModuleModel, SystemMenuModule>();
+            cfg.CreateMap<TaskModel, DAL.Common.Task>();
+            cfg.CreateMap<TermAndConditionModel, TermsAndCondition>();
+            cfg.CreateMap<TermsAndCondition, TermAndConditionModel>();
+            cfg.CreateMap<TimeSheetModel, TimeSheet>();
+            cfg.CreateMap<UserEmployeeOrganizationModel, DAL.Common.UserEmployeeOrganization>();
+            cfg.CreateMap<UserModifyAttendance, UserModifyAttendanceModel>();
+            cfg.CreateMap<UserModifyAttendanceModel, UserModifyAttendance>();
+            cfg.CreateMap<UsersTermsAndConditionModel, UsersTermsAndCondition>();
+            cfg.CreateMap<WF_Customer, CustomerModel>();
+            cfg.CreateMap<WF_Vendor, VendorModel>();
+        }
+    }
+}

@@ -1,0 +1,81 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using DALTATOArchitectureBase.Paging;
+using Models.Base;
+using Models.Common;
+using Models.WorkFlow;
+using Tests.Shared;
+using Xunit;
+
+namespace BLL.Common.Tests
+{
+    public class AppModuleRepositoryTests
+    {
+        [Fact]
+        public void LicensedModulesAreReadByTheirLicenceFlag()
+        {
+            using (var sql = new SqlCapture())
+            using (var repository = new AppModuleRepository(CommonModelTests.Connection, Languages.English))
+            {
+                Assert.Empty(repository.GetLicensedAppModules());
+                Assert.Contains("FROM [dbo].[AppModule]", sql.Sql);
+                Assert.Contains("WHERE [Extent1].[IsLicensed] = 1", sql.Sql);
+            }
+        }
+    }
+
+    public class ConditionRepositoryTests
+    {
+        [Fact]
+        public void FullSearchFiltersByCategoryOnly()
+        {
+            using (var sql = new SqlCapture())
+            {
+                new ConditionRepository(CommonModelTests.Connection, Languages.English).GetAll(new CommonQuickSearchModel { SrchConditionCode = 4, SrchQuickSearch = "law" });
+                Assert.Contains("WHERE (0 = (CASE WHEN (@p__linq__0 IS NOT NULL)", sql.Sql);
+                Assert.Contains("OR ([Extent1].[ConditioncategoryCode] = @p__linq__1)", sql.Sql);
+                Assert.Equal(4, sql.Parameter("p__linq__1"));
+                Assert.DoesNotContain("LIKE", sql.Sql);
+            }
+        }
+
+        [Theory]
+        [InlineData("law", true)]
+        [InlineData("", false)]
+        public void QuickSearchMatchesNamesOnlyWhenTextIsGiven(string text, bool filtered)
+        {
+            using (var sql = new SqlCapture())
+            {
+                var page = new ConditionRepository(CommonModelTests.Connection, Languages.English)
+                    .GetConditionQuickSearch(new CommonQuickSearchModel { IsQuickSearch = true, SrchQuickSearch = text, SrchConditionCode = 4 }, new PagingRequest { Page = 1, PageSize = 10 });
+                Assert.Equal(0, page.Total);
+                Assert.Equal(filtered, sql.Sql.Contains("LIKE"));
+                Assert.DoesNotContain("[ConditioncategoryCode] = @p__linq", sql.Sql);
+            }
+        }
+    }
+
+    public class VacationDueRepositoryTests
+    {
+        // The twelve periods of the fiscal year that holds the request month, fiscal years ending
+        // in monthOfEndYear.
+        [Theory]
+        [InlineData(12, 3, "2024-1", "2024-12")]
+        [InlineData(6, 3, "2023-7", "2024-6")]
+        [InlineData(6, 9, "2024-7", "2025-6")]
+        public void BalanceFromStartTakesTheFiscalYearOfTheRequest(int monthOfEndYear, int requestMonth, string first, string last)
+        {
+            var balances = (from year in new short[] { 2023, 2024, 2025 }
+                            from period in Enumerable.Range(1, 12)
+                            select new VacationsBalancesModel { PYear = year, Period = (byte)period }).ToList();
+            using (var repository = new VacationDueRepository(CommonModelTests.Connection, Languages.English))
+            {
+                var result = repository.GetEmployeeVacationBalanceFromStart(balances, new DateTime(2024, requestMonth, 15), null, monthOfEndYear);
+                Assert.Equal(12, result.Count);
+                Assert.Equal(first, result.First().PYear + "-" + result.First().Period);
+                Assert.Equal(last, result.Last().PYear + "-" + result.Last().Period);
+            }
+        }
+    }
+}
