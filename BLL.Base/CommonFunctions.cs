@@ -29,6 +29,22 @@ namespace BLL.Base
             return AppBranchProperties.PayrollAppConnection;
         }
 
+        /// <summary>
+        /// Whether attendance is read from the payroll database (the ReadTimeAttandancePayRoll
+        /// parameter); false when it cannot be read.
+        /// </summary>
+        public static bool IsReadFromPayRoll()
+        {
+            try
+            {
+                return Convert.ToBoolean(AppBranchProperties.GetConfigParameter("ReadTimeAttandancePayRoll")?.ConfigValue);
+            }
+            catch (Exception)
+            {
+                return false;
+            }
+        }
+
         public static void GetYearMonthFromDate(bool isHijri, DateTime? date, string dateHijri, out int year, out int month)
         {
             DateTimeUtilities.GetYearMonthFromDate(isHijri, date.GetValueOrDefault(), dateHijri, out year, out month);

@@ -24,7 +24,7 @@ namespace DALTATOWeb.Helper
         public static ConfigParameterModel GetConfigParameter(string configKey)
         {
             using (var connection = new SqlConnection(BranchAppConnection))
-            using (var command = new SqlCommand("SELECT ConfigKey, ConfigValue FROM ConfigParameters WHERE ConfigKey = @configKey", connection))
+            using (var command = new SqlCommand("SELECT ConfigKey, ConfigValue FROM ConfigParameter WHERE ConfigKey = @configKey", connection))
             {
                 command.Parameters.AddWithValue("@configKey", configKey);
                 connection.Open();

@@ -1,7 +1,8 @@
 namespace Models.Base
 {
     /// <summary>
-    /// How the items of a drop-down list are written: name only, code, name and code, or the Arabic name.
+    /// How the items of a drop-down list are written: name only, code, name and code, the Arabic name,
+    /// or the employee's details.
     /// </summary>
     public enum DropDownTextKinds
     {
@@ -9,6 +10,7 @@ namespace Models.Base
         Code,
         NameAndCode,
         Arabic,
-        OnlyLabel = NameOnly
+        OnlyLabel = NameOnly,
+        employeedetails
     }
 }
