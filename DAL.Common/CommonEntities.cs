@@ -183,5 +183,7 @@ namespace DAL.Common
         public virtual DbSet<SecurityUserFavoriteMenu> SecurityUserFavoriteMenus { get; set; }
         public virtual DbSet<EmployeesExtend> EmployeesExtend { get; set; }
         public virtual DbSet<Rec_QuestionType> Rec_QuestionType { get; set; }
+        public virtual DbSet<AC_SecurityUserExportAuthority> AC_SecurityUserExportAuthority { get; set; }
+        public virtual DbSet<EmployeeMobileAppData> EmployeeMobileAppDatas { get; set; }
     }
 }

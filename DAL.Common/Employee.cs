@@ -40,5 +40,6 @@ namespace DAL.Common
         public int Org7Code { get; set; }
         public int Org8Code { get; set; }
         public int Org9Code { get; set; }
+        public DateTime? ResignationDate { get; set; }
     }
 }

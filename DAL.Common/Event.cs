@@ -18,12 +18,12 @@ namespace DAL.Common
         public DateTime? CreationDate { get; set; }
         public DateTime? CreationDateHijri { get; set; }
         public string Description { get; set; }
-        public string End { get; set; }
+        public DateTime End { get; set; }
         public bool IsAllDay { get; set; }
         public DateTime? ModificationDate { get; set; }
         public DateTime? ModificationDateHijri { get; set; }
         public string ModifiedBy { get; set; }
-        public string Start { get; set; }
+        public DateTime Start { get; set; }
         public string Title { get; set; }
         public bool SendEmail { get; set; }
         public bool SendBCC { get; set; }

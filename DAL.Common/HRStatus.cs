@@ -7,5 +7,6 @@ namespace DAL.Common
         public int HRStatusCode { get; set; }
         public string Name { get; set; }
         public string Arabic_Name { get; set; }
+        public byte HRActive { get; set; }
     }
 }

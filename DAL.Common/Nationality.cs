@@ -8,5 +8,6 @@ namespace DAL.Common
         public string Name { get; set; }
         public string Arabic_Name { get; set; }
         public int? MappingCode { get; set; }
+        public int? NationalityType { get; set; }
     }
 }

@@ -5,7 +5,7 @@ namespace DAL.Common
     public partial class SecurityUserAuthority
     {
         public int AuthorityCode { get; set; }
-        public int? SecurityUserCode { get; set; }
+        public int SecurityUserCode { get; set; }
         public int SecurityUserAuthorityCode { get; set; }
         public bool IsDeleted { get; set; }
         public bool IsDefault { get; set; }

@@ -14,7 +14,7 @@ namespace DAL.Common
         public int CategoryTaskCode { get; set; }
         public int CreatedBy { get; set; }
         public virtual ICollection<TaskFile> TaskFiles { get; set; }
-        public int EmployeeCode { get; set; }
+        public int? EmployeeCode { get; set; }
         public DateTime Date { get; set; }
         public string Supject { get; set; }
         public string Nots { get; set; }

@@ -15,5 +15,6 @@ namespace DAL.Common
         public string Name { get; set; }
         public string Arabic_Name { get; set; }
         public bool IsVisible { get; set; }
+        public bool? HaveEmployee { get; set; }
     }
 }

@@ -18,7 +18,7 @@ namespace Models.Common
 
         public string Description { get; set; }
 
-        public string End { get; set; }
+        public DateTime End { get; set; }
 
         public int EventCode { get; set; }
 
@@ -38,8 +38,9 @@ namespace Models.Common
 
         public bool SendEmail { get; set; }
 
-        public string Start { get; set; }
+        public DateTime Start { get; set; }
 
         public string Title { get; set; }
+        public string Color { get; set; }
     }
 }

@@ -7,13 +7,13 @@ using BLL.Common;
 using DAL.Personal;
 using Models.Personal;
 using DALTATO.Utilities;
-using DALTATOHrWeb.Helper.WebModelMappings.Personal;
 using DAL.Common;
 using Models.Attendance;
 using System.Data.SqlClient;
 using System.Data;
 using Models.WorkFlow;
 using Models.Common;
+using Models.Base;
 using Dapper;
 using DAL.Base45;
 namespace BLL.Personal

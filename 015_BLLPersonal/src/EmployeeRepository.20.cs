@@ -12,7 +12,6 @@ using DAL.Personal;
 using DALTATOWeb.Helper;
 using BLL.Base;
 using Models.Personal;
-using DBConstants = Models.Common.DBConstants;
 using AutoMapper;
 using Models.Attendance;
 using Entities = DAL.Personal;
@@ -20,7 +19,6 @@ using CommonContext = DAL.Common.CommonEntities;
 using DALTATO.Utilities;
 using Models.Base;
 using Models.Common;
-using EmployeeSolutionSystemConstants = DALTATO.Utilities.DALTATOConstants;
 namespace BLL.Personal
 {
     public partial class EmployeeRepository : BaseRepository, IRepository<EmployeeModel, int>, IDisposable

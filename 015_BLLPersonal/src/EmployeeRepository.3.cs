@@ -4,8 +4,6 @@ using Models.Personal;
 using System;
 using System.Linq;
 using System.Data.Entity;
-using static DALTATO.Utilities.StringHelper;
-using static DALTATO.Utilities.EnumsHelper;
 
 namespace BLL.Personal
 {

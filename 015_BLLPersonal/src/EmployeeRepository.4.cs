@@ -17,8 +17,6 @@ namespace BLL.Personal
 {
     public partial class EmployeeRepository : BaseRepository, IRepository<EmployeeModel, int>, IDisposable
     {
-        private readonly PersonalEntities _dbContext = new PersonalEntities();
-        private readonly CommonEntities dbContext = new CommonEntities();
 
         /// <summary>
         /// Returns one role code per management table in which employeeId appears as manager; each

@@ -6,9 +6,6 @@ using System.Data;
 using System.Linq;
 using AutoMapper;
 using BLL.Base;
-using BLL.Common.Notifications;
-using BLL.Common.Setup;
-using BLL.Common.Visa;
 using Dapper;
 using DAL.Base45;
 using DAL.Common;
@@ -17,7 +14,6 @@ using Models.Base;
 using Models.Common;
 using Models.Personal;
 using DALTATO.Utilities;
-using DALTATO.Utilities.Enums;
 using DALTATOArchitectureBase.ExtensionMethods;
 using Models.WorkFlow;
 

@@ -11,8 +11,22 @@ namespace Models.Personal
 
         public byte? LocationCode { get; set; }
 
-        public string SectionCode { get; set; }
+        public System.Collections.Generic.List<string> SectionCode { get; set; }
 
         public System.Collections.Generic.List<int> UserEmployees { get; set; }
+        public System.Collections.Generic.List<string> DepartmentCode { get; set; }
+        public System.Collections.Generic.List<string> DivisionCode { get; set; }
+        public string SrchDivisionCode { get; set; }
+        public string SrchDepartmentCode { get; set; }
+        public string SrchSectionCode { get; set; }
+        public byte? SrchGeneralTypeCode { get; set; }
+        public System.Collections.Generic.List<byte> SrchUserLocations { get; set; }
+        public System.Collections.Generic.List<int> UserEmployeesFullOption { get; set; }
+        public System.Collections.Generic.List<int?> Org4 { get; set; }
+        public System.Collections.Generic.List<int?> Org5 { get; set; }
+        public System.Collections.Generic.List<int?> Org6 { get; set; }
+        public System.Collections.Generic.List<int?> Org7 { get; set; }
+        public System.Collections.Generic.List<int?> Org8 { get; set; }
+        public System.Collections.Generic.List<int?> Org9 { get; set; }
     }
 }

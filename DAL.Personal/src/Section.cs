@@ -9,5 +9,8 @@ namespace DAL.Personal
         public string Name { get; set; }
         public string Arabic_Name { get; set; }
         public int? ManagerCode { get; set; }
+        public string DepartmentCode { get; set; }
+        public int? ManagerCode2 { get; set; }
+        public virtual Department Department { get; set; }
     }
 }

@@ -12,5 +12,6 @@ namespace DAL.Personal
         public bool? IsActive { get; set; }
 
         public virtual Employee Employee { get; set; }
+        public int? UserTypeCode { get; set; }
     }
 }

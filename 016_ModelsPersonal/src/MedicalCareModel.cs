@@ -1,0 +1,8 @@
+using System;
+
+namespace Models.Personal
+{
+    public class MedicalCareModel
+    {
+    }
+}

@@ -1,0 +1,10 @@
+namespace DAL.Personal
+{
+    using System;
+
+    public partial class Org4
+    {
+        public int Org4Code { get; set; }
+        public int? ManagerCode { get; set; }
+    }
+}

@@ -1,0 +1,10 @@
+namespace DAL.Personal
+{
+    using System;
+
+    public partial class Org5
+    {
+        public int Org5Code { get; set; }
+        public int? ManagerCode { get; set; }
+    }
+}

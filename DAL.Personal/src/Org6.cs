@@ -1,0 +1,10 @@
+namespace DAL.Personal
+{
+    using System;
+
+    public partial class Org6
+    {
+        public int Org6Code { get; set; }
+        public int? ManagerCode { get; set; }
+    }
+}

@@ -1,0 +1,10 @@
+namespace DAL.Personal
+{
+    using System;
+
+    public partial class Org8
+    {
+        public int Org8Code { get; set; }
+        public int? ManagerCode { get; set; }
+    }
+}

@@ -1,0 +1,66 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using Models.Base;
+using Models.Personal;
+using Tests.Shared;
+using Xunit;
+
+namespace BLL.Personal.Tests
+{
+    public class EmployeeRepositoryTests
+    {
+        // The LocationManadatory setting that the constructor reads; every other statement reads no rows.
+        private static SqlCapture Capture(string locationMandatory) => new SqlCapture
+        {
+            Reply = text => text.Contains("[ConfigParameter]") && locationMandatory != null
+                ? Setup.Row(text, new Dictionary<string, object> { ["ConfigCategoryCode"] = 1, ["ConfigKey"] = "LocationManadatory", ["RequestTypeId"] = 0, ["ConfigValue"] = locationMandatory, ["OrderNo"] = 1, ["ModifiedBy"] = 1, ["ModificationDate"] = DateTime.Today })
+                : new DataTable()
+        };
+
+        [Fact]
+        public void GetByIdReadsTheEmployeeAndItsNamesInOneStatement()
+        {
+            using (var sql = Capture("False"))
+            {
+                var repository = new EmployeeRepository(Setup.Connection, Languages.Arabic);
+                Assert.Null(repository.GetById(1042));
+                var statement = sql.Commands[sql.Commands.Count - 1];
+                Assert.Contains("FROM [dbo].[Employees]", statement.Key);
+                Assert.Contains("[dbo].[Contract]", statement.Key);
+                Assert.Contains("[dbo].[EmployeesExtend]", statement.Key);
+                Assert.Contains(1042, statement.Value.Values);
+            }
+        }
+
+        [Fact]
+        public void WithoutTheLocationSettingTheRepositoryCannotBeCreated()
+        {
+            using (Capture(null))
+            {
+                Assert.Throws<InvalidOperationException>(() => new EmployeeRepository(Setup.Connection, Languages.English));
+            }
+        }
+
+        [Fact]
+        public void PrivilegedEmployeesAreLimitedToTheSearchSectionsAndUsers()
+        {
+            using (var sql = Capture("True"))
+            {
+                var repository = new EmployeeRepository(Setup.Connection, Languages.English);
+                var search = new EmployeeSearch
+                {
+                    SectionCode = new List<string> { "S1", "S2" },
+                    UserEmployees = new List<int> { 7, 9 },
+                    SrchUserLocations = new List<byte> { 1 },
+                    UserEmployeesFullOption = new List<int>(),
+                    EmpCode = 3
+                };
+                Assert.Empty(repository.GetAllEmployeesByPrivilage(search, false));
+                Assert.Contains("N'S1', N'S2'", sql.Sql);
+                Assert.Contains("7, 9", sql.Sql);
+                Assert.Contains("[dbo].[SecurityUser", sql.Sql);
+            }
+        }
+    }
+}
