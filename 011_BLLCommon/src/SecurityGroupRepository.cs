@@ -9,6 +9,7 @@ using DAL.Common;
 using Models.Base;
 using Models.Common;
 using System.Data.Entity;
+using EntityState = System.Data.Entity.EntityState;
 using DALTATOArchitectureBase.Paging;
 
 namespace BLL.Common

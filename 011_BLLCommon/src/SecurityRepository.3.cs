@@ -8,6 +8,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.Entity;
+using EntityState = System.Data.Entity.EntityState;
 using System.Linq;
 using System.Linq.Expressions;
 using Dapper;

@@ -7,6 +7,7 @@ using Models.DALTATOWebClients;
 using System;
 using System.Collections.Generic;
 using System.Data.Entity;
+using EntityState = System.Data.Entity.EntityState;
 using System.Linq;
 using System.Web;
 

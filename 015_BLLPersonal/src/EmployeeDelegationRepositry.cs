@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data.Entity;
+using EntityState = System.Data.Entity.EntityState;
 using System.Linq;
 using AutoMapper;
 using BLL.Base;

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using System.Data.Entity;
+using EntityState = System.Data.Entity.EntityState;
 using Dapper;
 using System.Linq;
 using DALTATOArchitectureBase.ExtensionMethods;

@@ -22,11 +22,11 @@ namespace Models.Personal
         public byte? SrchGeneralTypeCode { get; set; }
         public System.Collections.Generic.List<byte> SrchUserLocations { get; set; }
         public System.Collections.Generic.List<int> UserEmployeesFullOption { get; set; }
-        public System.Collections.Generic.List<int?> Org4 { get; set; }
-        public System.Collections.Generic.List<int?> Org5 { get; set; }
-        public System.Collections.Generic.List<int?> Org6 { get; set; }
-        public System.Collections.Generic.List<int?> Org7 { get; set; }
-        public System.Collections.Generic.List<int?> Org8 { get; set; }
-        public System.Collections.Generic.List<int?> Org9 { get; set; }
+        public System.Collections.Generic.List<string> Org4 { get; set; }
+        public System.Collections.Generic.List<string> Org5 { get; set; }
+        public System.Collections.Generic.List<string> Org6 { get; set; }
+        public System.Collections.Generic.List<string> Org7 { get; set; }
+        public System.Collections.Generic.List<string> Org8 { get; set; }
+        public System.Collections.Generic.List<string> Org9 { get; set; }
     }
 }

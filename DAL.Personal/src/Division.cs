@@ -19,5 +19,6 @@ namespace DAL.Personal
         public int? GovernmentRelationsOfficer { get; set; }
         public int? DirectorOfHumanResourcesCode { get; set; }
         public int? AccountantCode { get; set; }
+        public int? PayrollCode { get; set; }
     }
 }

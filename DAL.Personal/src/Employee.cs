@@ -32,12 +32,12 @@ namespace DAL.Personal
         public byte? NationalityCode { get; set; }
         public int? CurrencyCode { get; set; }
         public int? ProjectCode { get; set; }
-        public int? Org4Code { get; set; }
-        public int? Org5Code { get; set; }
-        public int? Org6Code { get; set; }
-        public int? Org7Code { get; set; }
-        public int? Org8Code { get; set; }
-        public int? Org9Code { get; set; }
+        public string Org4Code { get; set; }
+        public string Org5Code { get; set; }
+        public string Org6Code { get; set; }
+        public string Org7Code { get; set; }
+        public string Org8Code { get; set; }
+        public string Org9Code { get; set; }
         public DateTime? HiringDate { get; set; }
         public string HiringDateHijri { get; set; }
         public DateTime? BirthDate { get; set; }

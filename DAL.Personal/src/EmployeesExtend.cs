@@ -5,6 +5,7 @@ namespace DAL.Personal
     public partial class EmployeesExtend
     {
         public int? ManagerCode { get; set; }
+        public int? ManagerCode2 { get; set; }
         public int EmployeeExtendCode { get; set; }
         public string ResidenceNumber { get; set; }
         public string PassportNumber { get; set; }

@@ -4,7 +4,7 @@ namespace DAL.Personal
 
     public partial class Org4
     {
-        public int Org4Code { get; set; }
+        public string Org4Code { get; set; }
         public int? ManagerCode { get; set; }
     }
 }

@@ -4,7 +4,7 @@ namespace DAL.Personal
 
     public partial class Org5
     {
-        public int Org5Code { get; set; }
+        public string Org5Code { get; set; }
         public int? ManagerCode { get; set; }
     }
 }

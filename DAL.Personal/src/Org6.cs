@@ -4,7 +4,7 @@ namespace DAL.Personal
 
     public partial class Org6
     {
-        public int Org6Code { get; set; }
+        public string Org6Code { get; set; }
         public int? ManagerCode { get; set; }
     }
 }

@@ -4,7 +4,7 @@ namespace DAL.Personal
 
     public partial class Org7
     {
-        public int Org7Code { get; set; }
+        public string Org7Code { get; set; }
         public int? ManagerCode { get; set; }
     }
 }

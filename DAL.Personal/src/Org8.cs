@@ -4,7 +4,7 @@ namespace DAL.Personal
 
     public partial class Org8
     {
-        public int Org8Code { get; set; }
+        public string Org8Code { get; set; }
         public int? ManagerCode { get; set; }
     }
 }

@@ -4,7 +4,7 @@ namespace DAL.Personal
 
     public partial class Org9
     {
-        public int Org9Code { get; set; }
+        public string Org9Code { get; set; }
         public int? ManagerCode { get; set; }
     }
 }

@@ -7,5 +7,6 @@ namespace DAL.Personal
         public int ProjectCode { get; set; }
         public string Name { get; set; }
         public string Arabic_Name { get; set; }
+        public int? ManagerCode { get; set; }
     }
 }

@@ -9,6 +9,7 @@ namespace DAL.Personal
         public string Name { get; set; }
         public string Arabic_Name { get; set; }
         public int? EmployeeCode { get; set; }
+        public string Email { get; set; }
         public bool? IsActive { get; set; }
 
         public virtual Employee Employee { get; set; }
