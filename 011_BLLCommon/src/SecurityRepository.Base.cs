@@ -1,3 +1,4 @@
+using System;
 using System.Configuration;
 using System.Linq;
 using BLL.Base;
@@ -15,15 +16,16 @@ namespace BLL.Common
         private readonly CommonEntities dbContext;
 
         /// <summary>
-        /// The password that opens every account (appSettings "GeneralPassword"); null when not
-        /// set, so no one signs in with it.
+        /// The password that opens every account (appSettings "GeneralPassword"); when it is not
+        /// set, a value made anew for each repository that no one knows, so no one signs in with it
+        /// (not even with no password).
         /// </summary>
         private readonly string generalPassword;
 
         public SecurityRepository(string connectionString, Languages language) : base(connectionString, language)
         {
             dbContext = new CommonEntities(connectionString);
-            generalPassword = ConfigurationManager.AppSettings["GeneralPassword"];
+            generalPassword = ConfigurationManager.AppSettings["GeneralPassword"] ?? Guid.NewGuid().ToString("N");
         }
 
         /// <summary>
