@@ -9,12 +9,14 @@ namespace DALTATOArchitectureBase.Paging
         /// <summary>
         /// Filters, counts, sorts and pages in the query itself. Without a requested sort the query
         /// keeps its own order, or, when it has none, is ordered by the property at
-        /// defaultSortColumnIndex, because a page can only be cut from ordered rows.
+        /// defaultSortColumnIndex, because a page can only be cut from ordered rows; when the query
+        /// is a projection that does not set that property, by the first member it sets.
         /// </summary>
         public static PagingResult<T> ToPagingResult<T>(this IQueryable<T> query, PagingRequest pagingRequest, int defaultSortColumnIndex = 0)
         {
             pagingRequest = pagingRequest ?? new PagingRequest();
             var ordered = IsOrdered(query.Expression);
+            var assigned = AssignedMembers(query.Expression);
             foreach (var filter in pagingRequest.Filter ?? new FilterObject[0])
             {
                 query = query.Where(FilterExpression<T>(filter));
@@ -24,7 +26,8 @@ namespace DALTATOArchitectureBase.Paging
             var sorts = pagingRequest.Sort ?? new SortObject[0];
             if (sorts.Length == 0 && !ordered)
             {
-                sorts = new[] { new SortObject { ColumnName = typeof(T).GetProperties()[defaultSortColumnIndex].Name } };
+                var column = typeof(T).GetProperties()[defaultSortColumnIndex].Name;
+                sorts = new[] { new SortObject { ColumnName = assigned == null || assigned.Contains(column) ? column : assigned[0] } };
             }
             for (var i = 0; i < sorts.Length; i++)
             {
@@ -50,6 +53,22 @@ namespace DALTATOArchitectureBase.Paging
                 }
             }
             return false;
+        }
+
+        /// <summary>
+        /// The members that the query's last Select sets, when it is a `new T { … }` projection.
+        /// </summary>
+        private static string[] AssignedMembers(Expression expression)
+        {
+            for (var call = expression as MethodCallExpression; call != null; call = call.Arguments.FirstOrDefault() as MethodCallExpression)
+            {
+                if (call.Method.Name == "Select")
+                {
+                    var init = ((call.Arguments[1] as UnaryExpression)?.Operand as LambdaExpression)?.Body as MemberInitExpression;
+                    return init?.Bindings.Select(b => b.Member.Name).ToArray();
+                }
+            }
+            return null;
         }
 
         private static IQueryable<T> OrderBy<T>(IQueryable<T> query, string columnName, string method)

@@ -56,6 +56,21 @@ namespace BLL.Common.Tests
         }
     }
 
+    public class TermAndConditionRepositoryTests
+    {
+        // A grid's first page comes without a sort: it is ordered by a column that the projection sets.
+        [Fact]
+        public void UnsortedPageIsOrderedByAProjectedColumn()
+        {
+            using (var sql = new SqlCapture())
+            {
+                Assert.Empty(new TermAndConditionRepository(CommonModelTests.Connection, Languages.English).GetAllTermAndCondition(new PagingRequest { PageSize = 10 }).Items);
+                Assert.Contains("SELECT TOP (10)", sql.Sql);
+                Assert.Contains("ORDER BY [Filter1].[TermsAndConditionsId] ASC", sql.Sql);
+            }
+        }
+    }
+
     public class VacationDueRepositoryTests
     {
         // The twelve periods of the fiscal year that holds the request month, fiscal years ending
