@@ -67,6 +67,7 @@ namespace HrHost
                 BLL.Personal.PersonalAutoMapperConfig.Configure(cfg);
                 BLL.Common.CommonAutoMapperConfig.Configure(cfg);
                 BLL.AdminComm.AdminCommAutoMapperConfig.Configure(cfg);
+                NotificationServiceBLL.AutoMapperConfig.Configure(cfg);
             });
         }
 
@@ -127,7 +128,7 @@ namespace HrHost
 
         private static IEnumerable<Type> Types()
         {
-            foreach (var file in Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory, "*.dll"))
+            foreach (var file in Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory, "*.dll").Concat(Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory, "*.exe")))
             {
                 try { Assembly.LoadFrom(file); } catch (BadImageFormatException) { }
             }
@@ -142,8 +143,9 @@ namespace HrHost
         }
 
         /// <summary>
-        /// Builds a class as the front end does: constructor arguments named like a connection get
-        /// the branch connection string, a Languages gets the configured language, an interface gets
+        /// Builds a class as the front end does: a string constructor argument gets the connection
+        /// string of the class's database (the branch's, or "Payroll" for the notification
+        /// service), a Languages gets the configured language, an interface gets
         /// the class that implements it, built the same way. A class the job needs twice, such as
         /// the context that a service's repository and unit of work share, is built once.
         /// </summary>
@@ -159,9 +161,12 @@ namespace HrHost
                     ?? throw new TypeLoadException("nothing implements " + type.FullName);
             }
             var constructor = type.GetConstructors().OrderByDescending(c => c.GetParameters().Length).First();
+            var connection = type.Namespace.StartsWith("NotificationService") ? ConfigurationManager.ConnectionStrings["Payroll"].ConnectionString
+                : AppBranchProperties.BranchAppConnection;
             return created[type] = constructor.Invoke(constructor.GetParameters().Select(p =>
-                p.ParameterType == typeof(string) ? AppBranchProperties.BranchAppConnection
+                p.ParameterType == typeof(string) ? connection
                 : p.ParameterType == typeof(Languages) ? language
+                : p.ParameterType == typeof(NotificationServiceModels.Languages) ? Enum.Parse(p.ParameterType, language.ToString())
                 : FromSettings(p.ParameterType) ? Settings(p.ParameterType)
                 : Create(p.ParameterType, created)).ToArray());
         }

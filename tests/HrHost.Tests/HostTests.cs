@@ -38,11 +38,13 @@ namespace HrHost.Tests
         [InlineData("PriorityDegreeRepository GetAll")]
         [InlineData("MachineRepository GetAll")]
         [InlineData("AuditingRepository GetAllAuditActions {} false \"\" {\\\"PageSize\\\":20}")]
-        public void BuildsTheClassAsTheFrontEndDidUpToTheDatabase(string job)
+        [InlineData("NotificationServiceBLL.EmailTemplateTypeRepository GetAll")]
+        [InlineData("EmployeesAndExtendTableAdapter GetData", "SqlException: ")]
+        public void BuildsTheClassAsTheFrontEndDidUpToTheDatabase(string job, string error = "EntityException: The underlying provider failed on Open.")
         {
             var result = Start(job);
             Assert.Equal(1, result.Code);
-            Assert.StartsWith("EntityException: The underlying provider failed on Open.", result.Error);
+            Assert.StartsWith(error, result.Error);
         }
     }
 }
