@@ -61,6 +61,8 @@ namespace BLL.AdminComm
 			cfg.CreateMap<DAL.AdminComm.AC_PriorityDegree, PriorityDegreeModel>();
 			cfg.CreateMap<PriorityDegreeModel, DAL.AdminComm.AC_PriorityDegree>().ForMember(p => p.AC_Transaction, opions => opions.Ignore()).ForMember(p => p.AC_EmpTransaction, opions => opions.Ignore());
 
+			cfg.CreateMap<TransactionStatusModel, DAL.AdminComm.AC_TransactionStatus>().ForMember(p => p.AC_Transaction, opions => opions.Ignore());
+
 			cfg.CreateMap<DAL.AdminComm.AC_DecisionType, DecisionTypeModel>();
 			cfg.CreateMap<DecisionTypeModel, DAL.AdminComm.AC_DecisionType>().ForMember(p => p.AC_Decision, opions => opions.Ignore());
 

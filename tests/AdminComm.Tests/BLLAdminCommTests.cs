@@ -243,6 +243,22 @@ namespace AdminComm.Tests
         }
     }
 
+    public class TransactionStatusRepositoryTests
+    {
+        public TransactionStatusRepositoryTests() => Setup.Mapping();
+
+        [Fact]
+        public void AddInsertsTheMappedStatus()
+        {
+            using (var sql = new SqlCapture { Reply = text => Setup.Table("TransactionStatusCode", 6) })
+            {
+                Assert.Equal(6, new TransactionStatusRepository(Setup.Connection, Languages.English).Add(new TransactionStatusModel { Name = "Closed", Arabic_Name = "مغلق", StatusColor = "grey", IsVisible = true }));
+                Assert.Contains("INSERT [dbo].[AC_TransactionStatus]", sql.Sql);
+                Assert.Equal(new object[] { "Closed", "مغلق", "grey", true }, sql.Commands.Last().Value.Values);
+            }
+        }
+    }
+
     public class TransactionNotificationTests
     {
         [Fact]
