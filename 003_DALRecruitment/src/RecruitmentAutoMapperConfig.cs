@@ -802,6 +802,9 @@ namespace DAL.Recruitment
        .ForMember(p => p.Rec_RecruitJobQuestion, options => { options.Ignore(); });
             cfg.CreateMap<Rec_RecruitRatingAnswer, RecruitRatingAnswerModel>();
 
+            cfg.CreateMap<RecruitRankingAnswerModel, Rec_RecruitRankingAnswer>()
+       .ForMember(p => p.Rec_RecruitJobQuestion, options => { options.Ignore(); });
+
             // Maps by matching names only, with nothing ignored in this direction.
             cfg.CreateMap<ForeignerJobStagesModel, Rec_ForeignerJobStages>();
             // Selection, stage name, responsible users, the change flag and names are filled by

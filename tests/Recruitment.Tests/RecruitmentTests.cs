@@ -1,11 +1,16 @@
 using System;
-
+using System.Collections.Generic;
+using System.Data;
 using System.Data.Entity;
 using System.Linq;
+using System.Text.RegularExpressions;
 using AutoMapper;
+using BLL.Recruitment.Services;
 using DAL.Recruitment;
+using DAL.Recruitment.Repositories;
 using DALTATOWeb.Helper;
 using Models.Recruitment;
+using Tests.Shared;
 using Xunit;
 
 namespace Recruitment.Tests
@@ -96,6 +101,39 @@ namespace Recruitment.Tests
         {
             var model = new ClosedQuestionTemplateModel { QuestionKind = kind, QuestionGrade = grade };
             Assert.Equal(fails, model.Validate(new System.ComponentModel.DataAnnotations.ValidationContext(model)).Any());
+        }
+
+        // A ranking question's answers are replaced by the given ones, built as HrHost builds the
+        // service: its repository and unit of work share one context.
+        [Fact]
+        public void UpdateQuestionAnswerAddsTheGivenRankingAnswers()
+        {
+            var identity = 100;
+            using (var sql = new SqlCapture { Reply = text => text.StartsWith("INSERT") ? Row(new[] { "RecruitRankingAnswerCode" }, identity++)
+                : Row(Regex.Matches(text.Substring(0, text.IndexOf("FROM", StringComparison.Ordinal)), @"AS \[(\w+)\]").Cast<Match>().Select(m => m.Groups[1].Value), 5, 5, 1, 2, null, false, null, false) })
+            {
+                var context = new RecruitmentEntities(AppBranchProperties.BranchAppConnection);
+                var service = new RecruitJobQuestionService(new RecruitmentUoW(context), new RecruitJobQuestionRepository(context));
+                service.UpdateQuestionAnswer(new RecruitJobQuestionModel
+                {
+                    RecruitJobQuestionCode = 5, QuestionTypeCode = 7, Rec_RecruitRankingAnswer = new List<RecruitRankingAnswerModel>
+                    {
+                        new RecruitRankingAnswerModel { RecruitJobQuestionCode = 5, AnswerDescription = "First", AnswerDescription_Arabic = "الأول", RankingAnswerCorrect = 1 },
+                        new RecruitRankingAnswerModel { RecruitJobQuestionCode = 5, AnswerDescription = "Second", AnswerDescription_Arabic = "الثاني", RankingAnswerCorrect = 2 }
+                    }
+                });
+                var inserts = sql.Commands.Where(c => c.Key.StartsWith("INSERT [dbo].[Rec_RecruitRankingAnswer]")).Select(c => string.Join("|", c.Value.Values));
+                Assert.Equal(new[] { "5|First|الأول|1", "5|Second|الثاني|2" }, inserts.OrderBy(i => i));
+            }
+        }
+
+        // One row with the given columns: the given values first, the rest null.
+        private static DataTable Row(IEnumerable<string> columns, params object[] values)
+        {
+            var table = new DataTable();
+            foreach (var column in columns) table.Columns.Add(column, typeof(object));
+            table.Rows.Add(table.Columns.Cast<DataColumn>().Select(c => c.Ordinal < values.Length ? values[c.Ordinal] ?? DBNull.Value : DBNull.Value).ToArray());
+            return table;
         }
     }
 }
