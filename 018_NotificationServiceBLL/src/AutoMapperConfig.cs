@@ -29,6 +29,7 @@ namespace NotificationServiceBLL
                 .ForMember(p => p.CreatedByUser, options => { options.Ignore(); })
                 .ForMember(p => p.ModifiedByUser, options => { options.Ignore(); })
                 .ForMember(p => p.EmailMonth, options => { options.Ignore(); });
+            cfg.CreateMap<EmailPaySlipDetailModel, EmailPaySlipDetail>(MemberList.None);
             // EmailMonth and EmailMonth1 are two separate month links on one record, so each must
             // be ignored on its own.
             cfg.CreateMap<EmailVactionDueModel, EmailVactionDue>()
@@ -36,6 +37,7 @@ namespace NotificationServiceBLL
                 .ForMember(p => p.ModifiedByUser, options => { options.Ignore(); })
                 .ForMember(p => p.EmailMonth, options => { options.Ignore(); })
                 .ForMember(p => p.EmailMonth1, options => { options.Ignore(); });
+            cfg.CreateMap<EmailVactionDueDetailModel, EmailVactionDueDetail>(MemberList.None);
             cfg.CreateMap<UserModel, EmailUser >()
                .ForMember(p => p.EmailPaySlips, options => { options.Ignore(); })
                .ForMember(p => p.EmailPaySlips1, options => { options.Ignore(); })
