@@ -104,13 +104,15 @@ namespace Recruitment.Tests
         }
 
         // A ranking question's answers are replaced by the given ones, built as HrHost builds the
-        // service: its repository and unit of work share one context.
+        // service: its repository and unit of work share one context. The question is read with
+        // its stored ranking answer (code 9, in the columns of the Include's sixth branch).
         [Fact]
-        public void UpdateQuestionAnswerAddsTheGivenRankingAnswers()
+        public void UpdateQuestionAnswerReplacesTheRankingAnswers()
         {
             var identity = 100;
+            var question = new object[] { 5, 5, 1, 2, null, false, null, false, 6 }.Concat(new object[20]).Concat(new object[] { 9, 5, "Old", "قديم", 1 }).ToArray();
             using (var sql = new SqlCapture { Reply = text => text.StartsWith("INSERT") ? Row(new[] { "RecruitRankingAnswerCode" }, identity++)
-                : Row(Regex.Matches(text.Substring(0, text.IndexOf("FROM", StringComparison.Ordinal)), @"AS \[(\w+)\]").Cast<Match>().Select(m => m.Groups[1].Value), 5, 5, 1, 2, null, false, null, false) })
+                : Row(Regex.Matches(text.Substring(0, text.IndexOf("FROM", StringComparison.Ordinal)), @"AS \[(\w+)\]").Cast<Match>().Select(m => m.Groups[1].Value), question) })
             {
                 var context = new RecruitmentEntities(AppBranchProperties.BranchAppConnection);
                 var service = new RecruitJobQuestionService(new RecruitmentUoW(context), new RecruitJobQuestionRepository(context));
@@ -124,6 +126,7 @@ namespace Recruitment.Tests
                 });
                 var inserts = sql.Commands.Where(c => c.Key.StartsWith("INSERT [dbo].[Rec_RecruitRankingAnswer]")).Select(c => string.Join("|", c.Value.Values));
                 Assert.Equal(new[] { "5|First|الأول|1", "5|Second|الثاني|2" }, inserts.OrderBy(i => i));
+                Assert.Equal(9, sql.Commands.Single(c => c.Key.StartsWith("DELETE [dbo].[Rec_RecruitRankingAnswer]")).Value.Values.Single());
             }
         }
 

@@ -74,6 +74,7 @@ namespace DAL.Recruitment.Repositories
                 .Include(x => x.Rec_RecruitNumRangeAnswer)
                 .Include(x => x.Rec_RecruitMultiChoiceAnswer)
                 .Include(x => x.Rec_RecruitRatingAnswer)
+                .Include(x => x.Rec_RecruitRankingAnswer)
                 .FirstOrDefault(p => p.RecruitJobQuestionCode == model.RecruitJobQuestionCode);
 
             jobQuestion.QuestionGrade = model.QuestionGrade;
@@ -131,8 +132,6 @@ namespace DAL.Recruitment.Repositories
             }
             else if (model.QuestionTypeCode == 7)
             {
-                // Rec_RecruitRankingAnswer is not among the Include calls above, so this
-                // collection holds only what the context loads for it.
                 _context.Rec_RecruitRankingAnswer.RemoveRange(jobQuestion.Rec_RecruitRankingAnswer);
 
                 var rankingAnswer = Mapper.Map<List<RecruitRankingAnswerModel>, IEnumerable<Rec_RecruitRankingAnswer>>(model.Rec_RecruitRankingAnswer);
