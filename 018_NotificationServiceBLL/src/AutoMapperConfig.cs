@@ -29,7 +29,10 @@ namespace NotificationServiceBLL
                 .ForMember(p => p.CreatedByUser, options => { options.Ignore(); })
                 .ForMember(p => p.ModifiedByUser, options => { options.Ignore(); })
                 .ForMember(p => p.EmailMonth, options => { options.Ignore(); });
-            cfg.CreateMap<EmailPaySlipDetailModel, EmailPaySlipDetail>(MemberList.None);
+            cfg.CreateMap<EmailPaySlipDetailModel, EmailPaySlipDetail>()
+                .ForMember(p => p.MDT, options => { options.Ignore(); })
+                .ForMember(p => p.EmailPaySlip, options => { options.Ignore(); })
+                .ForMember(p => p.Employee, options => { options.Ignore(); });
             // EmailMonth and EmailMonth1 are two separate month links on one record, so each must
             // be ignored on its own.
             cfg.CreateMap<EmailVactionDueModel, EmailVactionDue>()
@@ -37,7 +40,10 @@ namespace NotificationServiceBLL
                 .ForMember(p => p.ModifiedByUser, options => { options.Ignore(); })
                 .ForMember(p => p.EmailMonth, options => { options.Ignore(); })
                 .ForMember(p => p.EmailMonth1, options => { options.Ignore(); });
-            cfg.CreateMap<EmailVactionDueDetailModel, EmailVactionDueDetail>(MemberList.None);
+            cfg.CreateMap<EmailVactionDueDetailModel, EmailVactionDueDetail>()
+                .ForMember(p => p.MDT, options => { options.Ignore(); })
+                .ForMember(p => p.EmailVactionDue, options => { options.Ignore(); })
+                .ForMember(p => p.Employees, options => { options.Ignore(); });
             cfg.CreateMap<UserModel, EmailUser >()
                .ForMember(p => p.EmailPaySlips, options => { options.Ignore(); })
                .ForMember(p => p.EmailPaySlips1, options => { options.Ignore(); })
