@@ -58,6 +58,7 @@ namespace BLL.Common
             cfg.CreateMap<EmployeeCandidacy, EmployeeCandidacyModel>();
             cfg.CreateMap<EmployeeCandidacyModel, EmployeeCandidacy>();
             cfg.CreateMap<EmployeeCandidacyQualityModel, EmployeeCandidacyQuality>();
+            cfg.CreateMap<EmployeeFiltering, EmployeeFilteringModel>();
             cfg.CreateMap<EmployeeSkillModel, EmployeesSkill>();
             cfg.CreateMap<EmployeesSkill, EmployeeSkillModel>();
             cfg.CreateMap<Event, EventModel>();

@@ -1,12 +1,16 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Linq;
+using AutoMapper;
 using DALTATOArchitectureBase.Paging;
 using Models.Base;
 using Models.Common;
 using Models.WorkFlow;
 using Tests.Shared;
 using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace BLL.Common.Tests
 {
@@ -52,6 +56,27 @@ namespace BLL.Common.Tests
                 Assert.Equal(0, page.Total);
                 Assert.Equal(filtered, sql.Sql.Contains("LIKE"));
                 Assert.DoesNotContain("[ConditioncategoryCode] = @p__linq", sql.Sql);
+            }
+        }
+    }
+
+    public class EmployeeFilteringRepositoryTests
+    {
+        static EmployeeFilteringRepositoryTests()
+        {
+            Mapper.Initialize(CommonAutoMapperConfig.Configure);
+        }
+
+        [Fact]
+        public void ASavedFilterIsReadBack()
+        {
+            var row = new DataTable { Columns = { { "TypeCode", typeof(int) }, { "ReferenceId", typeof(int) }, { "EmployeeFiltersId", typeof(int) } } };
+            row.Rows.Add(2, 9, 5);
+            using (var sql = new SqlCapture { Reply = text => row })
+            {
+                var filter = new EmployeeFilteringRepository(CommonModelTests.Connection, Languages.English).ViewEmployeesFiltering(2, 9);
+                Assert.Contains("FROM [dbo].[EmployeeFiltering]", sql.Sql);
+                Assert.Equal(5, filter.EmployeeFiltersId);
             }
         }
     }
