@@ -20,6 +20,7 @@ namespace BLL.Common
             cfg.CreateMap<AuditActionModel, AuditAction>();
             cfg.CreateMap<CandidacySetup, CandidacySetupModel>();
             cfg.CreateMap<CandidacySetupModel, CandidacySetup>();
+            cfg.CreateMap<CandidacySetupMonth, CandidacySetupMonthModel>();
             cfg.CreateMap<CandidacySetupMonthModel, CandidacySetupMonth>();
             cfg.CreateMap<CandidacyType, CandidacyTypeModel>();
             cfg.CreateMap<CandidacyTypeDetailModel, CandidacyTypeDetail>();
@@ -65,6 +66,7 @@ namespace BLL.Common
             cfg.CreateMap<EventEmployee, EventEmployeeModel>();
             cfg.CreateMap<EventEmployeeModel, EventEmployee>();
             cfg.CreateMap<EventModel, Event>();
+            cfg.CreateMap<EventSection, EventSectionModel>();
             cfg.CreateMap<EventSectionModel, EventSection>();
             cfg.CreateMap<ExchangeRate, ExchangeRateModel>();
             cfg.CreateMap<ExchangeRateModel, ExchangeRate>();
@@ -82,6 +84,7 @@ namespace BLL.Common
             cfg.CreateMap<NewsModel, DAL.Common.News>();
             cfg.CreateMap<Notification, NotificationModel>();
             cfg.CreateMap<NotificationModel, Notification>();
+            cfg.CreateMap<NotificationUserModel, NotificationUser>();
             cfg.CreateMap<Orientation, OrientationModel>();
             cfg.CreateMap<OrientationFile, OrientationFileModel>();
             cfg.CreateMap<OrientationFileModel, OrientationFile>();
@@ -114,13 +117,16 @@ namespace BLL.Common
             cfg.CreateMap<ReportsGroupModel, ReportsGroup>();
             cfg.CreateMap<ReportsModel, DAL.Common.Reports>();
             cfg.CreateMap<ReportsModel, Reports>();
+            cfg.CreateMap<SecUserGeneralType, SecUserGeneralTypeModel>();
             cfg.CreateMap<SecUserGeneralTypeModel, SecUserGeneralType>();
             cfg.CreateMap<SecurityGroupDetail, SecurityGroupDetailModel>();
             cfg.CreateMap<SecurityGroupExportAuthorityModel, AC_SecurityGroupExportAuthority>();
+            cfg.CreateMap<SecurityGroupGeneralType, SecurityGroupGeneralTypeModel>();
             cfg.CreateMap<SecurityGroupGeneralTypeModel, SecurityGroupGeneralType>();
             cfg.CreateMap<SecurityGroupLevelModel, AC_SecurityGroupLevel>();
             cfg.CreateMap<SecurityGroupModel, SecurityGroup>();
             cfg.CreateMap<SecurityGroupTransTypeModel, AC_SecurityGroupTransType>();
+            cfg.CreateMap<SecurityGrouplevel, SecurityGrouplevelsModel>();
             cfg.CreateMap<SecurityGrouplevelsModel, SecurityGrouplevel>();
             cfg.CreateMap<SecurityLoginLogModel, SecurityLoginLog>();
             cfg.CreateMap<SecurityPrivilege, SecurityPrivilegeModel>();
@@ -135,6 +141,7 @@ namespace BLL.Common
             cfg.CreateMap<SecurityUserFavoriteMenuModel, SecurityUserFavoriteMenu>();
             cfg.CreateMap<SecurityUserForgotPassword, SecurityUserForgotPasswordModel>();
             cfg.CreateMap<SecurityUserForgotPasswordModel, SecurityUserForgotPassword>();
+            cfg.CreateMap<SecurityUserLocation, SecurityUserLocationModel>();
             cfg.CreateMap<SecurityUserLocationModel, SecurityUserLocation>();
             cfg.CreateMap<SecurityUserModel, SecurityUser>();
             cfg.CreateMap<SecurityUserSection, SecurityUserSectionModel>();
@@ -143,6 +150,7 @@ namespace BLL.Common
             cfg.CreateMap<SystemMenu, SystemMenuModel>();
             cfg.CreateMap<SystemMenuModel, SystemMenu>();
             cfg.CreateMap<SystemMenuModuleModel, SystemMenuModule>();
+            cfg.CreateMap<TaskFile, TaskFileModel>();
             cfg.CreateMap<TaskModel, DAL.Common.Task>();
             cfg.CreateMap<TermAndConditionModel, TermsAndCondition>();
             cfg.CreateMap<TermsAndCondition, TermAndConditionModel>();
