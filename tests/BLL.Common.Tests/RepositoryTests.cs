@@ -1,12 +1,16 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Linq;
+using AutoMapper;
 using DALTATOArchitectureBase.Paging;
 using Models.Base;
 using Models.Common;
 using Models.WorkFlow;
 using Tests.Shared;
 using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace BLL.Common.Tests
 {
@@ -67,6 +71,27 @@ namespace BLL.Common.Tests
                 Assert.Empty(new TermAndConditionRepository(CommonModelTests.Connection, Languages.English).GetAllTermAndCondition(new PagingRequest { PageSize = 10 }).Items);
                 Assert.Contains("SELECT TOP (10)", sql.Sql);
                 Assert.Contains("ORDER BY [Filter1].[TermsAndConditionsId] ASC", sql.Sql);
+            }
+        }
+    }
+
+    public class EmployeeFilteringRepositoryTests
+    {
+        static EmployeeFilteringRepositoryTests()
+        {
+            Mapper.Initialize(CommonAutoMapperConfig.Configure);
+        }
+
+        [Fact]
+        public void ASavedFilterIsReadBack()
+        {
+            var row = new DataTable { Columns = { { "TypeCode", typeof(int) }, { "ReferenceId", typeof(int) }, { "EmployeeFiltersId", typeof(int) } } };
+            row.Rows.Add(2, 9, 5);
+            using (var sql = new SqlCapture { Reply = text => row })
+            {
+                var filter = new EmployeeFilteringRepository(CommonModelTests.Connection, Languages.English).ViewEmployeesFiltering(2, 9);
+                Assert.Contains("FROM [dbo].[EmployeeFiltering]", sql.Sql);
+                Assert.Equal(5, filter.EmployeeFiltersId);
             }
         }
     }
