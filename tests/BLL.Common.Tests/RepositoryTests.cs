@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
+using System.Text.RegularExpressions;
 using AutoMapper;
 using DALTATOArchitectureBase.Paging;
 using Models.Base;
@@ -82,16 +83,25 @@ namespace BLL.Common.Tests
             Mapper.Initialize(CommonAutoMapperConfig.Configure);
         }
 
+        // A new filter is inserted with its criteria, and the stored row is read back whole.
         [Fact]
         public void ASavedFilterIsReadBack()
         {
-            var row = new DataTable { Columns = { { "TypeCode", typeof(int) }, { "ReferenceId", typeof(int) }, { "EmployeeFiltersId", typeof(int) } } };
-            row.Rows.Add(2, 9, 5);
-            using (var sql = new SqlCapture { Reply = text => row })
+            var stored = new DataTable();
+            var key = new DataTable { Columns = { { "EmployeeFiltersId", typeof(int) } } };
+            key.Rows.Add(5);
+            using (var sql = new SqlCapture { Reply = text => text.StartsWith("INSERT") ? key : stored })
             {
-                var filter = new EmployeeFilteringRepository(CommonModelTests.Connection, Languages.English).ViewEmployeesFiltering(2, 9);
-                Assert.Contains("FROM [dbo].[EmployeeFiltering]", sql.Sql);
-                Assert.Equal(5, filter.EmployeeFiltersId);
+                new EmployeeFilteringRepository(CommonModelTests.Connection, Languages.English).SaveEmployeesFilters(new EmployeeFilteringModel { TypeCode = 2, ReferenceId = 9, LocationCodes = "1,3" });
+                var insert = sql.Commands.Single(c => c.Key.StartsWith("INSERT [dbo].[EmployeeFiltering]"));
+                Assert.Contains("[LocationCodes]", insert.Key);
+                Assert.Equal(new object[] { (byte)2, 9, "1,3" }, insert.Value.Values.Where(v => v != DBNull.Value));
+
+                var given = new Dictionary<string, object> { { "EmployeeFiltersId", 5 }, { "TypeCode", (byte)2 }, { "ReferenceId", 9 }, { "LocationCodes", "1,3" } };
+                foreach (Match m in Regex.Matches(sql.Commands[0].Key.Split(new[] { "FROM" }, StringSplitOptions.None)[0], @"AS \[(\w+)\]"))
+                    stored.Columns.Add(m.Groups[1].Value, given.ContainsKey(m.Groups[1].Value) ? given[m.Groups[1].Value].GetType() : typeof(object));
+                stored.Rows.Add(stored.Columns.Cast<DataColumn>().Select(c => given.ContainsKey(c.ColumnName) ? given[c.ColumnName] : DBNull.Value).ToArray());
+                Assert.Equal("1,3", new EmployeeFilteringRepository(CommonModelTests.Connection, Languages.English).ViewEmployeesFiltering(2, 9).LocationCodes);
             }
         }
     }
