@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Reflection;
-using System.Text.RegularExpressions;
 using AutoMapper;
 using BLL.AdminComm;
 using DAL.AdminComm;
@@ -30,26 +29,6 @@ namespace AdminComm.Tests
 
         // Runs the static constructor once: the one Mapper.Initialize of the test run.
         public static void Mapping() { }
-
-        // One row for the columns the statement selects: the given values, else the default of the
-        // entity's non-nullable property of that name, else null.
-        public static DataTable Row(string sql, object values, Type entity = null)
-        {
-            var given = values.GetType().GetProperties().ToDictionary(p => p.Name, p => p.GetValue(values));
-            var table = new DataTable();
-            var row = new List<object>();
-            foreach (Match m in Regex.Matches(sql.Substring(0, sql.IndexOf("FROM", StringComparison.Ordinal)), @"AS \[(\w+)\]"))
-            {
-                var name = m.Groups[1].Value;
-                var type = entity?.GetProperty(name)?.PropertyType;
-                given.TryGetValue(name, out var value);
-                if (value == null && type != null && type.IsValueType && Nullable.GetUnderlyingType(type) == null) value = Activator.CreateInstance(type);
-                table.Columns.Add(name, value?.GetType() ?? typeof(object));
-                row.Add(value ?? DBNull.Value);
-            }
-            table.Rows.Add(row.ToArray());
-            return table;
-        }
 
         // One column, with one row holding value, or none when value is null.
         public static DataTable Table(string column, object value)
@@ -122,7 +101,7 @@ namespace AdminComm.Tests
         [InlineData(null, false, 0)]
         public void PendingAuthorityIsTheExportAuthorityOfTheLatestHistory(int? exportAuthority, bool hasHistory, int expected)
         {
-            using (var sql = new SqlCapture { Reply = text => hasHistory ? Setup.Row(text, new { AuthorityExportCode = exportAuthority }) : Setup.Table("A1", null) })
+            using (var sql = new SqlCapture { Reply = text => hasHistory ? SqlCapture.Row(text, new { AuthorityExportCode = exportAuthority }) : Setup.Table("A1", null) })
             using (var repository = new TransactionRepository(Setup.Connection, Languages.English))
             {
                 Assert.Equal(expected, repository.PendingAuthorityCode(9));
@@ -138,7 +117,7 @@ namespace AdminComm.Tests
         [InlineData(2, 1)]
         public void DeleteIsRefusedForDelayedSkippedAndClosedTransactions(int status, int expected)
         {
-            using (new SqlCapture { Reply = text => Setup.Row(text, new { TransactionCode = 9, TransactionStatusCode = status }, typeof(AC_Transaction)) })
+            using (new SqlCapture { Reply = text => SqlCapture.Row(text, new { TransactionCode = 9, TransactionStatusCode = status }, typeof(AC_Transaction)) })
             using (var repository = new TransactionRepository(Setup.Connection, Languages.English))
                 Assert.Equal(expected, repository.ValidateDelete(9));
         }
@@ -151,7 +130,7 @@ namespace AdminComm.Tests
         [InlineData(4, -1, false)]
         public void OnlyANewReplyIsDeletedWithItsFilesAndHistories(int status, int result, bool deleted)
         {
-            using (var sql = new SqlCapture { Reply = text => text.Contains("FROM [dbo].[AC_TransactionReply]") ? Setup.Row(text, new { TransactionReplyCode = 9, ReplyStatusCode = status }, typeof(AC_TransactionReply)) : Setup.Table("A1", null) })
+            using (var sql = new SqlCapture { Reply = text => text.Contains("FROM [dbo].[AC_TransactionReply]") ? SqlCapture.Row(text, new { TransactionReplyCode = 9, ReplyStatusCode = status }, typeof(AC_TransactionReply)) : Setup.Table("A1", null) })
             {
                 var repository = new TransactionReplyRepository(Setup.Connection, Languages.English);
                 repository.Delete(9);
@@ -190,7 +169,7 @@ namespace AdminComm.Tests
         [InlineData(null, "001")]
         public void NextSerialFollowsTheLastOfTypeYearAndLocation(string last, string expected)
         {
-            using (var sql = new SqlCapture { Reply = text => last == null ? Setup.Table("A1", null) : Setup.Row(text, new { DecisionSerial = last }) })
+            using (var sql = new SqlCapture { Reply = text => last == null ? Setup.Table("A1", null) : SqlCapture.Row(text, new { DecisionSerial = last }) })
             using (var repository = new DecisionRepository(Setup.Connection, Languages.English))
             {
                 Assert.Equal(expected, repository.GetNextDecisionSerial(1, 24, 2));
@@ -206,9 +185,9 @@ namespace AdminComm.Tests
         public void UserAuthoritiesAddThoseDelegatedToThemToday()
         {
             Func<string, DataTable> reply = text =>
-                text.Contains("[dbo].[SecurityUserAuthority]") ? Setup.Row(text, new { SecurityUserCode = 5, AuthorityCode = 3, Name = "Finance" })
-                : text.Contains("[dbo].[AC_AuthorityDelegation]") ? Setup.Row(text, new { AuthorityCode = 8 })
-                : Setup.Row(text, new { AuthorityCode = 8, Name = "Audit", C1 = true });
+                text.Contains("[dbo].[SecurityUserAuthority]") ? SqlCapture.Row(text, new { SecurityUserCode = 5, AuthorityCode = 3, Name = "Finance" })
+                : text.Contains("[dbo].[AC_AuthorityDelegation]") ? SqlCapture.Row(text, new { AuthorityCode = 8 })
+                : SqlCapture.Row(text, new { AuthorityCode = 8, Name = "Audit", C1 = true });
             using (var sql = new SqlCapture { Reply = reply })
             {
                 var authorities = new AuthorityRepository(Setup.Connection, Languages.English).GetUserAuthorities(5, 2);
@@ -231,7 +210,7 @@ namespace AdminComm.Tests
         [InlineData(false, 12, 1)]
         public void AnOverlappingDelegationIsNotAdded(bool overlaps, int code, int result)
         {
-            using (var sql = new SqlCapture { Reply = text => text.StartsWith("INSERT") ? Setup.Table("DelegationCode", 12) : Setup.Row(text, new { C1 = overlaps }) })
+            using (var sql = new SqlCapture { Reply = text => text.StartsWith("INSERT") ? Setup.Table("DelegationCode", 12) : SqlCapture.Row(text, new { C1 = overlaps }) })
             using (var repository = new AuthorityDelegationRepository(Setup.Connection, Languages.English))
             {
                 var from = new DateTime(2024, 1, 10);

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using System.Text.RegularExpressions;
 using AutoMapper;
 using DALTATOArchitectureBase.Paging;
 using Models.Base;
@@ -87,20 +86,18 @@ namespace BLL.Common.Tests
         [Fact]
         public void ASavedFilterIsReadBack()
         {
-            var stored = new DataTable();
+            var saved = false;
             var key = new DataTable { Columns = { { "EmployeeFiltersId", typeof(int) } } };
             key.Rows.Add(5);
-            using (var sql = new SqlCapture { Reply = text => text.StartsWith("INSERT") ? key : stored })
+            using (var sql = new SqlCapture { Reply = text => text.StartsWith("INSERT") ? key
+                : saved ? SqlCapture.Row(text, new { EmployeeFiltersId = 5, TypeCode = (byte)2, ReferenceId = 9, LocationCodes = "1,3" }) : new DataTable() })
             {
                 new EmployeeFilteringRepository(CommonModelTests.Connection, Languages.English).SaveEmployeesFilters(new EmployeeFilteringModel { TypeCode = 2, ReferenceId = 9, LocationCodes = "1,3" });
                 var insert = sql.Commands.Single(c => c.Key.StartsWith("INSERT [dbo].[EmployeeFiltering]"));
                 Assert.Contains("[LocationCodes]", insert.Key);
                 Assert.Equal(new object[] { (byte)2, 9, "1,3" }, insert.Value.Values.Where(v => v != DBNull.Value));
 
-                var given = new Dictionary<string, object> { { "EmployeeFiltersId", 5 }, { "TypeCode", (byte)2 }, { "ReferenceId", 9 }, { "LocationCodes", "1,3" } };
-                foreach (Match m in Regex.Matches(sql.Commands[0].Key.Split(new[] { "FROM" }, StringSplitOptions.None)[0], @"AS \[(\w+)\]"))
-                    stored.Columns.Add(m.Groups[1].Value, given.ContainsKey(m.Groups[1].Value) ? given[m.Groups[1].Value].GetType() : typeof(object));
-                stored.Rows.Add(stored.Columns.Cast<DataColumn>().Select(c => given.ContainsKey(c.ColumnName) ? given[c.ColumnName] : DBNull.Value).ToArray());
+                saved = true;
                 Assert.Equal("1,3", new EmployeeFilteringRepository(CommonModelTests.Connection, Languages.English).ViewEmployeesFiltering(2, 9).LocationCodes);
             }
         }

@@ -18,10 +18,10 @@ namespace BLL.Personal.Tests
         private static SqlCapture Capture(bool isAddRequest) => new SqlCapture
         {
             Reply = text => text.Contains("[dbo].[ConfigParameter]")
-                ? Setup.Row(text, new Dictionary<string, object> { ["ConfigCategoryCode"] = 1, ["ConfigKey"] = "LocationManadatory", ["RequestTypeId"] = 0, ["ConfigValue"] = "False", ["OrderNo"] = 1, ["ModifiedBy"] = 1, ["ModificationDate"] = DateTime.Today })
+                ? SqlCapture.Row(text, new { ConfigCategoryCode = 1, ConfigKey = "LocationManadatory", RequestTypeId = 0, ConfigValue = "False", OrderNo = 1, ModifiedBy = 1, ModificationDate = DateTime.Today })
                 : text.Contains("EXISTS") ? Setup.Table(("C1", typeof(bool), false))
                 : !text.Contains("FROM [dbo].[Emp_Delegation] AS") ? (text.Contains("COUNT(1)") ? Setup.Table(("A1", typeof(int), 0)) : new DataTable())
-                : Setup.Row(text, new Dictionary<string, object> { ["DelegationId"] = 4, ["EmployeeId"] = 5, ["DelegatorId"] = 6, ["FromDate"] = DateTime.Today, ["ToDate"] = DateTime.Today, ["CreationDate"] = DateTime.Today, ["IsAddRequest"] = isAddRequest, ["RowStatusCode"] = (byte)1 })
+                : SqlCapture.Row(text, new { DelegationId = 4, EmployeeId = 5, DelegatorId = 6, FromDate = DateTime.Today, ToDate = DateTime.Today, CreationDate = DateTime.Today, IsAddRequest = isAddRequest, RowStatusCode = (byte)1 })
         };
 
         [Theory]

@@ -16,7 +16,7 @@ namespace BLL.Personal.Tests
         private static SqlCapture Capture(string managedTable) => new SqlCapture
         {
             Reply = text => text.Contains("[ConfigParameter]")
-                ? Setup.Row(text, new Dictionary<string, object> { ["ConfigCategoryCode"] = 1, ["ConfigKey"] = "LocationManadatory", ["RequestTypeId"] = 0, ["ConfigValue"] = "False", ["OrderNo"] = 1, ["ModifiedBy"] = 1, ["ModificationDate"] = DateTime.Today })
+                ? SqlCapture.Row(text, new { ConfigCategoryCode = 1, ConfigKey = "LocationManadatory", RequestTypeId = 0, ConfigValue = "False", OrderNo = 1, ModifiedBy = 1, ModificationDate = DateTime.Today })
                 : text.Contains("EXISTS") ? Setup.Table(("C1", typeof(bool), managedTable != null && text.Contains(managedTable))) : new DataTable()
         };
 

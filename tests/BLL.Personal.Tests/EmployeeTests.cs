@@ -14,7 +14,7 @@ namespace BLL.Personal.Tests
         private static SqlCapture Capture(string locationMandatory) => new SqlCapture
         {
             Reply = text => text.Contains("[ConfigParameter]") && locationMandatory != null
-                ? Setup.Row(text, new Dictionary<string, object> { ["ConfigCategoryCode"] = 1, ["ConfigKey"] = "LocationManadatory", ["RequestTypeId"] = 0, ["ConfigValue"] = locationMandatory, ["OrderNo"] = 1, ["ModifiedBy"] = 1, ["ModificationDate"] = DateTime.Today })
+                ? SqlCapture.Row(text, new { ConfigCategoryCode = 1, ConfigKey = "LocationManadatory", RequestTypeId = 0, ConfigValue = locationMandatory, OrderNo = 1, ModifiedBy = 1, ModificationDate = DateTime.Today })
                 : new DataTable()
         };
 

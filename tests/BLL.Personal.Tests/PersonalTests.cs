@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using System.Text.RegularExpressions;
 using AutoMapper;
 using BLL.Personal;
 using DAL.Personal;
@@ -27,17 +26,6 @@ namespace BLL.Personal.Tests
 
         // Runs the static constructor once: the one Mapper.Initialize of the test run.
         public static void Mapping() { }
-
-        // One row for the columns the statement selects (in its order), from the given values; others null.
-        public static DataTable Row(string sql, IDictionary<string, object> values)
-        {
-            var table = new DataTable();
-            var head = sql.Substring(0, sql.IndexOf("FROM", StringComparison.Ordinal));
-            foreach (Match m in Regex.Matches(head, @"AS \[(\w+)\]"))
-                table.Columns.Add(m.Groups[1].Value, values.TryGetValue(m.Groups[1].Value, out var v) ? v.GetType() : typeof(object));
-            table.Rows.Add(table.Columns.Cast<DataColumn>().Select(c => values.TryGetValue(c.ColumnName, out var v) ? v : DBNull.Value).ToArray());
-            return table;
-        }
 
         public static DataTable Table(params (string Name, Type Type, object Value)[] columns)
         {

@@ -16,7 +16,7 @@ namespace BLL.Personal.Tests
         [InlineData(5000, false, 0)]
         public void SalaryOutsideThePositionRangeIsOverload(double salary, bool overload, int status)
         {
-            using (new SqlCapture { Reply = text => Setup.Row(text, new Dictionary<string, object> { ["PositionCode"] = "P1", ["MinimumSalary"] = 3000.0, ["MaximumSalary"] = 5000.0 }) })
+            using (new SqlCapture { Reply = text => SqlCapture.Row(text, new { PositionCode = "P1", MinimumSalary = 3000.0, MaximumSalary = 5000.0 }) })
             using (var repository = new PositionRepository(Setup.Connection, Languages.English))
             {
                 Assert.Equal(overload, repository.CheckIsOverloadBudget("P1", salary, out var result));
@@ -27,7 +27,7 @@ namespace BLL.Personal.Tests
         [Fact]
         public void PositionWithoutRangeIsNeverOverload()
         {
-            using (new SqlCapture { Reply = text => Setup.Row(text, new Dictionary<string, object> { ["PositionCode"] = "P1" }) })
+            using (new SqlCapture { Reply = text => SqlCapture.Row(text, new { PositionCode = "P1" }) })
             using (var repository = new PositionRepository(Setup.Connection, Languages.English))
             {
                 Assert.False(repository.CheckIsOverloadBudget("P1", 1e9, out var status));

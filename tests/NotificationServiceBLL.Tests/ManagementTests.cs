@@ -22,25 +22,6 @@ namespace NotificationServiceBLL.Tests
             Mapper.Initialize(AutoMapperConfig.Configure);
         }
 
-        // One row for the columns the statement selects: the given values, else the default of the
-        // entity's non-nullable property of that name, else null.
-        private static DataTable Row(string sql, object values, Type entity)
-        {
-            var given = values.GetType().GetProperties().ToDictionary(p => p.Name, p => p.GetValue(values));
-            var table = new DataTable();
-            var row = new List<object>();
-            foreach (Match m in Regex.Matches(sql.Substring(0, sql.IndexOf("FROM", StringComparison.Ordinal)), @"AS \[(\w+)\]"))
-            {
-                var type = entity.GetProperty(m.Groups[1].Value)?.PropertyType;
-                given.TryGetValue(m.Groups[1].Value, out var value);
-                if (value == null && type != null && type.IsValueType && Nullable.GetUnderlyingType(type) == null) value = Activator.CreateInstance(type);
-                table.Columns.Add(m.Groups[1].Value, value?.GetType() ?? typeof(object));
-                row.Add(value ?? DBNull.Value);
-            }
-            table.Rows.Add(row.ToArray());
-            return table;
-        }
-
         // The key an INSERT reads back.
         private static DataTable Key(string sql, int value)
         {
@@ -57,7 +38,7 @@ namespace NotificationServiceBLL.Tests
         public void UserSignsInOnlyWithTheStoredPassword_ChangePasswordChecksTheOldOneAndStoresTheNewEncrypted()
         {
             var stored = EncryptAndDecrypt.Encrypt("secret");
-            using (var sql = new SqlCapture { Reply = text => Row(text, new { UserCode = 1, UserName = "admin", Password = stored, Name = "Admin" }, typeof(EmailUser)) })
+            using (var sql = new SqlCapture { Reply = text => SqlCapture.Row(text, new { UserCode = 1, UserName = "admin", Password = stored, Name = "Admin" }, typeof(EmailUser)) })
             using (var users = new UserRepository(Connection, Languages.English))
             {
                 Assert.Equal(1, users.AuthenticateUser("admin", "secret")?.UserCode);
@@ -77,7 +58,7 @@ namespace NotificationServiceBLL.Tests
         [Fact]
         public void TemplateTypeEditStoresTheSenderPasswordEncrypted_GetByIdGivesItBackReadable()
         {
-            using (var sql = new SqlCapture { Reply = text => Row(text, new { EmailTemplateTypeCode = 4, SenderPassword = EncryptAndDecrypt.Encrypt("old-pass") }, typeof(EmailTemplateType)) })
+            using (var sql = new SqlCapture { Reply = text => SqlCapture.Row(text, new { EmailTemplateTypeCode = 4, SenderPassword = EncryptAndDecrypt.Encrypt("old-pass") }, typeof(EmailTemplateType)) })
             {
                 Assert.Equal("old-pass", new EmailTemplateTypeRepository(Connection, Languages.English).GetById(4).SenderPassword);
 

@@ -5,6 +5,7 @@ using System.Data.Common;
 using System.Data.Entity.Infrastructure.Interception;
 using System.Linq;
 using System.Reflection;
+using System.Text.RegularExpressions;
 using System.Transactions;
 
 namespace Tests.Shared
@@ -40,6 +41,26 @@ namespace Tests.Shared
         public string Sql => string.Join("\n", Commands.Select(c => c.Key));
 
         public object Parameter(string name) => Commands.Last().Value[name];
+
+        // One row for the columns the statement selects: the given values, else the default of the
+        // entity's non-nullable property of that name, else null.
+        public static DataTable Row(string sql, object values, Type entity = null)
+        {
+            var given = values.GetType().GetProperties().ToDictionary(p => p.Name, p => p.GetValue(values));
+            var table = new DataTable();
+            var row = new List<object>();
+            foreach (Match m in Regex.Matches(sql.Substring(0, sql.IndexOf("FROM", StringComparison.Ordinal)), @"AS \[(\w+)\]"))
+            {
+                var name = m.Groups[1].Value;
+                var type = entity?.GetProperty(name)?.PropertyType;
+                given.TryGetValue(name, out var value);
+                if (value == null && type != null && type.IsValueType && Nullable.GetUnderlyingType(type) == null) value = Activator.CreateInstance(type);
+                table.Columns.Add(name, value?.GetType() ?? typeof(object));
+                row.Add(value ?? DBNull.Value);
+            }
+            table.Rows.Add(row.ToArray());
+            return table;
+        }
 
         public void Dispose()
         {
