@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Linq.Expressions;
 
@@ -45,14 +46,7 @@ namespace DALTATOArchitectureBase.Paging
 
         private static bool IsOrdered(Expression expression)
         {
-            for (var call = expression as MethodCallExpression; call != null; call = call.Arguments.FirstOrDefault() as MethodCallExpression)
-            {
-                if (call.Method.Name.StartsWith("OrderBy") || call.Method.Name.StartsWith("ThenBy"))
-                {
-                    return true;
-                }
-            }
-            return false;
+            return Calls(expression).Any(call => call.Method.Name.StartsWith("OrderBy") || call.Method.Name.StartsWith("ThenBy"));
         }
 
         /// <summary>
@@ -60,15 +54,20 @@ namespace DALTATOArchitectureBase.Paging
         /// </summary>
         private static string[] AssignedMembers(Expression expression)
         {
+            var select = Calls(expression).FirstOrDefault(call => call.Method.Name == "Select");
+            var init = ((select?.Arguments[1] as UnaryExpression)?.Operand as LambdaExpression)?.Body as MemberInitExpression;
+            return init?.Bindings.Select(b => b.Member.Name).ToArray();
+        }
+
+        /// <summary>
+        /// The query's method calls, from the last one applied back to its source.
+        /// </summary>
+        private static IEnumerable<MethodCallExpression> Calls(Expression expression)
+        {
             for (var call = expression as MethodCallExpression; call != null; call = call.Arguments.FirstOrDefault() as MethodCallExpression)
             {
-                if (call.Method.Name == "Select")
-                {
-                    var init = ((call.Arguments[1] as UnaryExpression)?.Operand as LambdaExpression)?.Body as MemberInitExpression;
-                    return init?.Bindings.Select(b => b.Member.Name).ToArray();
-                }
+                yield return call;
             }
-            return null;
         }
 
         private static IQueryable<T> OrderBy<T>(IQueryable<T> query, string columnName, string method)
