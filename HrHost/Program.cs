@@ -126,15 +126,18 @@ namespace HrHost
             return values.ToArray();
         }
 
-        private static IEnumerable<Type> Types()
+        private static readonly Lazy<List<Type>> types = new Lazy<List<Type>>(() =>
         {
             foreach (var file in Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory, "*.dll").Concat(Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory, "*.exe")))
             {
                 try { Assembly.LoadFrom(file); } catch (BadImageFormatException) { }
             }
             return AppDomain.CurrentDomain.GetAssemblies().Where(a => !a.IsDynamic)
-                .SelectMany(a => { try { return a.GetTypes(); } catch (ReflectionTypeLoadException ex) { return ex.Types.Where(t => t != null); } });
-        }
+                .SelectMany(a => { try { return a.GetTypes(); } catch (ReflectionTypeLoadException ex) { return ex.Types.Where(t => t != null); } }).ToList();
+        });
+
+        // Every class of the start's folder, loaded and listed once.
+        private static IEnumerable<Type> Types() => types.Value;
 
         private static Type FindType(string name)
         {
