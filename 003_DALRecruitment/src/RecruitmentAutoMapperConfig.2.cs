@@ -513,6 +513,7 @@ namespace DAL.Recruitment
                     .ReverseMap()
                     .ForMember(t => t.HiringDetails, f => f.MapFrom(r => r.Rec_HirinigDetails))
                     .ForMember(t => t.Status, f => f.Ignore());
+                cfg.CreateMap<Rec_HirinigDetails, HirinigDetailsModel>();
             }).CreateMapper());
 
             MapperForRecruitJobStages = new Mapper(new MapperConfiguration(cfg =>
