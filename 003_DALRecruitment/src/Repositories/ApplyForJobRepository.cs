@@ -147,14 +147,14 @@ namespace DAL.Recruitment.Repositories
 
             foreach (var applyForJob in applyForJobs)
             {
-                // The job's first interview stage is the one with the lowest StepNumber. First
-                // throws when the job has no stages, so a job must have stages before a candidate
+                // The job's first interview stage is the one with the lowest StepNumber. It is
+                // null when the job has no stages, so a job must have stages before a candidate
                 // can be accepted.
                 var personalInterviewStage = _context.Rec_RecruitJobStages.Where(p => p.RecruitJobCode == applyForJob.RecruitJobCode).OrderBy(p => p.StepNumber).Select(p => new PersonalInterviewStagesModel
                 {
                     PersonalInterviewStageCode = p.PersonalInterviewStageCode,
                     NeedInvatition = p.Rec_PersonalInterviewStages.NeedInvatition
-                }).First();
+                }).FirstOrDefault();
 
                 // Each application keeps its own SendEmailEvalStatus, matched back by
                 // ApplyForJobCode.
@@ -517,8 +517,11 @@ namespace DAL.Recruitment.Repositories
             var resultjobApplyingStages = _context.Rec_JobApplyingStages.Include(z => z.Rec_JobApplyingStageDetail)
                 .Where(x => x.ForeignerUserCode == firstInterviewStages.ForeignerUserCode && x.RecruitJobCode == firstInterviewStages.RecruitJobCode && x.TestResult==null)
                 .FirstOrDefault();
-            _context.Rec_JobApplyingStageDetail.RemoveRange(resultjobApplyingStages.Rec_JobApplyingStageDetail);
-            _context.Rec_JobApplyingStages.Remove(resultjobApplyingStages);
+            if (resultjobApplyingStages != null)
+            {
+                _context.Rec_JobApplyingStageDetail.RemoveRange(resultjobApplyingStages.Rec_JobApplyingStageDetail);
+                _context.Rec_JobApplyingStages.Remove(resultjobApplyingStages);
+            }
 
             var personalInterview = _context.Rec_PersonalInterviewStages.Where(x => x.PersonalInterviewStageCode == currInterviewStages.PersonalInterviewStageCode).FirstOrDefault();
             var jobApplyingStageModel = new JobApplyingStagesModel()
