@@ -90,6 +90,8 @@ namespace DAL.Recruitment.Repositories
         public void RemoveRange(IEnumerable<CompanyDomainModel> entitiesModel)
         {
             IEnumerable<Rec_CompanyDomain> _entitiesModel = Mapper.Map<IEnumerable<CompanyDomainModel>, IEnumerable<Rec_CompanyDomain>>(entitiesModel);
+            // Remove needs tracked entities, so each one is looked up on the context by its code.
+            _entitiesModel = _entitiesModel.Select(e => _context.Rec_CompanyDomain.Find(e.CompanyDomainCode)).ToList();
             _context.Rec_CompanyDomain.RemoveRange(_entitiesModel);
         }
 
