@@ -84,15 +84,16 @@ namespace DAL.Recruitment.Repositories
 
         public void RemoveRange(IEnumerable<CompanySizeModel> entitiesModel)
         {
-            IEnumerable<Rec_CompanySize> _entitiesModel = Mapper.Map<IEnumerable<CompanySizeModel>, IEnumerable<Rec_CompanySize>>(entitiesModel);
+            List<int?> codes = entitiesModel.Select(p => p.CompanySizeCode).ToList();
+            IEnumerable<Rec_CompanySize> _entitiesModel = _context.Rec_CompanySize.Where(p => codes.Contains(p.CompanySizeCode)).ToList();
             _context.Rec_CompanySize.RemoveRange(_entitiesModel);
         }
 
         public bool IsFromToExist(int fromSize, int toSize, int? companySizeCode)
         {
-            // With no code, any range with the same bounds counts as existing. With a code, only
-            // that one row is checked against the bounds.
-            return companySizeCode == null ? _context.Rec_CompanySize.Any(p => p.FromSize == fromSize && p.ToSize == toSize) : _context.Rec_CompanySize.Any(p => p.FromSize == fromSize && p.ToSize == toSize && p.CompanySizeCode == companySizeCode);
+            // With no code, any range with the same bounds counts as existing. With a code, every
+            // other row is checked against the bounds.
+            return companySizeCode == null ? _context.Rec_CompanySize.Any(p => p.FromSize == fromSize && p.ToSize == toSize) : _context.Rec_CompanySize.Any(p => p.FromSize == fromSize && p.ToSize == toSize && p.CompanySizeCode != companySizeCode);
         }
 
         public IEnumerable<CompanySizeModel> GetAllDetial(Languages languageId)
