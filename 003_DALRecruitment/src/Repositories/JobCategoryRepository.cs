@@ -74,9 +74,10 @@ namespace DAL.Recruitment.Repositories
         }
         public void RemoveRange(IEnumerable<JobCategoryModel> entitiesModel)
         {
-            // The mapped entities are new instances, not the ones the context tracks.
+            // The mapped entities are new instances, so the tracked rows with the same codes are removed.
             var rec_JobCategory = Mapper.Map<IEnumerable<JobCategoryModel>, IEnumerable<Rec_JobCategory>>(entitiesModel);
-            _context.Rec_JobCategory.RemoveRange(rec_JobCategory);
+            var codes = rec_JobCategory.Select(p => p.JobCategoryCode).ToList();
+            _context.Rec_JobCategory.RemoveRange(_context.Rec_JobCategory.Where(p => codes.Contains(p.JobCategoryCode)).ToList());
         }
 
         /// <summary>
