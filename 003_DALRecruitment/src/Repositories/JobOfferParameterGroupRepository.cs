@@ -86,8 +86,14 @@ namespace DAL.Recruitment.Repositories
         public void RemoveRange(IEnumerable<JobOfferParameterGroupModel> entitiesModel)
         {
             IEnumerable<Rec_JobOfferParameterGroup> itemsdb = AutoMapper.Mapper.Map<IEnumerable<JobOfferParameterGroupModel>, IEnumerable<Rec_JobOfferParameterGroup>>(entitiesModel);
-            // The mapped groups are new, untracked objects, so the result depends on how the
-            // context handles removing them.
+            // The mapped groups are new, untracked objects, so they are attached before removal.
+            foreach (Rec_JobOfferParameterGroup item in itemsdb)
+            {
+                if (_context.Entry(item).State == EntityState.Detached)
+                {
+                    _context.Rec_JobOfferParameterGroup.Attach(item);
+                }
+            }
             _context.Rec_JobOfferParameterGroup.RemoveRange(itemsdb);
         }
 
