@@ -224,7 +224,7 @@ namespace DAL.Recruitment.Repositories
 
             if (killerTemplateCode > 0)
             {
-                return _context.Rec_RecruitJobAnswer.Any(k => k.QuestionTemplateCode == killerTemplateCode && k.IsTrue.Value && k.ForeignerUserCode == foreignerUserCode);
+                return _context.Rec_RecruitJobAnswer.Any(k => k.QuestionTemplateCode == killerTemplateCode && k.IsTrue.Value && k.ForeignerUserCode == foreignerUserCode && k.RecruitJobCode == recruitJobCode);
             }
 
             // A job with no killer question lets every applicant through.
@@ -245,7 +245,7 @@ namespace DAL.Recruitment.Repositories
                 // null, and killer questions the applicant never answered, do not count against
                 // them.
                 return _context.Rec_RecruitJobAnswer.Any(k => killerQuestionsIDz.Contains(k.QuestionTemplateCode) && k.IsTrue == false &&
-                k.ForeignerUserCode == foreignerUserCode) ? (byte)EnumMatchingStatus.Failed : (byte)EnumMatchingStatus.Passed;
+                k.ForeignerUserCode == foreignerUserCode && k.RecruitJobCode == recruitJobCode) ? (byte)EnumMatchingStatus.Failed : (byte)EnumMatchingStatus.Passed;
             }
             return (byte)EnumMatchingStatus.NoKiller;
         }
