@@ -169,7 +169,8 @@ namespace DAL.Recruitment.Repositories
 
         public void RemoveRange(IEnumerable<JobOfferParameterModel> entitiesModels)
         {
-            var entities = Mapper.Map<IEnumerable<JobOfferParameterModel>, IEnumerable<Rec_JobOfferParameter>>(entitiesModels);
+            var codes = entitiesModels.Select(p => p.JobOfferParameterCode).ToList();
+            var entities = _context.Rec_JobOfferParameter.Where(p => codes.Contains(p.JobOfferParameterCode)).ToList();
             _context.Rec_JobOfferParameter.RemoveRange(entities);
         }
     }

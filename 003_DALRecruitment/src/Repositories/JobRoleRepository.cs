@@ -84,7 +84,8 @@ namespace DAL.Recruitment.Repositories
         }
         public void RemoveRange(IEnumerable<JobRoleModel> entitiesModel)
         {
-            var jobRoles = Mapper.Map<IEnumerable<JobRoleModel>, IEnumerable<Rec_JobRole>>(entitiesModel);
+            var codes = entitiesModel.Select(p => p.JobRoleCode).ToList();
+            var jobRoles = _context.Rec_JobRole.Where(p => codes.Contains(p.JobRoleCode)).ToList();
 
             _context.Rec_JobRole.RemoveRange(jobRoles);
         }

@@ -171,7 +171,8 @@ namespace DAL.Recruitment.Repositories
 
         public void RemoveRange(IEnumerable<PersonalInterviewStagesModel> entitiesModels)
         {
-            var entities = Mapper.Map<IEnumerable<PersonalInterviewStagesModel>, IEnumerable<Rec_PersonalInterviewStages>>(entitiesModels);
+            var codes = entitiesModels.Select(p => p.PersonalInterviewStageCode).ToList();
+            var entities = _context.Rec_PersonalInterviewStages.Where(p => codes.Contains(p.PersonalInterviewStageCode)).ToList();
             _context.Rec_PersonalInterviewStages.RemoveRange(entities);
         }
     }

@@ -104,7 +104,8 @@ namespace DAL.Recruitment.Repositories
 
         public void RemoveRange(IEnumerable<RejectHiringModel> entitiesModels)
         {
-            var entities = Mapper.Map<IEnumerable<RejectHiringModel>, IEnumerable<Rec_ReasonsRejectHiring>>(entitiesModels);
+            var codes = entitiesModels.Select(p => p.RejectHiringCode).ToList();
+            var entities = _context.Rec_ReasonsRejectHiring.Where(p => codes.Contains(p.RejectHiringCode)).ToList();
             _context.Rec_ReasonsRejectHiring.RemoveRange(entities);
         }
     }

@@ -94,7 +94,8 @@ namespace DAL.Recruitment.Repositories
 
         public void RemoveRange(IEnumerable<VisaStatusModel> entitiesModels)
         {
-            var entities = Mapper.Map<IEnumerable<VisaStatusModel>, IEnumerable<Rec_VisaStatus>>(entitiesModels);
+            var codes = entitiesModels.Select(p => p.VisaStatusCode).ToList();
+            var entities = this._context.Rec_VisaStatus.Where(p => codes.Contains(p.VisaStatusCode)).ToList();
             this._context.Rec_VisaStatus.RemoveRange(entities);
         }
     }
