@@ -84,8 +84,15 @@ namespace DAL.Recruitment.Repositories
         }
         public void RemoveRange(IEnumerable<JobTypeModel> entitiesModel)
         {
-            var jobType = Mapper.Map<IEnumerable<JobTypeModel>, IEnumerable<Rec_JobType>>(entitiesModel);
+            var jobType = Mapper.Map<IEnumerable<JobTypeModel>, IEnumerable<Rec_JobType>>(entitiesModel).ToList();
 
+            foreach (var item in jobType)
+            {
+                if (_context.Entry(item).State == System.Data.Entity.EntityState.Detached)
+                {
+                    _context.Rec_JobType.Attach(item);
+                }
+            }
             _context.Rec_JobType.RemoveRange(jobType);
         }
 
