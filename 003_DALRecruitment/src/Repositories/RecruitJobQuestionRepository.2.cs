@@ -56,9 +56,10 @@ namespace DAL.Recruitment.Repositories
                     QuestionTypeName = languageId == Languages.English ? _context.Rec_QuestionType.Where(s => s.QuestionTypeCode == p.Rec_QuestionTemplate.QuestionTypeCode).Select(s => s.Arabic_Name).FirstOrDefault() :
                     _context.Rec_QuestionType.Where(s => s.QuestionTypeCode == p.Rec_QuestionTemplate.QuestionTypeCode).Select(s => s.Name).FirstOrDefault()
                 }).FirstOrDefault();
-                // The template lookup runs as a separate step after the projection. It also
-                // receives null when no earlier question exists.
-                GetQuestionTemplate(languageId, recruitJobQuestion);
+                // The template lookup runs as a separate step after the projection. It is
+                // skipped when no earlier question exists.
+                if (recruitJobQuestion != null)
+                    GetQuestionTemplate(languageId, recruitJobQuestion);
                 // A null return means there is no previous question for this posting.
                 return recruitJobQuestion;
             }
@@ -86,7 +87,8 @@ namespace DAL.Recruitment.Repositories
                 }).FirstOrDefault();
                 // This runs with the same language as the projection so the template details match
                 // the question text.
-                GetQuestionTemplate(languageId, recruitJobQuestion);
+                if (recruitJobQuestion != null)
+                    GetQuestionTemplate(languageId, recruitJobQuestion);
                 // A null return means the current question was the last one.
                 return recruitJobQuestion;
 
