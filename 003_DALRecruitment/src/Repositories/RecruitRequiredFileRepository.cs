@@ -86,9 +86,13 @@ namespace DAL.Recruitment.Repositories
 
         public void RemoveRange(IEnumerable<RecruitRequiredFileModel> entitiesModel)
         {
-            IEnumerable<Rec_RecruitRequiredFiles> itemsdb = AutoMapper.Mapper.Map<IEnumerable<RecruitRequiredFileModel>, IEnumerable<Rec_RecruitRequiredFiles>>(entitiesModel);
-            // The mapped rows are new objects not tracked by this context, so removing them
-            // depends on how the context treats untracked entities.
+            IEnumerable<Rec_RecruitRequiredFiles> itemsdb = AutoMapper.Mapper.Map<IEnumerable<RecruitRequiredFileModel>, IEnumerable<Rec_RecruitRequiredFiles>>(entitiesModel).ToList();
+            // The mapped rows are new objects not tracked by this context, so they are attached
+            // before being removed.
+            foreach (Rec_RecruitRequiredFiles item in itemsdb)
+            {
+                _context.Rec_RecruitRequiredFiles.Attach(item);
+            }
             _context.Rec_RecruitRequiredFiles.RemoveRange(itemsdb);
         }
 
