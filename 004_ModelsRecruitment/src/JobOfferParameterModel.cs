@@ -45,9 +45,9 @@ namespace Models.Recruitment
         [Display(ResourceType = typeof(JobOfferParameterRes), Name = "IsActiveLabel")]
         public bool IsActive { get; set; }
         public int CreatedBy { get; set; }
-        public System.DateTime CreationDate { get; set; }
+        public global::System.DateTime CreationDate { get; set; }
         public int? ModifiedBy { get; set; }
-        public System.DateTime? ModificationDate { get; set; }
+        public global::System.DateTime? ModificationDate { get; set; }
         /// <summary>
         /// Declared nullable so an unselected group arrives as null and trips Required, instead of
         /// defaulting to 0.
