@@ -44,12 +44,14 @@ namespace Models.Recruitment
         // 0 out needs a Range check or a nullable type.
         [Display(ResourceType = (typeof(RecruitEmployeeRes)), Name = "NationalityLabel")]
         [Required(ErrorMessageResourceType = typeof(RecruitEmployeeRes), ErrorMessageResourceName = "NationalityRequired")]
+        [Range(1, byte.MaxValue, ErrorMessageResourceType = typeof(RecruitEmployeeRes), ErrorMessageResourceName = "NationalityRequired")]
         public byte NationalityCode { get; set; }
 
-        // Same as NationalityCode: Required on a non-nullable int cannot fail, so 0 passes
-        // validation.
+        // Same as NationalityCode: Required on a non-nullable int cannot fail, so the Range check
+        // keeps 0 out.
         [Display(ResourceType = (typeof(RecruitEmployeeRes)), Name = "CountryLabel")]
         [Required(ErrorMessageResourceType = typeof(RecruitEmployeeRes), ErrorMessageResourceName = "CountryRequired")]
+        [Range(1, int.MaxValue, ErrorMessageResourceType = typeof(RecruitEmployeeRes), ErrorMessageResourceName = "CountryRequired")]
         public int CountryCode { get; set; }
 
         // Optional on this model; ApiRecruitEmployeeModel requires a city.
@@ -157,17 +159,20 @@ namespace Models.Recruitment
 
         [Display(ResourceType = (typeof(RecruitEmployeeRes)), Name = "NationalityLabel")]
         [Required(ErrorMessageResourceType = typeof(RecruitEmployeeRes), ErrorMessageResourceName = "NationalityRequired")]
+        [Range(1, byte.MaxValue, ErrorMessageResourceType = typeof(RecruitEmployeeRes), ErrorMessageResourceName = "NationalityRequired")]
         public byte NationalityCode { get; set; }
 
         [Display(ResourceType = (typeof(RecruitEmployeeRes)), Name = "CountryLabel")]
         [Required(ErrorMessageResourceType = typeof(RecruitEmployeeRes), ErrorMessageResourceName = "CountryRequired")]
+        [Range(1, int.MaxValue, ErrorMessageResourceType = typeof(RecruitEmployeeRes), ErrorMessageResourceName = "CountryRequired")]
         public int CountryCode { get; set; }
 
         /// <summary>
-        /// Non-nullable int, so Required cannot fail; a missing city binds to 0 and still passes.
+        /// Non-nullable int, so Required cannot fail; a missing city binds to 0, which the Range check rejects.
         /// </summary>
         [Display(ResourceType = (typeof(RecruitEmployeeRes)), Name = "CityLabel")]
         [Required(ErrorMessageResourceType = typeof(RecruitEmployeeRes), ErrorMessageResourceName = "CityRequired")]
+        [Range(1, int.MaxValue, ErrorMessageResourceType = typeof(RecruitEmployeeRes), ErrorMessageResourceName = "CityRequired")]
         public int CityCode { get; set; }
 
         [Display(ResourceType = (typeof(RecruitEmployeeRes)), Name = "VisaStatusLabel")]
