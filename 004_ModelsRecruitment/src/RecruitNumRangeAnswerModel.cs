@@ -7,7 +7,7 @@ namespace Models.Recruitment
     /// <summary>
     /// Child of a job question holding a numeric range; either bound may be null.
     /// </summary>
-    [Table("Rec_RecruitMultiChoiceAnswer", Schema = "dbo")]
+    [Table("Rec_RecruitNumRangeAnswer", Schema = "dbo")]
     [PrimaryKey("RecruitNumRangeAnswerCode")]
     [MasterTable("Rec_RecruitJobQuestion", "dbo")]
     [MasterTableForeignKey("RecruitJobQuestionCode")]
