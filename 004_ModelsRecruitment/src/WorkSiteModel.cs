@@ -38,15 +38,17 @@ namespace Models.Recruitment
         [Display(ResourceType = typeof(WorkSiteRes), Name = "PostalCodeLabel")]
         public string PostalCode { get; set; }
         /// <summary>
-        /// Required on a non-nullable int never fails, since the value is never null; a zero
-        /// country or city code passes.
+        /// Required on a non-nullable int never fails, since the value is never null; Range
+        /// rejects a zero country or city code.
         /// </summary>
         [Display(ResourceType = typeof(WorkSiteRes), Name = "CountryLabel")]
         [Required(ErrorMessageResourceType = typeof(WorkSiteRes), ErrorMessageResourceName = "CountryRequired")]
+        [Range(1, int.MaxValue, ErrorMessageResourceType = typeof(WorkSiteRes), ErrorMessageResourceName = "CountryRequired")]
         public int CountryCode { get; set; }
 
         [Display(ResourceType = typeof(WorkSiteRes), Name = "CityLabel")]
         [Required(ErrorMessageResourceType = typeof(WorkSiteRes), ErrorMessageResourceName = "CityRequired")]
+        [Range(1, int.MaxValue, ErrorMessageResourceType = typeof(WorkSiteRes), ErrorMessageResourceName = "CityRequired")]
         public int CityCode { get; set; }
         /// <summary>
         /// LocationCode is not validated.
