@@ -101,9 +101,9 @@ namespace DALTATO.Utilities
                         // The src position is unique per tag, so it gives each image a distinct
                         // content id.
                         var id = "pic" + srcIndex;
-                        // Replace changes every occurrence of the path, so a repeated image is
-                        // rewritten at the first tag only.
-                        body = body.Replace(path, "cid:" + id);
+                        // Only the path of this tag is rewritten, so a repeated image is
+                        // handled again at each of its tags.
+                        body = body.Remove(pathStartIndex, path.Length).Insert(pathStartIndex, "cid:" + id);
 
                         //only the file name of "path" is used, taken from the physical path folder
                         var image = new LinkedResource(physicalPath + Path.GetFileName(path), "image/jpeg")
