@@ -13,10 +13,12 @@ namespace DALTATO.Utilities
         #region Properties
 
         /// <summary>
-        /// This is shared by all callers with no locking. Each write replaces it, so concurrent
-        /// writes can replace it while another call is still using it.
+        /// This is shared by all callers. Each write replaces it while holding _swFileLock, so only
+        /// one call uses it at a time.
         /// </summary>
         private static StreamWriter _swFile { get; set; }
+
+        private static readonly object _swFileLock = new object();
 
         public static string LogFilePath
         {
@@ -60,22 +62,28 @@ namespace DALTATO.Utilities
         {
             // One file per name per day, for example "Audit 2024-01-31.txt"; it is opened in
             // append mode and each entry gets a separator and a timestamp.
-            _swFile = new StreamWriter(string.Format("{0}/{1} {2:yyyy-MM-dd}.txt", LogDirectory, fileName, DateTime.Now), true, Encoding.UTF8);
-            _swFile.WriteLine("-- =================================================================================================================================");
-            _swFile.WriteLine(string.Format("-- {0:yyyy-MM-dd HH:mm:ss}", DateTime.Now));
-            _swFile.WriteLine(line);
-            _swFile.Close();
+            lock (_swFileLock)
+            {
+                _swFile = new StreamWriter(string.Format("{0}/{1} {2:yyyy-MM-dd}.txt", LogDirectory, fileName, DateTime.Now), true, Encoding.UTF8);
+                _swFile.WriteLine("-- =================================================================================================================================");
+                _swFile.WriteLine(string.Format("-- {0:yyyy-MM-dd HH:mm:ss}", DateTime.Now));
+                _swFile.WriteLine(line);
+                _swFile.Close();
+            }
         }
 
         public static void WriteLineExceptionToStreamWriter(Exception ex, string fileName)
         {
-            _swFile = new StreamWriter(string.Format("{0}/{1} {2:yyyy-MM-dd}.txt", LogDirectory, fileName, DateTime.Now), true, Encoding.UTF8);
-            _swFile.WriteLine("-- =================================================================================================================================");
-            _swFile.WriteLine(string.Format("-- {0:yyyy-MM-dd HH:mm:ss}", DateTime.Now));
-            _swFile.WriteLine(ex.GetAllMessages());
-            _swFile.WriteLine(ex.Source);
-            _swFile.WriteLine(ExceptionLineNumber(ex));
-            _swFile.Close();
+            lock (_swFileLock)
+            {
+                _swFile = new StreamWriter(string.Format("{0}/{1} {2:yyyy-MM-dd}.txt", LogDirectory, fileName, DateTime.Now), true, Encoding.UTF8);
+                _swFile.WriteLine("-- =================================================================================================================================");
+                _swFile.WriteLine(string.Format("-- {0:yyyy-MM-dd HH:mm:ss}", DateTime.Now));
+                _swFile.WriteLine(ex.GetAllMessages());
+                _swFile.WriteLine(ex.Source);
+                _swFile.WriteLine(ExceptionLineNumber(ex));
+                _swFile.Close();
+            }
         }
         #endregion
 
