@@ -183,13 +183,13 @@ namespace BLL.Logging
                     // subclasses.
                     if (appModuleCode == 1)
                     {
-                        detailType = detailValues.GetType().GetGenericArguments()[0];
+                        detailType = GetListElementType(detailValues);
                     }
                     else
                     {
                         // In AutoMapper.Collection if we want to remove item we can't remove from list, we need to mark entity as deleted so it create from DynamicProxy
                         // So in this case we need to get object type from base type
-                        detailType = detailValues.GetType().GetGenericArguments()[0].BaseType;
+                        detailType = GetListElementType(detailValues).BaseType;
                     }
 
                     // Lists of audit models become separate rows per item; lists of anything else
@@ -302,9 +302,9 @@ namespace BLL.Logging
                     var oldDetailValues = (IList)property.GetValue(oldEntry);
                     // A null list falls back to typeof(object), which is not an IAuditModel, so
                     // the other side's element type decides which branch runs.
-                    var oldDetailType = oldDetailValues != null ? oldDetailValues.GetType().GetGenericArguments()[0] : typeof(object);
+                    var oldDetailType = oldDetailValues != null ? GetListElementType(oldDetailValues) : typeof(object);
                     var detailValues = (IList)newProperty.GetValue(newEntry);
-                    var detailType = detailValues != null ? detailValues.GetType().GetGenericArguments()[0] : typeof(object);
+                    var detailType = detailValues != null ? GetListElementType(detailValues) : typeof(object);
 
                     // Unlike the create and delete paths, the element type is not replaced by its
                     // base type here.
@@ -435,14 +435,16 @@ namespace BLL.Logging
             // Create.
             var lstGrouped = new Dictionary<string, AuditDataModel>();
 
-            // Unlike lstNewDetails, lstDetails is not null-checked here, and a duplicate key among
-            // old entries makes Add throw.
-            foreach (IAuditModel entry in lstDetails)
+            // A duplicate key among old entries makes Add throw.
+            if (lstDetails != null)
             {
-                var primaryKey = GetTablePrimaryKey(entry, entry.GetType().GetProperties());
-                if (!string.IsNullOrWhiteSpace(primaryKey))
+                foreach (IAuditModel entry in lstDetails)
                 {
-                    lstGrouped.Add(primaryKey, new AuditDataModel { AuditType = AuditTypes.Delete, OldEntity = entry });
+                    var primaryKey = GetTablePrimaryKey(entry, entry.GetType().GetProperties());
+                    if (!string.IsNullOrWhiteSpace(primaryKey))
+                    {
+                        lstGrouped.Add(primaryKey, new AuditDataModel { AuditType = AuditTypes.Delete, OldEntity = entry });
+                    }
                 }
             }
 
@@ -515,13 +517,13 @@ namespace BLL.Logging
 
                     if (appModuleCode == 1)
                     {
-                        detailType = detailValues.GetType().GetGenericArguments()[0];
+                        detailType = GetListElementType(detailValues);
                     }
                     else
                     {
                         // In AutoMapper.Collection if we want to remove item we can't remove from list, we need to mark entity as deleted so it create from DynamicProxy
                         // So in this case we need to get object type from base type
-                        detailType = detailValues.GetType().GetGenericArguments()[0].BaseType;
+                        detailType = GetListElementType(detailValues).BaseType;
                     }
 
                     if (typeof(IAuditModel).IsAssignableFrom(detailType))
@@ -604,6 +606,17 @@ namespace BLL.Logging
         }
 
         #region "Helper Methods"
+
+        /// <summary>
+        /// Get List Element Type
+        /// </summary>
+        /// <param name="values"></param>
+        /// <returns></returns>
+        private static Type GetListElementType(IList values)
+        {
+            var listType = values.GetType();
+            return listType.IsArray ? listType.GetElementType() : listType.GetGenericArguments()[0];
+        }
 
         /// <summary>
         /// Get Property Display Name
