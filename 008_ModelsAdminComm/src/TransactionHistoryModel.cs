@@ -21,10 +21,9 @@ namespace Models.AdminComm
         public int ChangedBy { get; set; }
         public DateTime ChangeDate { get; set; }
         /// <summary>
-        /// "hh" is the 12-hour clock with no AM/PM marker, so 14:30 and 02:30 both render as
-        /// "02:30".
+        /// "HH" is the 24-hour clock, so 14:30 and 02:30 render distinctly.
         /// </summary>
-        public string ChangeTime { get { return string.Format("{0:hh\\:mm}", ChangeDate); } }
+        public string ChangeTime { get { return string.Format("{0:HH\\:mm}", ChangeDate); } }
         public string ChangeDateHijri { get; set; }
 
         /// <summary>
@@ -46,10 +45,10 @@ namespace Models.AdminComm
         [DisplayFormat(ApplyFormatInEditMode = true, DataFormatString = "{0:yyyy-MM-dd HH:mm}")]
         public DateTime? ReceivingDate { get; set; }
         /// <summary>
-        /// A null ReceivingDate formats to an empty string rather than throwing; the same 12-hour
-        /// "hh" applies.
+        /// A null ReceivingDate formats to an empty string rather than throwing; the same 24-hour
+        /// "HH" applies.
         /// </summary>
-        public string ReceivingTime { get { return string.Format("{0:hh\\:mm}", ReceivingDate); } }
+        public string ReceivingTime { get { return string.Format("{0:HH\\:mm}", ReceivingDate); } }
         public string ReceivingDateHijri { get; set; }
         public string RecievedByName { get; set; }
     }
