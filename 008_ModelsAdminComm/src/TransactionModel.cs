@@ -104,7 +104,7 @@ namespace Models.AdminComm
         /// Fixed yyyy-MM-dd text of TransactionDate, matching the edit format. An unset date gives
         /// "0001-01-01".
         /// </summary>
-        public string TransactionDateStr { get { return TransactionDate.ToString("yyyy-MM-dd"); } }
+        public string TransactionDateStr { get { return TransactionDate.ToString("yyyy-MM-dd", System.Globalization.CultureInfo.InvariantCulture); } }
 
         /// <summary>
         /// Get or set Subject.
