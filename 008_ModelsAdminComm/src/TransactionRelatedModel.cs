@@ -7,7 +7,7 @@ namespace Models.AdminComm
     /// <summary>
     /// Links a transaction to a related transaction by code. The key is null until saved.
     /// </summary>
-    [Table("AC_Authority", Schema = "dbo")]
+    [Table("AC_TransactionRelated", Schema = "dbo")]
     [PrimaryKey("TransactionRelatedID")]
     public class TransactionRelatedModel
     {
