@@ -13,6 +13,7 @@ namespace Models.WorkFlow.AcademicDto
         /// This is a non-nullable int, so it always holds a value, 0 when unset.
         /// </summary>
         [Required(ErrorMessageResourceType = typeof(AcademicCommonRes), ErrorMessageResourceName = nameof(AcademicCommonRes.CurricularActivityCategoryRequired))]
+        [Range(1, int.MaxValue, ErrorMessageResourceType = typeof(AcademicCommonRes), ErrorMessageResourceName = nameof(AcademicCommonRes.CurricularActivityCategoryRequired))]
         public int CurricularActivityCategoryCode { get; set; }
     }
 }
