@@ -17,10 +17,12 @@ namespace Models.WorkFlow.ApiDto
         public int? EmployeeId { get; set; }
 
         /// <summary>
-        /// The int is never null, so Required cannot reject it; a missing value binds as 0.
+        /// The int is never null, so Required cannot reject it; a missing value binds as 0, so
+        /// Range rejects it.
         /// </summary>
         [Display(Name = "RequestType", ResourceType = typeof(EmployeeTrackRes))]
         [Required(ErrorMessageResourceName = "RequestTypeRequired", ErrorMessageResourceType = typeof(EmployeeTrackRes))]
+        [Range(1, int.MaxValue, ErrorMessageResourceName = "RequestTypeRequired", ErrorMessageResourceType = typeof(EmployeeTrackRes))]
         public int RequestTypeId { get; set; }
 
         /// <summary>

@@ -19,10 +19,11 @@ namespace Models.WorkFlow.ApiDto
 
         /// <summary>
         /// Required has no effect on a non-nullable int, which always holds a value; an unset id
-        /// arrives as 0 and passes validation.
+        /// arrives as 0, so Range rejects it.
         /// </summary>
         [Display(Name = "RequestType", ResourceType = typeof(EmployeeTrackRes))]
         [Required(ErrorMessageResourceName = "RequestTypeRequired", ErrorMessageResourceType = typeof(EmployeeTrackRes))]
+        [Range(1, int.MaxValue, ErrorMessageResourceName = "RequestTypeRequired", ErrorMessageResourceType = typeof(EmployeeTrackRes))]
         public int RequestTypeId { get; set; }
 
         /// <summary>
