@@ -77,9 +77,9 @@ namespace Models.WorkFlow
         {
             get
             {
-                // Once the navigation is set, its RequestDateTo must hold a value, because Value
-                // is read without a check, even though the end date is optional elsewhere.
-                if (OverTimeRequestCodeNavigation != null)
+                // The end date is optional elsewhere, so an empty RequestDateTo gives an empty
+                // string.
+                if (OverTimeRequestCodeNavigation != null && OverTimeRequestCodeNavigation.RequestDateTo.HasValue)
                     return OverTimeRequestCodeNavigation.RequestDateTo.Value.ToString("yyyy-MM-dd");
                 else
                     return string.Empty;
