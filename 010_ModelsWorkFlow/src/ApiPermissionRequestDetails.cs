@@ -11,9 +11,9 @@ namespace Models.WorkFlow
     /// <summary>
     /// Request details sent over the API. Validate only flags a TimeTo that is not after TimeFrom
     /// when IsNextDay is false; it runs through IValidatableObject only if that interface is
-    /// declared, which this class does not do.
+    /// declared, which this class does.
     /// </summary>
-    public class ApiPermissionRequestDetails
+    public class ApiPermissionRequestDetails : IValidatableObject
     {
         public byte TimePermissionCode { get; set; }
 
