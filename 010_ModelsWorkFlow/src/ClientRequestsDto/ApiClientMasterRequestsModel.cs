@@ -82,14 +82,14 @@ namespace Models.WorkFlow.ClientRequestsDto
                 if (DepartmentApproval != 0)
                     return string.Empty;
                 // When the request type's DisplayUserName is 0 the approver is shown by the linked
-                // employee's name, otherwise by the security user's own name. The
-                // EmployeeCodeNavigation access here is not null-guarded.
+                // employee's name, otherwise by the security user's own name. A missing linked
+                // employee yields a null name.
                 if (WfMasterRequestsSignatures != null && RequestTypeCodeNavigation != null && RequestTypeCodeNavigation.DisplayUserName == 0)
                 {
                     // The approver waited on is the first signature with Turn 0 that is still
                     // pending, in list order. That order must match the approval step order.
                     var nextPending = WfMasterRequestsSignatures.FirstOrDefault(w => w.Turn == 0 && w.Approved == (byte)ReqStatuses.Pending);
-                    return nextPending?.UserCodeNavigation?.EmployeeCodeNavigation.Name;
+                    return nextPending?.UserCodeNavigation?.EmployeeCodeNavigation?.Name;
                 }
                 else if (WfMasterRequestsSignatures != null && WfMasterRequestsSignatures.Count > 0)
                 {
@@ -114,7 +114,7 @@ namespace Models.WorkFlow.ClientRequestsDto
                 if (WfMasterRequestsSignatures != null && RequestTypeCodeNavigation != null && RequestTypeCodeNavigation.DisplayUserName == 0)
                 {
                     var nextPending = WfMasterRequestsSignatures.FirstOrDefault(w => w.Turn == 0 && w.Approved == (byte)ReqStatuses.Pending);
-                    return nextPending?.UserCodeNavigation?.EmployeeCodeNavigation.Arabic_Name;
+                    return nextPending?.UserCodeNavigation?.EmployeeCodeNavigation?.Arabic_Name;
                 }
                 else if (WfMasterRequestsSignatures != null && WfMasterRequestsSignatures.Count > 0)
                 {

@@ -68,10 +68,10 @@ namespace Models.WorkFlow.ClientRequestsDto
         public DateTime MasterCreationDate => MasterRequestCodeNavigation != null ? MasterRequestCodeNavigation.CreationDate : DateTime.Now;
         /// <summary>
         /// Formats as "login - name", for example "jdoe - John Doe". The name comes from the
-        /// employee when the request type's DisplayUserName is 0, mirroring the master's
-        /// pending-name rule.
+        /// employee when the request type's DisplayUserName is 0 and the user has a linked
+        /// employee, otherwise from the user.
         /// </summary>
-        public string UserName => UserCodeNavigation != null ? (MasterRequestCodeNavigation!= null && MasterRequestCodeNavigation.RequestTypeCodeNavigation!= null && MasterRequestCodeNavigation.RequestTypeCodeNavigation.DisplayUserName==0  ? UserCodeNavigation.UserName +" - "+ UserCodeNavigation.EmployeeCodeNavigation.Name  : UserCodeNavigation.UserName + " - " + UserCodeNavigation.Name) : String.Empty;
-        public string UserNameAr => UserCodeNavigation != null ? (MasterRequestCodeNavigation != null && MasterRequestCodeNavigation.RequestTypeCodeNavigation != null && MasterRequestCodeNavigation.RequestTypeCodeNavigation.DisplayUserName == 0 ? UserCodeNavigation.UserName + " - " + UserCodeNavigation.EmployeeCodeNavigation.Arabic_Name : UserCodeNavigation.UserName + " - " + UserCodeNavigation.Arabic_Name): String.Empty;
+        public string UserName => UserCodeNavigation != null ? (MasterRequestCodeNavigation!= null && MasterRequestCodeNavigation.RequestTypeCodeNavigation!= null && MasterRequestCodeNavigation.RequestTypeCodeNavigation.DisplayUserName==0 && UserCodeNavigation.EmployeeCodeNavigation != null ? UserCodeNavigation.UserName +" - "+ UserCodeNavigation.EmployeeCodeNavigation.Name  : UserCodeNavigation.UserName + " - " + UserCodeNavigation.Name) : String.Empty;
+        public string UserNameAr => UserCodeNavigation != null ? (MasterRequestCodeNavigation != null && MasterRequestCodeNavigation.RequestTypeCodeNavigation != null && MasterRequestCodeNavigation.RequestTypeCodeNavigation.DisplayUserName == 0 && UserCodeNavigation.EmployeeCodeNavigation != null ? UserCodeNavigation.UserName + " - " + UserCodeNavigation.EmployeeCodeNavigation.Arabic_Name : UserCodeNavigation.UserName + " - " + UserCodeNavigation.Arabic_Name): String.Empty;
     }
 }
