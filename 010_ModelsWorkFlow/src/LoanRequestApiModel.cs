@@ -108,6 +108,7 @@ namespace Models.WorkFlow
 
         [Display(ResourceType = typeof(Resources.LoanRequestRes), Name = "NumberOfInstallmentLabel")]
         [Required(ErrorMessageResourceType = typeof(Resources.LoanRequestRes), ErrorMessageResourceName = "NumberOfInstallmentRequired")]
+        [Range(1, double.MaxValue, ErrorMessageResourceType = typeof(Resources.LoanRequestRes), ErrorMessageResourceName = "NumberOfInstallmentRequired")]
         public double NumberOfInstallments { get; set; }
 
         public string LoanEnglishAmount { get; set; }
