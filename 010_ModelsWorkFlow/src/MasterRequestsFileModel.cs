@@ -28,12 +28,12 @@ namespace Models.WorkFlow
 
 
     /// <summary>
-    /// Document attached to a new hire request; the master table attribute names
-    /// NewHireRequestFileCode rather than a table.
+    /// Document attached to a new hire request, stored in WF_NewHireRequestFiles under
+    /// WF_NewHireRequest.
     /// </summary>
     [Table("WF_NewHireRequestFiles", Schema = "dbo")]
     [PrimaryKey("NewHireRequestFileCode")]
-    [MasterTable("NewHireRequestFileCode")]
+    [MasterTable("WF_NewHireRequest")]
     [MasterTableForeignKey("NewHireRequestCode")]
     public class NewHireRequestFilesModel : IAuditModel
     {
