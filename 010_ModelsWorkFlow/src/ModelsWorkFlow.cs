@@ -458,7 +458,7 @@ namespace Models.WorkFlow
     /// Model to represent WF_KeepingTypes table
     /// </summary>
     [Table("WF_KeepingTypes", Schema = "dbo")]
-    [PrimaryKey("KeepingCode")]
+    [PrimaryKey("KeepingTypeCode")]
     public class KeepingTypesModel : IAuditModel
     {
         public int? KeepingTypeCode { get; set; }
