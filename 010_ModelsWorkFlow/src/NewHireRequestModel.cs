@@ -682,6 +682,7 @@ namespace Models.WorkFlow
             Keeping = new List<KeepingModel>();
             WF_EmployeesExperiences = new List<EmployeesExperienceModel>();
             NewHireRequestSignatures = new List<NewHireRequestSignatureModel>();
+            WF_NewHireRequestFiles = new List<NewHireRequestFilesModel>();
         }
 
         #endregion -- Constructors
