@@ -28,9 +28,10 @@ namespace Models.WorkFlow
 
         /// <summary>
         /// Because TaskForceBranchCode is a plain int, Required never fails; an unselected branch
-        /// arrives as 0 and passes validation.
+        /// arrives as 0, which Range rejects.
         /// </summary>
         [Required(ErrorMessageResourceType = typeof(TaskForceRequestRes), ErrorMessageResourceName = "MsgPleaseSelectBranch")]
+        [Range(1, int.MaxValue, ErrorMessageResourceType = typeof(TaskForceRequestRes), ErrorMessageResourceName = "MsgPleaseSelectBranch")]
         public int TaskForceBranchCode { get; set; }
 
         public string TaskForceDirectionName { get; set; }
