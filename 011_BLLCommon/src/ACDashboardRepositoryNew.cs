@@ -280,9 +280,9 @@ namespace BLL.Common
             }
 
             // This is reached only when the status and the latest reply give no answer. Here
-            // transAuthority is dereferenced without a null check, so callers must supply a row
-            // for every transaction that gets this far.
-            return transAuthority.AuthorityCode;
+            // the caller's need-reply authority row decides, and without one no authority (0)
+            // holds it.
+            return transAuthority?.AuthorityCode ?? 0;
         }
 
         public static IEnumerable<List<T>> SplitList<T>(List<T> source, int chunkSize)
