@@ -209,9 +209,10 @@ namespace BLL.Common
             }
             catch (Exception)
             {
-                // A failure here is swallowed, so DeleteAllTransactions still goes on to remove
-                // notifications and sets OperationResult to 1.
+                // A failure here is passed on, so DeleteAllTransactions stops before removing
+                // notifications and setting OperationResult.
                 error++;
+                throw;
             }
         }
     }
