@@ -126,9 +126,9 @@ namespace BLL.Common
             var sqlSdt = new StringBuilder();
             sqlSdt.AppendLine(@"DECLARE @from datetime=@fromDate, @to datetime=@toDate ;");
             sqlSdt.AppendLine("SELECT  *   FROM  [DALTATO.ERP_Client].dbo.BackgroundEvent");
-            // Finds rows whose start or end lies inside the new range; a stored range that fully
-            // encloses the new one, e.g. 1–31 against 10–12, is not found.
-            sqlSdt.AppendLine(@"WHERE (([DateFtom] >= @from and [DateFtom] <= @to)  or ([DateTo] >= @from and [DateTo] <= @to)) and  Code!="+code);
+            // Finds rows whose range overlaps the new range, including a stored range that fully
+            // encloses the new one, e.g. 1–31 against 10–12.
+            sqlSdt.AppendLine(@"WHERE ([DateFtom] <= @to and [DateTo] >= @from) and  Code!="+code);
             int query;
             using (IDbConnection con = new System.Data.SqlClient.SqlConnection(_appConnectionString))
             {
