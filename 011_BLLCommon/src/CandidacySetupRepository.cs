@@ -127,13 +127,13 @@ namespace BLL.Common
             else
             {
                 // Only the month numbers are sent to the database, so a clash is found when any
-                // existing monthly setup of the same type shares even one month, whatever its
-                // year.
+                // existing monthly setup of the same type and year shares even one month.
                 var monthLst = model.CandidacySetupMonths.Select(p => p.Month).ToList();
 
                 Exists =
                     _dbContext.CandidacySetups
-                   .Any(p => p.CandidacyTypeCode == model.CandidacyTypeCode
+                   .Any(p => p.Year == model.Year
+                   && p.CandidacyTypeCode == model.CandidacyTypeCode
                    && p.AnnualMonthly == 1
                    && p.CandidacySetupMonths.Any(x => monthLst.Contains(x.Month))
                    && (model.CandidacySetupCode == null || p.CandidacySetupCode != model.CandidacySetupCode));
