@@ -339,15 +339,15 @@ namespace BLL.Common
 
                     dbContext.PositionConditions.Remove(existCondition);
                     // Each delete is saved on its own, so one blocked row does not stop the rest.
-                    // The removed entity stays tracked as deleted, so later SaveChanges calls on
-                    // this context try it again.
+                    // A removed entity whose delete fails is detached, so later SaveChanges calls on
+                    // this context do not try it again.
                     try
                     {
                         dbContext.SaveChanges();
                     }
                     catch (Exception)
                     {
-
+                        dbContext.Entry(existCondition).State = System.Data.Entity.EntityState.Detached;
                         isDeleted = true;
                     }
                 }
