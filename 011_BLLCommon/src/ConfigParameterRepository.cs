@@ -251,14 +251,13 @@ namespace BLL.Common
         }
         public int GetOrderNoByRequestType(int requestTypeId)
         {
-            // Max over an empty set throws because OrderNo is a non-nullable int, so a request
-            // type or category with no parameters makes these methods fail instead of returning
-            // zero.
-            return _dbContext.ConfigParameters.Where(p => p.RequestTypeId == requestTypeId).Max(s => s.OrderNo);
+            // Max is taken over a nullable projection, so a request type or category with no
+            // parameters makes these methods return zero.
+            return _dbContext.ConfigParameters.Where(p => p.RequestTypeId == requestTypeId).Max(s => (int?)s.OrderNo) ?? 0;
         }
         public int GetOrderNoByCategory(int categoryId)
         {
-            return _dbContext.ConfigParameters.Where(p => p.ConfigCategoryCode == categoryId).Max(s => s.OrderNo);
+            return _dbContext.ConfigParameters.Where(p => p.ConfigCategoryCode == categoryId).Max(s => (int?)s.OrderNo) ?? 0;
         }
 
         #endregion
