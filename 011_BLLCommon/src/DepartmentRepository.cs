@@ -122,9 +122,8 @@ namespace BLL.Common
 
         public DepartmentModel GetDepartmentByCode(string departmentCode)
         {
-            // An empty or null departmentCode drops the code filter, so this returns the first
-            // open department in whatever order the store yields rather than null.
-            return _dbContext.Departments.Where(p => p.Closed == false && (string.IsNullOrEmpty(departmentCode) || p.DepartmentCode == departmentCode)).Select(s => new DepartmentModel
+            // An empty or null departmentCode matches no department, so this returns null.
+            return _dbContext.Departments.Where(p => p.Closed == false && (!string.IsNullOrEmpty(departmentCode) && p.DepartmentCode == departmentCode)).Select(s => new DepartmentModel
             {
                 DepartmentCode = s.DepartmentCode,
                 Name = s.Name,
