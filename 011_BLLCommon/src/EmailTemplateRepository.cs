@@ -203,34 +203,34 @@ namespace BLL.Common
             // pick types from that module. The list is built first, then filtered in memory.
             if (!fn.CheckPrivilege(currentUser, 1094))
             {
-                // Only the first type of this module is removed per check; a null from
-                // FirstOrDefault makes Remove return false without throwing.
-                ss.Remove(ss.FirstOrDefault(w => w.AppModuleCode == (int)AppModules.VacationsAndMissions));
+                // Every type of this module is removed per check; nothing is removed when the
+                // list holds none.
+                ss.RemoveAll(w => w.AppModuleCode == (int)AppModules.VacationsAndMissions);
             }
             
             if (!fn.CheckPrivilege(currentUser, 1095))
             {
-                ss.Remove(ss.FirstOrDefault(w => w.AppModuleCode == (int)AppModules.JobsAndOrganization));
+                ss.RemoveAll(w => w.AppModuleCode == (int)AppModules.JobsAndOrganization);
             }
             if (!fn.CheckPrivilege(currentUser, 1096))
             {
-                ss.Remove(ss.FirstOrDefault(w => w.AppModuleCode == (int)AppModules.Payroll));
+                ss.RemoveAll(w => w.AppModuleCode == (int)AppModules.Payroll);
             }
             if (!fn.CheckPrivilege(currentUser, 1097))
             {
-                ss.Remove(ss.FirstOrDefault(w => w.AppModuleCode == (int)AppModules.Recruitment));
+                ss.RemoveAll(w => w.AppModuleCode == (int)AppModules.Recruitment);
             }
             if (!fn.CheckPrivilege(currentUser, 1098))
             {
-                ss.Remove(ss.FirstOrDefault(w => w.AppModuleCode == (int)AppModules.ComplaintsAndSuggestion));
+                ss.RemoveAll(w => w.AppModuleCode == (int)AppModules.ComplaintsAndSuggestion);
             }
             if (!fn.CheckPrivilege(currentUser, 1099))
             {
-                ss.Remove(ss.FirstOrDefault(w => w.AppModuleCode == (int)AppModules.SelfService));
+                ss.RemoveAll(w => w.AppModuleCode == (int)AppModules.SelfService);
             }
             if (!fn.CheckPrivilege(currentUser, 1100))
             {
-                ss.Remove(ss.FirstOrDefault(w => w.AppModuleCode == (int)AppModules.MedicalInsurance));
+                ss.RemoveAll(w => w.AppModuleCode == (int)AppModules.MedicalInsurance);
             }
             return ss;
 
