@@ -563,9 +563,8 @@ namespace BLL.Common
                 {
                     var chkdep = _dbContext.Employees.Any(w => w.Section.Department.ManagerCode == employeeId) && !candidacyTypes.Contains((int)CandidatesType.DepartmentManager);
                     var chksec = _dbContext.Employees.Any(w => w.Section.ManagerCode == employeeId) && !candidacyTypes.Contains((int)CandidatesType.SectionManager);
-                    // Matches only on the section manager, so a holder of the employee-manager
-                    // role is caught here only when he also heads a section.
-                    var chktype = _dbContext.Employees.Any(w => w.Section.ManagerCode == employeeId) && !candidacyTypes.Contains((int)CandidatesType.EmployeeManager);
+                    // Matches on the employee-manager role held through the employees' extension.
+                    var chktype = _dbContext.Employees.Any(w => w.EmployeesExtend.ManagerCode == employeeId) && !candidacyTypes.Contains((int)CandidatesType.EmployeeManager);
 
                     if (chkdep || chksec || chktype)
                     {
