@@ -481,8 +481,10 @@ namespace BLL.Common
                     sbInsert.AppendLine(" LEFT JOIN Positions Positions  ON emp.PositionCode = Positions.PositionCode  ");
                     sbInsert.AppendLine(" LEFT JOIN Sections Sections  ON emp.SectionCode = Sections.SectionCode ");
                     sbInsert.AppendLine(" where 1=1  ");
+                    // Employees already assigned to the decision are not inserted again.
+                    sbInsert.AppendLine(" and emp.EmployeeCode not in (select EmployeeCode from CircularsDecisionEmployee where CircularsDecisionCode = @RefID) ");
                     sbInsert.AppendLine(employeeFilter);
-                    conn.Execute(sbInsert.ToString(), null, null, null, null);
+                    conn.Execute(sbInsert.ToString(), new { RefID = refID }, null, null, null);
 
                 }else if (typeCode == 6)
                 {
