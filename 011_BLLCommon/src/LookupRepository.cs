@@ -287,8 +287,7 @@ namespace BLL.Common
         public List<ContractModel> GetNewHireContracts(int? projectCode)
         {
             // Projects restrict contracts only when WfNewHireCanViewProject is true. If it is
-            // false but a projectCode is given, the WhereIf below still filters by an empty list
-            // and returns no contracts.
+            // false, a given projectCode is ignored and every contract is returned.
             var available = Convert.ToBoolean(_dbContext.ConfigParameters.FirstOrDefault(p => p.ConfigKey == "WfNewHireCanViewProject").ConfigValue);
             List<byte> contractCodeLst = new List<byte>();
             if(available && projectCode != null)
@@ -297,7 +296,7 @@ namespace BLL.Common
 
             }
             // With no projectCode, every contract is returned whatever the setting.
-            return _dbContext.Contracts.WhereIf(projectCode != null, x => contractCodeLst.Contains(x.ContractCode)).Select(s => new ContractModel
+            return _dbContext.Contracts.WhereIf(available && projectCode != null, x => contractCodeLst.Contains(x.ContractCode)).Select(s => new ContractModel
             {
                 ContractCode = s.ContractCode,
                 Name = s.Name,
@@ -486,10 +485,10 @@ namespace BLL.Common
 
         public double GetCurriencyRate(int currienceCode, DateTime date)
         {
-            // Among rates dated on or before the date, the highest rate is taken, not the latest
-            // one. When none is found the default 0 becomes 1, so amounts pass through
+            // Among rates dated on or before the date, the latest one is taken. When none is
+            // found the default 0 becomes 1, so amounts pass through
             // unconverted.
-            double rate = _dbContext.ExchangeRates.Where(p => p.CurrencyCode == currienceCode && p.RateDate <= date).OrderByDescending(p => p.Rate).Select(p => p.Rate).FirstOrDefault();
+            double rate = _dbContext.ExchangeRates.Where(p => p.CurrencyCode == currienceCode && p.RateDate <= date).OrderByDescending(p => p.RateDate).Select(p => p.Rate).FirstOrDefault();
             if (rate != 0) return rate;
             return 1;
         }
@@ -729,7 +728,7 @@ namespace BLL.Common
                 // The nested query skips any applicant already on a new-hire request whose
                 // DepartmentApproval is not 1, so an applicant drops out of this list once such a
                 // request exists.
-                query.AppendLine("  and Rec_ApplyForJob.ForeignerUserCode not in (select ForeignerUserCode from WF_NewHireRequest where DepartmentApproval != 1 and ForeignerUserCode != null) ");
+                query.AppendLine("  and Rec_ApplyForJob.ForeignerUserCode not in (select ForeignerUserCode from WF_NewHireRequest where DepartmentApproval != 1 and ForeignerUserCode IS NOT NULL) ");
                 if (generalTypeCodeList.Count > 0)
                 {
                     var generalCodeStr = string.Join(",", generalTypeCodeList);
