@@ -184,7 +184,7 @@ namespace BLL.Common
                     case 1:
                         // Skip and Take take lambdas so Entity Framework sends skip and pageSize
                         // as parameters and not as literal values in the SQL.
-                        return selectedItems.OrderBy(p => p.NotificationTypeCode).OrderByDescending(p => p.NotificationCode).Skip(() => skip).Take(() => pageSize).ToList();
+                        return selectedItems.OrderBy(p => p.NotificationTypeCode).ThenByDescending(p => p.NotificationCode).Skip(() => skip).Take(() => pageSize).ToList();
                     case 2:
                         return selectedItems.OrderBy(p => p.CreationDate).Skip(() => skip).Take(() => pageSize).ToList();
                     case 3:
