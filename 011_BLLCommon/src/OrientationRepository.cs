@@ -223,13 +223,13 @@ namespace BLL.Common
              .Where(p => p.HiringDate >= fromHiringDate && p.SecurityUsers.Any(x => x.SecurityUserCode != 0))
              .Select(s => new EmployeOrientationModel
              {
-                 EmployeOrientationCode = orientationEmployeeList.Contains(s.EmployeeCode) ? _dbContext.EmployeOrientations.Where(p => p.EmployeCode == s.EmployeeCode).FirstOrDefault().EmployeOrientationCode : 0,
+                 EmployeOrientationCode = orientationEmployeeList.Contains(s.EmployeeCode) ? _dbContext.EmployeOrientations.Where(p => p.EmployeCode == s.EmployeeCode && p.OrientationCode == orientationCode).FirstOrDefault().EmployeOrientationCode : 0,
                  OrientationCode = orientationCode == null ? 0 : orientationCode.Value,
                  EmployeCode = s.EmployeeCode,
                  EmployeeName = LanguageId == Languages.English ? s.Name : s.Arabic_Name,
                  HiringDate = s.HiringDate,
-                 DisplayOrientationFromDate = orientationEmployeeList.Contains(s.EmployeeCode) ? _dbContext.EmployeOrientations.Where(p => p.EmployeCode == s.EmployeeCode).FirstOrDefault().DisplayOrientationFromDate : DateTime.Now,
-                 DisplayOrientationToDate = orientationEmployeeList.Contains(s.EmployeeCode) ? _dbContext.EmployeOrientations.Where(p => p.EmployeCode == s.EmployeeCode).FirstOrDefault().DisplayOrientationToDate : toDate,
+                 DisplayOrientationFromDate = orientationEmployeeList.Contains(s.EmployeeCode) ? _dbContext.EmployeOrientations.Where(p => p.EmployeCode == s.EmployeeCode && p.OrientationCode == orientationCode).FirstOrDefault().DisplayOrientationFromDate : DateTime.Now,
+                 DisplayOrientationToDate = orientationEmployeeList.Contains(s.EmployeeCode) ? _dbContext.EmployeOrientations.Where(p => p.EmployeCode == s.EmployeeCode && p.OrientationCode == orientationCode).FirstOrDefault().DisplayOrientationToDate : toDate,
                  SectionName = LanguageId == Languages.English ? s.Section.Name : s.Section.Arabic_Name,
                  IsSelected = orientationCode == null ? false : orientationEmployeeList.Contains(s.EmployeeCode) ? true : false
              }).ToList();
