@@ -85,13 +85,15 @@ namespace BLL.Common
 
                 model.PaySlipPrivilegeId = paydata.PaySlipPrivilegeId;
 
-            // Levels are added to the context after the only SaveChanges here.
+            // Levels are added to the context after the first SaveChanges and saved afterwards.
             foreach (var paySlipPrivilegeLevelsModel in paySlipPrivilegeLevels)
             {
                 paySlipPrivilegeLevelsModel.PaySlipPrivilegeId = model.PaySlipPrivilegeId.GetValueOrDefault();
                 var temp = Mapper.Map<PaySlipPrivilegeLevelsModel, PaySlipPrivilegeLevel>(paySlipPrivilegeLevelsModel);
                 dbContext.PaySlipPrivilegeLevels.Add(temp);
             }
+
+            OperationResult += dbContext.SaveChanges();
 
             // A zero change count is reported as 1.
             if (OperationResult == 0)
