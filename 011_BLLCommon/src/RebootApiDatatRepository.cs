@@ -52,7 +52,7 @@ namespace BLL.Common
                 query.AppendLine("delete from [Inv].[StoreTransactionMaster]");
                 query.AppendLine("delete from [Inv].StocktakingDetail");
                 query.AppendLine("delete from [Inv].StocktakingMaster");
-                query.AppendLine("delete from [Inv].ItemCardUnit");
+                query.AppendLine("delete from [Inv].ItemCardUnitBarCode");
                 query.AppendLine("delete from [Inv].StoreItemWeightedAverageCost");
                 query.AppendLine("delete from [Inv].ItemCardAlternative");
                 query.AppendLine("delete from [Inv].ItemCardUnit");
