@@ -90,6 +90,10 @@ namespace BLL.Common
                 // masterRequestTypes is replaced inside the call, which is why it is passed by ref
                 // and read back afterwards.
                 DeleteMasterRequests(errorColectionMessage, ref masterRequestTypes, error);
+                if (errorColectionMessage.Count > 0)
+                {
+                    error = 1;
+                }
                 if (masterRequestTypes.Count > 0)
                 {
                     lstErrorRequestTypes.AddRange(masterRequestTypes);
