@@ -531,18 +531,17 @@ namespace BLL.Common
         /// <summary>
         /// Counts the distinct holiday dates from the current period start up to vacationToDate,
         /// with both ends included. The period starts on the configured start day. It starts in
-        /// this month only when the date's day is strictly after that start day; otherwise it
-        /// starts in the previous month. With a start day of 20, 25 March counts from 20 March,
-        /// while 20 March and 10 March both count from 20 February.
+        /// this month when the date's day is on or after that start day; otherwise it
+        /// starts in the previous month. With a start day of 20, 25 March and 20 March count
+        /// from 20 March, while 10 March counts from 20 February.
         /// </summary>
         private double GetHolidayByMonthByStartAndEndPeriod(DateTime vacationToDate)
         {
             DateTime startDate = new DateTime();
             var startMonthDay = Convert.ToInt32(DALTATOWeb.Helper.AppBranchProperties.GetConfigParameter("WFStartPeriodTransaction").ConfigValue);
-            // A strict greater-than is used here, while GetDayesCountDependsOnStartPeriod uses
-            // greater-or-equal. The two can pick different period starts when the day equals the
-            // start day.
-            if (vacationToDate.Day > startMonthDay)
+            // Greater-or-equal is used here, as in GetDayesCountDependsOnStartPeriod, so the two
+            // pick the same period start when the day equals the start day.
+            if (vacationToDate.Day >= startMonthDay)
                 startDate = new DateTime(vacationToDate.Year, vacationToDate.Month, startMonthDay);
             else
             {
