@@ -106,7 +106,7 @@ namespace BLL.Common
                             // original aspect ratio.
                             Size s = new Size(130, 100);
                             Bitmap bit = new Bitmap(img, s);
-                            bit.Save(stream, System.Drawing.Imaging.ImageFormat.Png);
+                            using (MemoryStream pngStream = new MemoryStream()) bit.Save(pngStream, System.Drawing.Imaging.ImageFormat.Png);
                             ImageConverter converter = new ImageConverter();
                             // The bytes stored on the model come from the converter, not from the
                             // stream the bitmap was saved into.
@@ -297,7 +297,7 @@ namespace BLL.Common
                             Image img = Image.FromStream(stream);
                             Size s = new Size(130, 100);
                             Bitmap bit = new Bitmap(img, s);
-                            bit.Save(stream, System.Drawing.Imaging.ImageFormat.Png);
+                            using (MemoryStream pngStream = new MemoryStream()) bit.Save(pngStream, System.Drawing.Imaging.ImageFormat.Png);
                             ImageConverter converter = new ImageConverter();
                             imageInBytes = (byte[])converter.ConvertTo(bit, typeof(byte[]));
                             bit.Dispose();
@@ -385,7 +385,7 @@ namespace BLL.Common
                 }
 
             }
-            var model = res[0];
+            var model = res.Count > 0 ? res[0] : null;
             return model;
         }
 
