@@ -145,7 +145,7 @@ namespace BLL.Common
                         // Scaled to a fixed 130 x 100 so all seven slots line up. The source
                         // aspect ratio is not preserved.
                         Bitmap resizedImage = new Bitmap(Image.FromStream(memStream), new Size(130, 100));
-                        resizedImage.Save(memStream, ImageFormat.Png);
+                        using (MemoryStream outStream = new MemoryStream()) resizedImage.Save(outStream, ImageFormat.Png);
                         ImageConverter converter = new ImageConverter();
                         sig = (byte[])converter.ConvertTo(resizedImage, typeof(byte[]));
                         resizedImage.Dispose();
@@ -313,9 +313,8 @@ namespace BLL.Common
                 StringBuilder query = new StringBuilder();
                 query.AppendLine(" SELECT");
                 query.AppendLine(" employee.LocationCode,employee.Arabic_Name ,employee.Name,loc.Name AS LocationName, loc.Arabic_Name  As LocationNameAr ,");
-                // Only the Arabic position name is selected, so PositionNameEn is not filled by
-                // this query.
-                query.AppendLine(" employee.PositionCode, pos.Arabic_Name AS PositionNameAr,");
+                // Both the English and Arabic position names are selected.
+                query.AppendLine(" employee.PositionCode, pos.Name AS PositionNameEn, pos.Arabic_Name AS PositionNameAr,");
                 query.AppendLine(" City.Name AS CityName,City.Arabic_Name AS CityNameAr ");
                 query.AppendLine(" FROM Employees employee");
                 query.AppendLine(" LEFT JOIN Location loc ON loc.LocationCode = employee.LocationCode");
