@@ -37,11 +37,11 @@ namespace BLL.Common
             if (modeModel != null)
             {
                 // The employee lookup may return null for an employee code with no Employees row,
-                // and the next line reads it without a check.
+                // in which case position and department are left null.
                 RequestEmployeeDataReportModel empInfo = GetRequestEmployeeInfo(modeModel.EmployeeId);
 
-                modeModel.PositionName = empInfo.PositionNameAr;
-                modeModel.DepartmentAR = empInfo.DepartmentName;
+                modeModel.PositionName = empInfo?.PositionNameAr;
+                modeModel.DepartmentAR = empInfo?.DepartmentName;
                 // Day and month are fixed as "dd/MM/yyyy"; the separator follows the current
                 // culture's date separator because "/" is not escaped.
                 modeModel.RequestDate = modeModel.PermissionsDate.ToString("dd/MM/yyyy");
@@ -96,7 +96,7 @@ namespace BLL.Common
                             // Every signature is scaled to a fixed 130x100 box regardless of its
                             // source aspect ratio, so report layouts can rely on one size.
                             Bitmap img = new Bitmap(Image.FromStream(memStream), new Size(130, 100));
-                            img.Save(memStream, ImageFormat.Png);
+                            using (MemoryStream outStream = new MemoryStream()) img.Save(outStream, ImageFormat.Png);
                             ImageConverter converter = new ImageConverter();
                             // The bytes stored on the model come from ImageConverter, not from the
                             // stream written just above; the resized bitmap is what the report
