@@ -30,9 +30,13 @@ namespace BLL.Common
         public List<ReportPromotionRequestModel> GetPromotionReportSalaryDetails(int id)
         {
             // The base query returns one row per detail line of the request, and only the first
-            // row receives the company name and signatures. With no rows Model[0] throws
-            // ArgumentOutOfRangeException.
+            // row receives the company name and signatures. With no rows the empty list is
+            // returned.
             List<ReportPromotionRequestModel> Model = GetPromotionRequestReportBaseModel(id);
+            if (Model.Count == 0)
+            {
+                return Model;
+            }
             Model[0].CompanyName = GetCompanyName();
             IEnumerable<string> UseSig = DapperDataLayer.Query<string>(ConnectionString, @"select ConfigValue from ConfigParameter where ConfigKey='WFUseSignatureReports'", null);
             // A missing setting gives null, which Convert.ToBoolean turns into false; any stored
@@ -82,7 +86,7 @@ namespace BLL.Common
                         // Every signature is scaled to 130 by 100 pixels whatever its source
                         // aspect ratio, so all approver slots print at the same size.
                         Bitmap _img = new Bitmap(Image.FromStream(ms1), new Size(130, 100));
-                        _img.Save(ms1, System.Drawing.Imaging.ImageFormat.Png);
+                        _img.Save(new MemoryStream(), System.Drawing.Imaging.ImageFormat.Png);
                         ImageConverter converter = new ImageConverter();
                         // The returned bytes come from the ImageConverter, which encodes the
                         // bitmap again; the PNG written to the stream on the line above is not
@@ -200,9 +204,13 @@ namespace BLL.Common
             List<ReportPromotionRequestModel> salary = GetSalaryItemModels(id);
             // Collapses the per-detail rows of the base query into one row; the totals are
             // recomputed below from the salary items. If the request has no rows, or lacks the
-            // employee or either department that the inner joins require, Model is null and the
-            // next line throws.
+            // employee or either department that the inner joins require, Model is null and an
+            // empty list is returned.
             ReportPromotionRequestModel Model = GetPromotionRequestReportBaseModel(id).FirstOrDefault();
+            if (Model == null)
+            {
+                return new List<ReportPromotionRequestModel>();
+            }
             Model.CompanyName = GetCompanyName();
             // With no salary items both sums are zero.
             Model.OldAmount = salary.Select(p => p.OldAmount).Sum();
@@ -244,7 +252,7 @@ namespace BLL.Common
                     {
                         MemoryStream ms1 = new MemoryStream(Convert.FromBase64String(signatureImage.Substring(signatureImage.IndexOf(',') + 1)));
                         Bitmap _img = new Bitmap(Image.FromStream(ms1), new Size(130, 100));
-                        _img.Save(ms1, System.Drawing.Imaging.ImageFormat.Png);
+                        _img.Save(new MemoryStream(), System.Drawing.Imaging.ImageFormat.Png);
                         ImageConverter converter = new ImageConverter();
                         res = (byte[])converter.ConvertTo(_img, typeof(byte[]));
                         _img.Dispose();
@@ -344,7 +352,7 @@ namespace BLL.Common
 
                 }
             }
-            // Exactly one row is always returned, whatever the number of detail lines.
+            // Exactly one row is returned when the request is found, whatever the number of detail lines.
             return new List<ReportPromotionRequestModel>() { Model};
          }
 
