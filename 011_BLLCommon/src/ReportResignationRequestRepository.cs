@@ -41,8 +41,13 @@ namespace BLL.Common
             var report = GetResignationRequestReport(id, status);
             // Slot 0 is overwritten with the full request record, and the first signer's fields
             // are copied back onto it. The report's first row therefore carries both the header
-            // data and the first approval step. If no signature rows come back, reportList is
-            // empty and the index throws.
+            // data and the first approval step. If no signature rows come back, the list holds
+            // only the request record.
+            if (sigList.Count == 0)
+            {
+                reportList.Add(report);
+                return reportList;
+            }
             reportList[0] = report;
             reportList[0].SignatureComment = sigList[0].SignatureComment;
             reportList[0].SignatureNameAr = sigList[0].SignatureNameAr;
@@ -71,11 +76,10 @@ namespace BLL.Common
                 // Scaling to a fixed 130x100 ignores the aspect ratio, so every signature fits the
                 // same report box.
                 Bitmap newImage2 = new Bitmap(Image.FromStream(memory2), new Size(130, 100));
-                newImage2.Save(memory2, ImageFormat.Png);
+                using (MemoryStream outStream = new MemoryStream()) newImage2.Save(outStream, ImageFormat.Png);
                 ImageConverter converter = new ImageConverter();
                 // The returned bytes come from ImageConverter on the resized bitmap, not from the
-                // stream written just above. That stream still holds the decoded source bytes
-                // followed by the PNG appended after them.
+                // stream written just above.
                 byte[] imageInByte = (byte[])converter.ConvertTo(newImage2, typeof(byte[]));
                 newImage2.Dispose();
                 memory2.Close();
@@ -184,9 +188,9 @@ namespace BLL.Common
                 query.AppendLine("E.CityCode, ");
                 query.AppendLine("R.TrackCode, ");
                 query.AppendLine("E.IdNumber, ");
-                // Language 1 selects RR.Name but T.TrackName further down. The two CASE
-                // expressions pick opposite columns for the same language value.
-                query.AppendLine("CASE WHEN @Language = 1 THEN RR.Name ELSE RR.Arabic_Name END AS ResignationReason, ");
+                // Language 1 selects RR.Arabic_Name here and T.TrackName further down. The two
+                // CASE expressions pick the same language for the same language value.
+                query.AppendLine("CASE WHEN @Language = 1 THEN RR.Arabic_Name ELSE RR.Name END AS ResignationReason, ");
                 query.AppendLine("R.EmployeeCode, ");
                 query.AppendLine("R.Comment, ");
                 // IDpolice_station is selected twice. Dapper maps the duplicate to the same
@@ -334,10 +338,9 @@ namespace BLL.Common
                     report.HiringDateStrAR = report.HiringDate.Value.Date.ToString("yyyy/MM/dd");
                 }
 
-                // LocationCode, GeneralTypeCode, CityCode and EmployeeCode are all formatted
-                // straight into the SQL. A null value leaves "= " with nothing after it, and that
-                // query fails.
-                var location = DapperDataLayer.Query<dynamic>(ConnectionString, string.Format("select Arabic_Name, Name from Location  where LocationCode  = {0}", report.LocationCode)).FirstOrDefault();
+                // GeneralTypeCode and EmployeeCode are formatted straight into the SQL. A null
+                // value leaves "= " with nothing after it, and that query fails.
+                var location = DapperDataLayer.Query<dynamic>(ConnectionString, "select Arabic_Name, Name from Location  where LocationCode  = @LocationCode", new Dictionary<string, object> { { "LocationCode", report.LocationCode } }).FirstOrDefault();
                 report.locationEn = location?.Name;
                 report.locationAr = location?.Arabic_Name;
 
@@ -356,7 +359,7 @@ namespace BLL.Common
                     report.CompanyEn = company.CompanyName;
                     report.CompanyAr = company.CompanyArabicName;
                 }
-                var city = DapperDataLayer.Query<dynamic>(ConnectionString, string.Format("select Arabic_Name,  Name from Cities  where CityCode = {0}", report.CityCode)).FirstOrDefault();
+                var city = DapperDataLayer.Query<dynamic>(ConnectionString, "select Arabic_Name,  Name from Cities  where CityCode = @CityCode", new Dictionary<string, object> { { "CityCode", report.CityCode } }).FirstOrDefault();
 
 
                 if (city != null)
@@ -554,7 +557,7 @@ namespace BLL.Common
                             // stripped and the image is scaled to 130x100 PNG bytes.
                             MemoryStream memory = new MemoryStream(Convert.FromBase64String(imageSignature.Substring(imageSignature.IndexOf(',') + 1)));
                             Bitmap newImage = new Bitmap(Image.FromStream(memory), new Size(130, 100));
-                            newImage.Save(memory, ImageFormat.Png);
+                            using (MemoryStream outStream = new MemoryStream()) newImage.Save(outStream, ImageFormat.Png);
                             ImageConverter converter = new ImageConverter();
                             imageInByte = (byte[])converter.ConvertTo(newImage, typeof(byte[]));
                             newImage.Dispose();
