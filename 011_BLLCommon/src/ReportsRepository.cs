@@ -212,6 +212,7 @@ namespace BLL.Common
             _dbContext.ReportsAppModules.RemoveRange(_dbContext.ReportsAppModules.Where(p => p.ReportCode == id));
             _dbContext.ReportsClients.RemoveRange(_dbContext.ReportsClients.Where(p => p.ReportCode == id));
             _dbContext.ReportsExceptCountries.RemoveRange(_dbContext.ReportsExceptCountries.Where(p => p.ReportCode == id));
+            _dbContext.ReportsFormulas.RemoveRange(_dbContext.ReportsFormulas.Where(p => p.ReportCode == id));
             _dbContext.ReportSecurityGroups.RemoveRange(_dbContext.ReportSecurityGroups.Where(p => p.ReportCode == id));
             _dbContext.ReportSecurityUsers.RemoveRange(_dbContext.ReportSecurityUsers.Where(p => p.ReportCode == id));
             _dbContext.Reports.Remove(report);
