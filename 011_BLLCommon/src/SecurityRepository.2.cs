@@ -81,10 +81,9 @@ namespace BLL.Common
             else if (managerType == (int)Models.Enums.EnumOrganization.فنی_تخصصی)
             {
                 var org6Lst = dbContext.Org6.Where(w => w.ManagerCode == employeeCode).Select(x => x.Org6Code).ToList();
-                // Employees are chosen by comparing their Org7Code with the Org6 codes this
-                // employee manages, so only Org6 codes that also occur as Org7 codes bring in
-                // anyone.
-                s = dbContext.Employees.Where(x => org6Lst.Contains(x.Org7Code)).Select(x => x.EmployeeCode).ToList();
+                // Employees are chosen by comparing their Org6Code with the Org6 codes this
+                // employee manages.
+                s = dbContext.Employees.Where(x => org6Lst.Contains(x.Org6Code)).Select(x => x.EmployeeCode).ToList();
             }
             else if (managerType == (int)Models.Enums.EnumOrganization.فنی_پشتیبانی)
             {
@@ -95,8 +94,8 @@ namespace BLL.Common
             {
                 var org4Lst = dbContext.Org4.Where(w => w.ManagerCode == employeeCode).Select(x => x.Org4Code).ToList();
                 // Only managers of an Org4 row reach this branch; employees are chosen by
-                // comparing their Org5Code with the Org4 codes this employee manages.
-                s = dbContext.Employees.Where(x => org4Lst.Contains(x.Org5Code)).Select(x => x.EmployeeCode).ToList();
+                // comparing their Org4Code with the Org4 codes this employee manages.
+                s = dbContext.Employees.Where(x => org4Lst.Contains(x.Org4Code)).Select(x => x.EmployeeCode).ToList();
             }
             else if (managerType == (int)Models.Enums.EnumOrganization.مکان)
             {
