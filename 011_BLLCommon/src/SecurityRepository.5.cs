@@ -206,9 +206,9 @@ namespace BLL.Common
                 }
                 else
                 {
-                    // This checks for a type 1 privilege whose ID equals the menu code, so the
-                    // created privilege is looked up later by that ID, not by its menu code.
-                    if (!dbContext.SecurityPrivileges.Any(c => c.ID == itemPrivilage && c.PrivilegeType == 1))
+                    // This checks for a type 1 privilege for the menu code, so an existing one is
+                    // reused rather than created again.
+                    if (!dbContext.SecurityPrivileges.Any(c => c.SystemMenuCode == itemPrivilage && c.PrivilegeType == 1))
                     {
                         var menu = dbContext.SystemMenus.SingleOrDefault(c => c.SystemMenuCode == itemPrivilage);
                         if (menu != null)
@@ -237,7 +237,7 @@ namespace BLL.Common
                     }
                     else
                     {
-                        var privilege = dbContext.SecurityPrivileges.FirstOrDefault(c => c.ID == itemPrivilage && c.PrivilegeType == 1);
+                        var privilege = dbContext.SecurityPrivileges.FirstOrDefault(c => c.SystemMenuCode == itemPrivilage && c.PrivilegeType == 1);
                         if (privilege != null)
                         {
                             result = SecurityUser_AddPrivilege(privilege.ID, groupId, userId, creationDate, createdBy);
@@ -307,7 +307,7 @@ namespace BLL.Common
                 }
                 else
                 {
-                    if (!dbContext.SecurityPrivileges.Any(c => c.ID == itemPrivilage && c.PrivilegeType == 1))
+                    if (!dbContext.SecurityPrivileges.Any(c => c.SystemMenuCode == itemPrivilage && c.PrivilegeType == 1))
                     {
                         var menu = dbContext.SystemMenus.SingleOrDefault(c => c.SystemMenuCode == itemPrivilage);
                         if (menu != null)
@@ -334,7 +334,7 @@ namespace BLL.Common
                     }
                     else
                     {
-                        var privilege = dbContext.SecurityPrivileges.FirstOrDefault(c => c.ID == itemPrivilage && c.PrivilegeType == 1);
+                        var privilege = dbContext.SecurityPrivileges.FirstOrDefault(c => c.SystemMenuCode == itemPrivilage && c.PrivilegeType == 1);
                         if (privilege != null)
                         {
                             result = SecurityGroup_AddPrivilege(privilege.ID, groupId, creationDate, createdBy);
