@@ -185,33 +185,33 @@ namespace BLL.Common
             // so on are never read, and no block starts at 4000 or 6000.
             if (appModuleCode == 6)
             {
-                // Max() on a non-nullable int throws when the block holds no privileges yet, so
-                // the first privilege of a module cannot be numbered here.
-                maxId = dbContext.SecurityPrivileges.Where(p => p.ID > 1000 && p.ID < 2000).Select(p => p.ID).Max();
+                // When the block holds no privileges yet, the block's lower bound is used, so the
+                // first privilege of a module gets the first ID in its block.
+                maxId = dbContext.SecurityPrivileges.Where(p => p.ID > 1000 && p.ID < 2000).Select(p => (int?)p.ID).Max() ?? 1000;
             }
             else if (appModuleCode == 2)
             {
-                maxId = dbContext.SecurityPrivileges.Where(p => p.ID > 2000 && p.ID < 3000).Select(p => p.ID).Max();
+                maxId = dbContext.SecurityPrivileges.Where(p => p.ID > 2000 && p.ID < 3000).Select(p => (int?)p.ID).Max() ?? 2000;
             }
             else if (appModuleCode == 1)
             {
-                maxId = dbContext.SecurityPrivileges.Where(p => p.ID > 3000 && p.ID < 4000).Select(p => p.ID).Max();
+                maxId = dbContext.SecurityPrivileges.Where(p => p.ID > 3000 && p.ID < 4000).Select(p => (int?)p.ID).Max() ?? 3000;
             }
             else if (appModuleCode == 4)
             {
-                maxId = dbContext.SecurityPrivileges.Where(p => p.ID > 5000 && p.ID < 6000).Select(p => p.ID).Max();
+                maxId = dbContext.SecurityPrivileges.Where(p => p.ID > 5000 && p.ID < 6000).Select(p => (int?)p.ID).Max() ?? 5000;
             }
             else if (appModuleCode == 5)
             {
-                maxId = dbContext.SecurityPrivileges.Where(p => p.ID > 7000 && p.ID < 8000).Select(p => p.ID).Max();
+                maxId = dbContext.SecurityPrivileges.Where(p => p.ID > 7000 && p.ID < 8000).Select(p => (int?)p.ID).Max() ?? 7000;
             }
             else if (appModuleCode == 7)
             {
-                maxId = dbContext.SecurityPrivileges.Where(p => p.ID > 8000 && p.ID < 9000).Select(p => p.ID).Max();
+                maxId = dbContext.SecurityPrivileges.Where(p => p.ID > 8000 && p.ID < 9000).Select(p => (int?)p.ID).Max() ?? 8000;
             }
             else if (appModuleCode == 3)
             {
-                maxId = dbContext.SecurityPrivileges.Where(p => p.ID > 9000 && p.ID < 10000).Select(p => p.ID).Max();
+                maxId = dbContext.SecurityPrivileges.Where(p => p.ID > 9000 && p.ID < 10000).Select(p => (int?)p.ID).Max() ?? 9000;
             }
             else
             {
