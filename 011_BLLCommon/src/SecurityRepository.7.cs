@@ -231,10 +231,9 @@ namespace BLL.Common
             if (dbObj != null)
             {
                 var model = Mapper.Map<SecurityUserForgotPassword, SecurityUserForgotPasswordModel>(dbObj);
-                // The ten-minute change window is set from local time, while
-                // CheckChangeValidUntilDate compares it against UTC minus ten minutes, so the two
-                // clocks have to agree for the window to hold.
-                model.ChangeValidUntilDate = DateTime.Now.AddMinutes(10);
+                // The ten-minute change window is set from UTC, the same clock that
+                // CheckChangeValidUntilDate uses when it compares against UTC minus ten minutes.
+                model.ChangeValidUntilDate = DateTime.UtcNow.AddMinutes(10);
                 model.IsValidVercation = true;
                 // Writes back every mapped property, not just the two changed here, so the model
                 // mapping has to carry all the stored columns.
