@@ -55,9 +55,9 @@ namespace BLL.Common
 
                 #region SecurityUser
 
-                // This collects the user codes used to filter the notes below. The LEFT JOIN never
-                // removes rows, so every non-deleted SecurityUserAuthority row is returned
-                // whatever the location or kind in the CTE.
+                // This collects the user codes used to filter the notes below. Only non-deleted
+                // SecurityUserAuthority rows whose authority matches the location and kind in the
+                // CTE are returned.
                 var sqlSecurityUsers = new StringBuilder();
                 sqlSecurityUsers.AppendLine(" WITH authorityCodeLst AS(  ");
                 sqlSecurityUsers.AppendLine(" SELECT AuthorityCode ");
@@ -68,7 +68,7 @@ namespace BLL.Common
 
                 sqlSecurityUsers.AppendLine(" SELECT SecurityUserCode  ");
                 sqlSecurityUsers.AppendLine(" FROM SecurityUserAuthority securityUserAuth  ");
-                sqlSecurityUsers.AppendLine(" LEFT JOIN authorityCodeLst authority ON authority.AuthorityCode = securityUserAuth.AuthorityCode ");
+                sqlSecurityUsers.AppendLine(" INNER JOIN authorityCodeLst authority ON authority.AuthorityCode = securityUserAuth.AuthorityCode ");
                 sqlSecurityUsers.AppendLine(" WHERE IsDeleted = 0");
 
 
@@ -543,9 +543,9 @@ namespace BLL.Common
             //Get Authorities 
             var authorities = GetSearchAuthorities(srchAuthorityCodes, srchUserLocations);
 
-            // This counts only the month numbers, so the year is ignored. For example, March to
+            // This counts the months in the range, both ends included. For example, March to
             // May gives 3.
-            var monthNumberCount = ((dtToDate.Month - dtFromDate.Month) + 1);
+            var monthNumberCount = (((dtToDate.Year - dtFromDate.Year) * 12 + dtToDate.Month - dtFromDate.Month) + 1);
             //Transaction Authorities
             foreach (var auth in authorities)
             {
