@@ -319,10 +319,9 @@ namespace BLL.Common
 		{
 			DateTime dateTime = default(DateTime);
 			int num = Convert.ToInt32(AppBranchProperties.GetConfigParameter("WFStartPeriodTransaction").ConfigValue);
-			// Here the current month is used only when the day is strictly after the start day,
-			// while GetDayesCountDependsOnStartPeriod uses on-or-after, so on the start day itself
-			// the two pick different period starts.
-			if (vacationToDate.Day > num)
+			// The current month is used when the day is on or after the start day, as in
+			// GetDayesCountDependsOnStartPeriod, so the two pick the same period start.
+			if (vacationToDate.Day >= num)
 			{
 				dateTime = new DateTime(vacationToDate.Year, vacationToDate.Month, num);
 			}
@@ -1004,9 +1003,9 @@ namespace BLL.Common
 			int num;
 			CommonFunctions.GetYearMonthFromDate(AppBranchProperties.IsHijri, requestDate, requestDateHijri, out year, out num);
 			int monthOfBeginYear = monthOfEndYear + 1;
+			monthOfBeginYear = ((monthOfBeginYear == 13) ? 1 : monthOfBeginYear);
 			// When the fiscal start month is still ahead of the request month, the fiscal year
-			// opened in the previous calendar year. There is no wrap to 1 here, so an end month of
-			// 12 looks for period 13.
+			// opened in the previous calendar year. An end month of 12 wraps to period 1.
 			if (monthOfBeginYear > num)
 			{
 				year--;
@@ -1036,8 +1035,8 @@ namespace BLL.Common
 			double num6 = 0.0;
 			vacationCollectCode = this.GetcBalanceCalcPeriod(1);
 			this.GetCalcVacationMonthYear(vacationDateFrom, vacationDateFromHijri, vacationDateTo, vacationDateToHijri, vacationCollectCode, ref year, ref num, ref num2, ref balanceDate, ref currentMonth);
-			empVacationsBalance = this.GetEmpVacationsBalance(vacationsBalances, monthOfEndYear, year, currentMonth);
-			// GetEmpVacationsBalance can return null, and this code reads it without a check.
+			empVacationsBalance = this.GetEmpVacationsBalance(vacationsBalances, monthOfEndYear, year, currentMonth) ?? new VacationsBalancesModel();
+			// GetEmpVacationsBalance can return null, which is read as an empty row with zero values.
 			num3 = ((currentMonth == 0) ? empVacationsBalance.PAnnual.GetValueOrDefault() : empVacationsBalance.TAnnual.GetValueOrDefault());
 			if (num2 > 0)
 			{
@@ -1045,7 +1044,7 @@ namespace BLL.Common
 			}
 			vacationCollectCode = this.GetcBalanceCalcPeriod(2);
 			this.GetCalcVacationMonthYear(vacationDateFrom, vacationDateFromHijri, vacationDateTo, vacationDateToHijri, vacationCollectCode, ref year, ref num, ref num2, ref balanceDate, ref currentMonth);
-			empVacationsBalance = this.GetEmpVacationsBalance(vacationsBalances, monthOfEndYear, year, currentMonth);
+			empVacationsBalance = this.GetEmpVacationsBalance(vacationsBalances, monthOfEndYear, year, currentMonth) ?? new VacationsBalancesModel();
 			num4 = ((currentMonth == 0) ? empVacationsBalance.PDayOff.GetValueOrDefault() : empVacationsBalance.TDayOff.GetValueOrDefault());
 			if (num2 > 0)
 			{
@@ -1060,7 +1059,7 @@ namespace BLL.Common
 			}
 			vacationCollectCode = this.GetcBalanceCalcPeriod(8);
 			this.GetCalcVacationMonthYear(vacationDateFrom, vacationDateFromHijri, vacationDateTo, vacationDateToHijri, vacationCollectCode, ref year, ref num, ref num2, ref balanceDate, ref currentMonth);
-			empVacationsBalance = this.GetEmpVacationsBalance(vacationsBalances, monthOfEndYear, year, currentMonth);
+			empVacationsBalance = this.GetEmpVacationsBalance(vacationsBalances, monthOfEndYear, year, currentMonth) ?? new VacationsBalancesModel();
 			num6 = ((currentMonth == 0) ? empVacationsBalance.POther.GetValueOrDefault() : empVacationsBalance.TOther.GetValueOrDefault());
 			if (num2 > 0)
 			{
