@@ -54,8 +54,16 @@ namespace BLL.Recruitment.Services
         /// Default constructor.
         /// </summary>
         public ApplyForJobService()
-            : this(new RecruitmentUoW(new RecruitmentEntities()),
-                   new ApplyForJobRepository(new RecruitmentEntities()))
+            : this(new RecruitmentEntities())
+        { }
+
+        /// <summary>
+        /// Builds the unit of work and the repository over one shared data context.
+        /// </summary>
+        /// <param name="context">Data context.</param>
+        private ApplyForJobService(RecruitmentEntities context)
+            : this(new RecruitmentUoW(context),
+                   new ApplyForJobRepository(context))
         { }
 
 
