@@ -8,8 +8,8 @@ using System.Collections.Generic;
 namespace BLL.Recruitment.Services
 {
     /// <summary>
-    /// Service for job categories. The parameterless constructor creates separate contexts for the
-    /// unit of work and the repository, as RecruitJobService does.
+    /// Service for job categories. The parameterless constructor creates one context shared by the
+    /// unit of work and the repository.
     /// </summary>
     public class JobCategoryService : IRecruitmentServiceWithQuickSearch<JobCategoryModel>
     {
@@ -23,9 +23,14 @@ namespace BLL.Recruitment.Services
         }
 
         public JobCategoryService()
-            : this(new RecruitmentUoW(new RecruitmentEntities()), new JobCategoryRepository(new RecruitmentEntities()))
+            : this(new RecruitmentEntities())
         {
 
+        }
+
+        private JobCategoryService(RecruitmentEntities context)
+            : this(new RecruitmentUoW(context), new JobCategoryRepository(context))
+        {
         }
 
         public JobCategoryModel GetById(int id, Languages languageId)
