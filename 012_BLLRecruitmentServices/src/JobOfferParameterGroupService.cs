@@ -50,8 +50,16 @@ namespace BLL.Recruitment.Services
         /// Default constructor.
         /// </summary>
         public JobOfferParameterGroupService()
-            : this(new RecruitmentUoW(new RecruitmentEntities()),
-                   new JobOfferParameterGroupRepository(new RecruitmentEntities()))
+            : this(new RecruitmentEntities())
+        { }
+
+        /// <summary>
+        /// Builds the unit of work and repository over one shared context.
+        /// </summary>
+        /// <param name="context">Shared recruitment context.</param>
+        private JobOfferParameterGroupService(RecruitmentEntities context)
+            : this(new RecruitmentUoW(context),
+                   new JobOfferParameterGroupRepository(context))
         { }
 
 
