@@ -50,8 +50,16 @@ namespace BLL.Recruitment.Services
         /// Default constructor.
         /// </summary>
         public JobRoleService()
-            : this(new RecruitmentUoW(new RecruitmentEntities()),
-                   new JobRoleRepository(new RecruitmentEntities()))
+            : this(new RecruitmentEntities())
+        { }
+
+        /// <summary>
+        /// Builds the unit of work and repository over one shared context.
+        /// </summary>
+        /// <param name="context">Shared context.</param>
+        private JobRoleService(RecruitmentEntities context)
+            : this(new RecruitmentUoW(context),
+                   new JobRoleRepository(context))
         { }
 
 
