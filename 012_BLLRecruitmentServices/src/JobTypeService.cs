@@ -51,8 +51,16 @@ namespace BLL.Recruitment.Services
         /// Default constructor.
         /// </summary>
         public JobTypeService()
-            : this(new RecruitmentUoW(new RecruitmentEntities()),
-                   new JobTypeRepository(new RecruitmentEntities()))
+            : this(new RecruitmentEntities())
+        { }
+
+        /// <summary>
+        /// Builds the unit of work and repository on one shared context.
+        /// </summary>
+        /// <param name="context">Shared recruitment context.</param>
+        private JobTypeService(RecruitmentEntities context)
+            : this(new RecruitmentUoW(context),
+                   new JobTypeRepository(context))
         { }
 
 
