@@ -19,10 +19,13 @@ namespace BLL.Recruitment.Services
         public int OperationResult { get; set; }
 
         /// <summary>
-        /// The unit of work and the repository each get their own RecruitmentEntities instance.
+        /// The unit of work and the repository share one RecruitmentEntities instance.
         /// </summary>
         public RecruitEmployeeService()
-            : this(new RecruitmentUoW(new RecruitmentEntities("")), new RecruitEmployeeRepository(new RecruitmentEntities("")))
+            : this(new RecruitmentEntities(""))
+        { }
+        private RecruitEmployeeService(RecruitmentEntities context)
+            : this(new RecruitmentUoW(context), new RecruitEmployeeRepository(context))
         { }
         public RecruitEmployeeService(IRecruitmentUoW unitOfWork, IRecruitEmployeeRepository repository)
         {
