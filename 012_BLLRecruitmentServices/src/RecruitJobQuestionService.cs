@@ -17,10 +17,14 @@ namespace BLL.Recruitment.Services
 
         public int OperationResult { get; set; }
         /// <summary>
-        /// The unit of work and the repository each get their own RecruitmentEntities instance.
+        /// The unit of work and the repository share one RecruitmentEntities instance.
         /// </summary>
         public RecruitJobQuestionService()
-            : this(new RecruitmentUoW(new RecruitmentEntities("")), new RecruitJobQuestionRepository(new RecruitmentEntities("")))
+            : this(new RecruitmentEntities(""))
+        { }
+
+        private RecruitJobQuestionService(RecruitmentEntities context)
+            : this(new RecruitmentUoW(context), new RecruitJobQuestionRepository(context))
         { }
 
         public RecruitJobQuestionService(IRecruitmentUoW unitOfWork, IRecruitJobQuestionRepository repository)
