@@ -23,13 +23,16 @@ namespace BLL.Recruitment.Services
             _repository = repository;
         }
         /// <summary>
-        /// Parameterless constructor builds two separate RecruitmentEntities contexts, one for the
-        /// unit of work and one for the repository. Commit therefore only persists changes tracked
-        /// by the unit of work's own context.
+        /// Parameterless constructor builds one RecruitmentEntities context shared by the unit of
+        /// work and the repository, so Commit persists the changes the repository tracks.
         /// </summary>
-        public RecruitJobService() : this(new RecruitmentUoW(new RecruitmentEntities()), new RecruitJobRepository(new RecruitmentEntities()))
+        public RecruitJobService() : this(new RecruitmentEntities())
         {
 
+        }
+
+        private RecruitJobService(RecruitmentEntities context) : this(new RecruitmentUoW(context), new RecruitJobRepository(context))
+        {
         }
 
 
