@@ -52,8 +52,16 @@ namespace BLL.Recruitment.Services
         /// Default constructor.
         /// </summary>
         public RecruitRequiredFileService()
-            : this(new RecruitmentUoW(new RecruitmentEntities()),
-                   new RecruitRequiredFileRepository(new RecruitmentEntities()))
+            : this(new RecruitmentEntities())
+        { }
+
+        /// <summary>
+        /// Builds the unit of work and the repository over one shared context.
+        /// </summary>
+        /// <param name="context">Shared recruitment context.</param>
+        private RecruitRequiredFileService(RecruitmentEntities context)
+            : this(new RecruitmentUoW(context),
+                   new RecruitRequiredFileRepository(context))
         { }
 
 
