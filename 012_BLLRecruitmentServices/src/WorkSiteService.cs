@@ -31,11 +31,14 @@ namespace BLL.Recruitment.Services
         }
 
         /// <summary>
-        /// This parameterless constructor builds two separate RecruitmentEntities instances, so the
-        /// unit of work and the repository do not share one context.
+        /// This parameterless constructor builds one RecruitmentEntities instance, so the
+        /// unit of work and the repository share one context.
         /// </summary>
-        public WorkSiteService() : this(new RecruitmentUoW(new RecruitmentEntities()),
-                                  new WorkSiteRepository(new RecruitmentEntities()))
+        public WorkSiteService() : this(new RecruitmentEntities())
+        { }
+
+        private WorkSiteService(RecruitmentEntities context) : this(new RecruitmentUoW(context),
+                                  new WorkSiteRepository(context))
         { }
 
         public void Save(WorkSiteModel entity)
