@@ -92,10 +92,11 @@ namespace BLL.AdminComm
             {
                 // In Master mode, a kind-2 authority sees every transaction of the location,
                 // either as its primary location or through AC_TransactionLocations, regardless of
-                // owning authority. Status 5 is excluded.
+                // owning authority. Status 5 is excluded, and status 1 counts only for the
+                // caller's own transactions.
                 transactions = this.dbContext.AC_Transaction
                 .Where(p=>p.LocationCode == locationCode || p.AC_TransactionLocations.Select(s=>s.LocationCode).Contains(locationCode))
-                .Where(p=> p.TransactionStatusCode != 5 || (p.AuthorityCode == authCode && p.TransactionStatusCode == 1))
+                .Where(p=> p.TransactionStatusCode != 5 && (p.TransactionStatusCode != 1 || p.AuthorityCode == authCode))
                 .GroupBy(p => p.TransactionStatusCode)
                 .Select(g => new TransactionModel
                   {
