@@ -286,13 +286,12 @@ namespace BLL.AdminComm
             // A user with no row yields the default group code, so the group query matches only
             // grants for that value.
             var securityGroupCode = _dbContext.SecurityUsers.Where(p => p.SecurityUserCode == userCode).Select(p => p.SecurityGroupCode).FirstOrDefault();
-            var transactionTemplateCodes = _dbContext.AC_SecurityUserTemplate.Where(p => p.SecurityUserCode == userCode && p.EmailTemplateTypeCode == emailTemplateTypeCode).Select(p => p.TransactionTemplateCode).ToList();
-            var transactionTemplateCodesgroup = _dbContext.AC_SecurityGroupTemplate.Where(p => p.SecurityGroupCode == securityGroupCode && p.EmailTemplateTypeCode == emailTemplateTypeCode).Select(p => p.TransactionTemplateCode).ToList();
+            var transactionTemplateCodes = _dbContext.AC_SecurityUserTemplate.Where(p => p.SecurityUserCode == userCode && (emailTemplateTypeCode == null || p.EmailTemplateTypeCode == emailTemplateTypeCode)).Select(p => p.TransactionTemplateCode).ToList();
+            var transactionTemplateCodesgroup = _dbContext.AC_SecurityGroupTemplate.Where(p => p.SecurityGroupCode == securityGroupCode && (emailTemplateTypeCode == null || p.EmailTemplateTypeCode == emailTemplateTypeCode)).Select(p => p.TransactionTemplateCode).ToList();
             transactionTemplateCodes.AddRange(transactionTemplateCodesgroup);
             // Group and user grants are merged into one list before filtering; duplicates do no
             // harm because Contains is only used as a membership test. A null type code skips the
-            // type filter on templates, but the two grant queries above compare against null, so
-            // they only match rows whose type is null.
+            // type filter on templates and on the two grant queries above.
             return _dbContext.AC_TransactionTemplate.Where(p => (emailTemplateTypeCode == null || p.EmailTemplateTypeCode == emailTemplateTypeCode)).Where(p => transactionTemplateCodes.Contains(p.TransactionTemplateCode)).Select(s => new TransactionTemplateModel
             {
                 TransactionTemplateCode = s.TransactionTemplateCode,
