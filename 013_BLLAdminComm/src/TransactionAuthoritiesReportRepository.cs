@@ -163,9 +163,9 @@ namespace BLL.AdminComm
             var transactions = GetTransactionsStatistics(dtFromDate, dtToDate, srchUserLocations);
             var srchAuthorities = GetSearchAuthorities(srchAuthorityCodes, srchUserLocations);
             // Despite its name this holds a month count: the month difference plus one, with the
-            // years and days of the dates ignored. For 1 March to 31 May it is (5 - 3) + 1 = 3,
-            // and the same dates a year apart also give 3.
-            double daysCount = ((dtToDate.Month - dtFromDate.Month) + 1);
+            // days of the dates ignored. For 1 March to 31 May it is (5 - 3) + 1 = 3,
+            // and the same dates a year apart give 15.
+            double daysCount = ((dtToDate.Year - dtFromDate.Year) * 12 + (dtToDate.Month - dtFromDate.Month) + 1);
             foreach (var authority in srchAuthorities)
             {
                 // The counter comments below are the per-authority meanings: own, referred to the
