@@ -226,14 +226,13 @@ namespace BLL.AdminComm
             //پروانه صادرات آن ها کاربر جانشین باشد نیز  قابل دسترسی خواهد بود
             if (isDelegate)
             {
-                // With a delegate, the caller's own export offices are replaced, not extended, by
-                // the export offices of every non-deleted user attached to the transaction's
-                // owning office.
+                // With a delegate, the caller's own export offices are extended by the export
+                // offices of every non-deleted user attached to the transaction's owning office.
                 var securityUserLst = dbContext.SecurityUserAuthorities.Where(p => !p.IsDeleted)
                     .Where(p => p.AuthorityCode == transAuthorityCode).Select(p=>p.SecurityUserCode).ToList();
                 var authorityCodeLst = dbContext.AC_SecurityUserExportAuthority.Where(p => securityUserLst.Contains(p.SecurityUserCode))
                     .Select(p => p.AuthorityCode).ToList();
-                userExportAuthorities= dbContext.AC_Authority.Where(p => authorityCodeLst.Contains(p.AuthorityCode)).Select(p=>p.AuthorityCode).AsQueryable();
+                userExportAuthorities= userExportAuthorities.Union(dbContext.AC_Authority.Where(p => authorityCodeLst.Contains(p.AuthorityCode)).Select(p=>p.AuthorityCode)).AsQueryable();
             }
 
             var authorities = dbContext.AC_Authority
@@ -250,7 +249,8 @@ namespace BLL.AdminComm
                 if (isMain == true)
                 {
                     //مشخص بودن جایگاه عامل صادر کننده و مدرک مبنی بر تعلق داشتن جایگاه عامل به اداره ستاد
-                    authorities.AddRange(dbContext.AC_Authority.Where(p => p.AuthorityCode != transAuthorityCode && p.AuthorityKind == 1).ToList());
+                    authorities.AddRange(dbContext.AC_Authority.Where(p => p.AuthorityCode != transAuthorityCode && p.AuthorityKind == 1).ToList()
+                        .Where(c => authorities.All(p => p.AuthorityCode != c.AuthorityCode)).ToList());
                 }
                 else
                 {
