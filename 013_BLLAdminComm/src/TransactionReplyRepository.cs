@@ -193,10 +193,9 @@ namespace BLL.AdminComm
                 // limits the view to finished replies created up to the send date.
                 if (dbContext.AC_TransactionAuthorityImage.Any(x => myAuthoritiesIdz.Contains(x.AuthorityCode) && x.TransactionCode == transactionCode && x.SendImageDate != null) && !hasAnyReply)
                 {
-                    // FirstOrDefault here has no SendImageDate filter, so with several image rows
-                    // it can pick one whose date is null; a null date makes the comparison below
-                    // false and returns no replies.
-                    var sendImageDate = dbContext.AC_TransactionAuthorityImage.FirstOrDefault(x => myAuthoritiesIdz.Contains(x.AuthorityCode) && x.TransactionCode == transactionCode).SendImageDate;
+                    // Only image rows with a send date are taken, matching the check above, so
+                    // the comparison below always has a date.
+                    var sendImageDate = dbContext.AC_TransactionAuthorityImage.FirstOrDefault(x => myAuthoritiesIdz.Contains(x.AuthorityCode) && x.TransactionCode == transactionCode && x.SendImageDate != null).SendImageDate;
                     queryableReplies = dbContext.AC_TransactionReply.Include(i => i.AC_TransactionReplyFiles)
                     .Where(p => p.TransactionCode == transactionCode && p.ReplyStatusCode == Constants.TransactionStatus.Finish).
                     Where(p => p.CreationDate <= sendImageDate);
@@ -469,8 +468,8 @@ namespace BLL.AdminComm
 
         private bool CanAddReplyWhenPendingOnMultiAuthority(TransactionModel transaction, List<int?> myAuthoritiesIdz, bool isEdit)
         {
-            // The owning authority may reply again when some target's latest reply is finished and
-            // came from another authority, or, while editing, when its own latest reply is still
+            // The owning authority may reply again when some target's latest reply is finished or
+            // reject-finished and came from another authority, or, while editing, when its own latest reply is still
             // New or Discarded.
             if (myAuthoritiesIdz.Contains(transaction.AuthorityCode))
             {
@@ -484,7 +483,8 @@ namespace BLL.AdminComm
                            OrderByDescending(p => p.CreationDate).FirstOrDefault();
                         if (acReply != null)
                         {
-                            if (acReply.ReplyStatusCode == Constants.TransactionStatus.Finish)
+                            if (acReply.ReplyStatusCode == Constants.TransactionStatus.Finish ||
+                               acReply.ReplyStatusCode == Constants.TransactionStatus.RejectFinish)
                             {
                                 if (myAuthoritiesIdz.Contains(acReply.AuthorityCode))
                                 {
