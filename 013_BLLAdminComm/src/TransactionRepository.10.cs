@@ -24,12 +24,11 @@ namespace BLL.AdminComm
             var locationCode = new BLL.Common.LocationRepository(ConnectionString, LanguageId).GetMainLocation();
 
             var authorityCode = authorityRepo.GetAuthorityByLocationAndKind(locationCode, (int)MessageSubject.CEO_Comment);
-            // FirstOrDefault yields null when no user holds the authority, so the next line would
-            // throw before any result is returned.
+            // FirstOrDefault yields null when no user holds the authority, which also gives 0.
             var user = securityUserAuthorityRepo.GetAuthoritiesUsers(new List<int>() { authorityCode }).FirstOrDefault();
 
             // A user without a security user code gives 0, not an error.
-            return user.SecurityUserCode.GetValueOrDefault();
+            return user == null ? 0 : user.SecurityUserCode.GetValueOrDefault();
         }
             
         public PagingResult<TransactionEnquiryModel> GetSerchTransEnquiryForReply(TransactionSearch search, int CeoUserCode, int? userCode,PagingRequest pagingRequest)
