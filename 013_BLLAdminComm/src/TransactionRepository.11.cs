@@ -26,6 +26,7 @@ namespace BLL.AdminComm
             // enter the query as fixed values, so every status 3 or 5 row shows the same
             // authority: the first one of kind 2 at the search location.
             var currAuthAc = dbContext.AC_Authority.FirstOrDefault(x => x.AuthorityKind == 2 && x.LocationCode == search.LocationCode);
+            var currAuthAcName = currAuthAc == null ? string.Empty : currAuthAc.AuthorityCode + "-" + (((int)LanguageId == 1) ? currAuthAc.Arabic_Name : currAuthAc.Name);
 
             // The projection is translated to SQL, and each lookup becomes a correlated subquery
             // per enquiry. When LanguageId is 1, Arabic_Name is chosen; otherwise Name is used.
@@ -71,7 +72,7 @@ namespace BLL.AdminComm
                                      ? p.AuthorityCode + "-" + (from x in dbContext.AC_Authority where x.AuthorityCode == p.AuthorityCode select (int)LanguageId == 1 ? x.Arabic_Name : x.Name).FirstOrDefault()
 
                                      : (p.Status == 3 || p.Status == 5)
-                                         ? currAuthAc.AuthorityCode + "-" + (((int)LanguageId == 1) ? currAuthAc.Arabic_Name : currAuthAc.Name)
+                                         ? currAuthAcName
 
                                          : string.Empty,
 
