@@ -28,6 +28,7 @@ namespace BLL.AdminComm
             // Runs at once, before the query is built. It takes the first authority of kind 2 at
             // the search location, and it may be null.
             var currAuthAc = dbContext.AC_Authority.FirstOrDefault(x => x.AuthorityKind == 2 && x.LocationCode == search.LocationCode);
+            var isCurrAuthAcMine = currAuthAc != null && search.MyAuthoritiesIdz.Contains(currAuthAc.AuthorityCode);
             // The date filters compare TruncateTime values, so an end date includes that whole
             // day. A creation date matches one day only.
             return dbContext.AC_TransactionEnquiry.Include(p => p.AC_Transaction).Include(p => p.AC_TransactionEnquiryReply)
@@ -50,7 +51,7 @@ namespace BLL.AdminComm
                .WhereIf(search.SrchTransactionEnquiryStatusCode == 6, p => p.Status == 6)
                .WhereIf(search.SrchIsHavePending, p => (p.Status == 2 || p.Status == 1 || p.Status == 4) ? (p.AC_TransactionEnquiryReply.Where(x => x.TransactionEnquiryId == p.TransactionEnquiryId).OrderByDescending(x => x.TransEnquiryReplyId).Select(x => x.UserCode).FirstOrDefault() == userCode)
                : (p.Status == 0) ? (search.MyAuthoritiesIdz.Contains(p.AuthorityCode))
-               : (p.Status == 3 || p.Status == 5) ? (search.MyAuthoritiesIdz.Contains(currAuthAc.AuthorityCode))
+               : (p.Status == 3 || p.Status == 5) ? (isCurrAuthAcMine)
                : p.Status == 99);
         }
     }
