@@ -215,8 +215,8 @@ namespace BLL.AdminComm
                          "AC_TransactionReplyFile","AC_TransactionReply", "AC_TransactionAuthority","AC_TransactionFile",
                         "AC_TransactionLocation", "AC_TransactionNotes", "AC_TransactionRelated",  "AC_Transaction" };
                 // All DELETE statements run as one batch with an hour's timeout. ExecuteQuery
-                // catches its own failure, so this method still sets OperationResult to 1 and goes
-                // on to remove notifications even if the batch failed part way.
+                // rethrows a failure, so OperationResult is not set and notifications are not
+                // removed when the batch fails.
                 ExecuteQuery(tablesNames, error);
                 RemoveNotification();
                 OperationResult = 1;
@@ -277,6 +277,7 @@ namespace BLL.AdminComm
 
                 // error is a value parameter, so this increment is not seen by the caller.
                 error++;
+                throw;
             }
         }
         
