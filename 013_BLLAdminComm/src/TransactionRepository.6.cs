@@ -404,19 +404,22 @@ namespace BLL.AdminComm
 
             var referral = dbContext.AC_TransactionHistory.Where(w => w.TransactionHistoryCode == acReferralRowId).SingleOrDefault();
 
-            referral.AuthorityExportCode = authorityCode;
-            referral.AuthorityReleaseCode = userAuthorityCode;
-            referral.TransactionStatusCode = (int)ApplicationEnums.TransactionStatus.New;
-            referral.ChangeDate = clientDateTime;
-            referral.ChangeDateHijri = changeDateHijri;
-            referral.ChangedBy = securityUserCode;
-            referral.Comment = LanguageId == Languages.Arabic ? "تم سحب المعاملة" : "The transaction was revoked";
-            // The row was loaded through the context and is already tracked, so Add changes its
-            // state to Added and SaveChanges inserts a new history row carrying these values; the
-            // Skipped row it was read from is left in the database as it was. If no Skipped
-            // history exists, acReferralRowId is 0, the lookup returns null and the assignments
-            // below throw.
-            dbContext.AC_TransactionHistory.Add(referral);
+            if (referral != null)
+            {
+                referral.AuthorityExportCode = authorityCode;
+                referral.AuthorityReleaseCode = userAuthorityCode;
+                referral.TransactionStatusCode = (int)ApplicationEnums.TransactionStatus.New;
+                referral.ChangeDate = clientDateTime;
+                referral.ChangeDateHijri = changeDateHijri;
+                referral.ChangedBy = securityUserCode;
+                referral.Comment = LanguageId == Languages.Arabic ? "تم سحب المعاملة" : "The transaction was revoked";
+                // The row was loaded through the context and is already tracked, so Add changes its
+                // state to Added and SaveChanges inserts a new history row carrying these values; the
+                // Skipped row it was read from is left in the database as it was. If no Skipped
+                // history exists, acReferralRowId is 0, the lookup returns null and no history row
+                // is added.
+                dbContext.AC_TransactionHistory.Add(referral);
+            }
 
             dbContext.ChangeTracker.DetectChanges();
             OperationResult = dbContext.SaveChanges();

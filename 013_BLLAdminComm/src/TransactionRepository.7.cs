@@ -51,16 +51,19 @@ namespace BLL.AdminComm
             // gives 0 for the code.
             var acReferralRowId = _ac_transaction.AC_TransactionHistories.Where(p => p.TransactionStatusCode == 4).OrderByDescending(p => p.TransactionHistoryCode).Select(p => p.TransactionHistoryCode).FirstOrDefault();
             var acTransactionHistories = (from w in dbContext.AC_TransactionHistory where w.TransactionHistoryCode == acReferralRowId select w).SingleOrDefault();
-            acTransactionHistories.AuthorityExportCode = acAuthorityCode;
-            acTransactionHistories.AuthorityReleaseCode = acAuthorityCode;
-            acTransactionHistories.TransactionStatusCode = 2;
-            acTransactionHistories.ChangeDate = clientDateTime;
-            acTransactionHistories.ChangeDateHijri = changeDateHijri;
-            acTransactionHistories.ChangedBy = securityUserCode;
-            acTransactionHistories.Comment = LanguageId == Languages.Arabic ? "تم سحب المعاملة" : "The transaction was revoked";
-            // The history row re-stamps the latest entry with status 4 as status 2 with the acting
-            // authority, user, client time and a comment in the current language.
-            dbContext.AC_TransactionHistory.Add(acTransactionHistories);
+            if (acTransactionHistories != null)
+            {
+                acTransactionHistories.AuthorityExportCode = acAuthorityCode;
+                acTransactionHistories.AuthorityReleaseCode = acAuthorityCode;
+                acTransactionHistories.TransactionStatusCode = 2;
+                acTransactionHistories.ChangeDate = clientDateTime;
+                acTransactionHistories.ChangeDateHijri = changeDateHijri;
+                acTransactionHistories.ChangedBy = securityUserCode;
+                acTransactionHistories.Comment = LanguageId == Languages.Arabic ? "تم سحب المعاملة" : "The transaction was revoked";
+                // The history row re-stamps the latest entry with status 4 as status 2 with the acting
+                // authority, user, client time and a comment in the current language.
+                dbContext.AC_TransactionHistory.Add(acTransactionHistories);
+            }
             dbContext.ChangeTracker.DetectChanges();
             OperationResult = dbContext.SaveChanges();
         }
