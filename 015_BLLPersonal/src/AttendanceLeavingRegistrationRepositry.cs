@@ -77,7 +77,7 @@ using BLL.Common;
                 queryParams.AppendLine("where tim.AddBy=@userCode and   ");
                 // A null bound is replaced by the row's own MyDate, so that side of the range
                 // always matches; both null lists every entry the user added.
-                queryParams.AppendLine("tim.MyDate between coalesce(@SrcFromDate,tim.MyDate) and coalesce(@SrcToDate,tim.MyDate) ");
+                queryParams.AppendLine("tim.MyDate >= coalesce(@SrcFromDate,tim.MyDate) and CAST(tim.MyDate AS DATE) <= coalesce(CAST(@SrcToDate AS DATE),CAST(tim.MyDate AS DATE)) ");
                 queryParams.AppendLine("ORDER BY MyDate;");
                 var attendace = ctx.Query<TimeCheckInOutPureDataModel>(
                     queryParams.ToString(), new
