@@ -88,8 +88,7 @@ namespace BLL.Personal
                     if (item.CurrencyCode == 0)
                     {
                         // Local-currency lines (CurrencyCode 0) need a LineValue; a null one
-                        // throws. That exception is swallowed below, and the bands are returned as
-                        // summed up to that point.
+                        // throws. That exception is passed on to the caller.
                         foreach (var pay in itemsResult.Where(a => a.BandCode == item.CollectIn))
                         {
                             pay.BandValue += item.LineValue.Value;
@@ -112,7 +111,7 @@ namespace BLL.Personal
                         {
                             pay.BandValue = pay.BandValue + (item.LineValue ?? 0);
                             // Foreign lines need LE_Share, the local-currency share; a null one
-                            // throws into the same silent catch.
+                            // throws to the caller in the same way.
                             pay.BandLocalValue += item.LE_Share.Value;
                             if (roundSalaryDetailsToInteger)
                             {
@@ -124,8 +123,10 @@ namespace BLL.Personal
                     }
                 }
             }
-            catch (Exception ex)
+            catch (SqlException)
             {
+                // A query error, such as a month with no results table, still gives no lines;
+                // an error while summing is passed on to the caller.
             }
 
             // Bands that net to zero are dropped, and only bands whose SystemEffect flag matches
@@ -386,10 +387,9 @@ namespace BLL.Personal
             // When ActualWorkingHoursPercentage is set, the percentage uses only the clocked
             // hours. Otherwise vacation and permission hours are included too.
             EmployeeAttandanceProfile eaf = GetEmployeeAttandanceProfile(result, actualWorkingHoursPercentage ? WorkingHoures : Total, dailyWorkingHours);
-            // TotalTime is read before TotalWorkingHours is set on the next line, so it holds
-            // whatever value the profile call left there.
-            eaf.TotalTime = Math.Round(eaf.TotalWorkingHours, 2);
+            // TotalTime is read after TotalWorkingHours is set on the line before it.
             eaf.TotalWorkingHours = Math.Round(WorkingHoures, 2);
+            eaf.TotalTime = Math.Round(eaf.TotalWorkingHours, 2);
             eaf.TotalVacationHours = Math.Round(VacationHoures, 2);
             eaf.TotalLateMinutes = Math.Round(lateMinWithPre, 2);
             eaf.TotalEarlyLeaveMinutes = Math.Round(earlyLeaveMinWithPre, 2);
