@@ -31,7 +31,7 @@ namespace BLL.Personal
                     // no query runs and the result is empty.
                     if (sections != null && dateList == null)
                     {
-                        var employeesCodesStr = string.Join(",", employeesCodes);
+                        var employeesCodesStr = employeesCodes.Any() ? string.Join(",", employeesCodes) : "NULL";
                         // In the section-only case, the acting user's own rows are also included
                         // through @EmployeeCode, even when they are outside the listed sections.
                         sql.AppendLine($"where ( timeAtt.EmployeeCode in({employeesCodesStr}) or timeAtt.EmployeeCode=@EmployeeCode )  ");
@@ -92,7 +92,7 @@ namespace BLL.Personal
 
             // The holiday name is meant to replace the vacation name on rows with DVacationCode 3.
             // Otherwise the vacation type name is used, in the language chosen by @langCode.
-            sql.AppendLine(@"case when timeAtt.DVacationCode=3 and HolidaysMap.Arabic_Name!=null then case when @langCode = 1 then HolidaysMap.Arabic_Name else HolidaysMap.Name end ");
+            sql.AppendLine(@"case when timeAtt.DVacationCode=3 and HolidaysMap.Arabic_Name is not null then case when @langCode = 1 then HolidaysMap.Arabic_Name else HolidaysMap.Name end ");
             sql.AppendLine("else   case when   @langCode = 1 then VacationType.Arabic_Name else VacationType.Name end end as VacationTypeName");
             sql.AppendLine(",TimePermissionEarlyLeave.TimePermissionCode as EarlyLeaveTimePermissionCode");
             sql.AppendLine(",TimePermissionLateCome.TimePermissionCode as LateComeTimePermissionCode,");
