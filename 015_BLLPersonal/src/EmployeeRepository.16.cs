@@ -39,12 +39,11 @@ namespace BLL.Personal
         }
 
         /// <summary>
-        /// FirstOrDefault on an int projection returns 0, not null, when no security user matches,
-        /// even though the return type is int?.
+        /// The projection is to int?, so FirstOrDefault returns null when no security user matches.
         /// </summary>
         public int? GetUserIdByEmployeeCode(int employeeCode)
         {
-            return _dbContext.SecurityUsers.Where(p => p.EmployeeCode == employeeCode).Select(a => a.SecurityUserCode).FirstOrDefault();
+            return _dbContext.SecurityUsers.Where(p => p.EmployeeCode == employeeCode).Select(a => (int?)a.SecurityUserCode).FirstOrDefault();
         }
 
         public string GetDepartmentCodeEmpCode(int employeeCode)
