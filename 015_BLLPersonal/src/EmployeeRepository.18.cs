@@ -444,7 +444,7 @@ namespace BLL.Personal
                 // branch chosen by LanguageId runs, so just one query goes to the database. Which
                 // name field is returned depends only on whether LanguageId equals
                 // Languages.Arabic.
-                Result = LanguageId == Languages.Arabic ? _dbContext.Foundations.FirstOrDefault(p => p.FoundationCode == FoundationCode).Name : _dbContext.Foundations.FirstOrDefault(p => p.FoundationCode == FoundationCode).Arabic_Name;
+                Result = LanguageId == Languages.Arabic ? _dbContext.Foundations.FirstOrDefault(p => p.FoundationCode == FoundationCode).Arabic_Name : _dbContext.Foundations.FirstOrDefault(p => p.FoundationCode == FoundationCode).Name;
             }
             catch (Exception )
             {
