@@ -87,10 +87,10 @@ namespace BLL.Personal
             listEmployees.ForEach(p =>
             {
                 // FirstOrDefault returns null when an employee's PositionCode has no matching row
-                // in Positions. Reading Name or Arabic_Name from that null throws.
+                // in Positions. In that case PositionName is left null.
                 p.PositionName = LanguageId == Languages.Arabic
-                      ? listPositions.FirstOrDefault(x => x.PositionCode == p.PositionCode).Arabic_Name
-                      : listPositions.FirstOrDefault(x => x.PositionCode == p.PositionCode).Name;
+                      ? listPositions.FirstOrDefault(x => x.PositionCode == p.PositionCode)?.Arabic_Name
+                      : listPositions.FirstOrDefault(x => x.PositionCode == p.PositionCode)?.Name;
             });
 
             return listEmployees;
