@@ -57,8 +57,8 @@ namespace BLL.Personal
             catch (Exception )
             {
 
-                // Any database or configuration error is reported as an open period.
-                return false;
+                // Any database or configuration error is passed on to the caller.
+                throw;
             }
 
 
@@ -70,7 +70,7 @@ namespace BLL.Personal
             try
             {
                 // Single throws when the ClosingTransactionNumber key is missing or duplicated.
-                // The catch below then turns that into false, so the period reads as open.
+                // The catch below then passes that error on to the caller.
                 int calcNumber = Convert.ToInt32(dbContext.ConfigParameters.Single(p => p.ConfigKey == "ClosingTransactionNumber").ConfigValue);
 
                 using (IDbConnection con = new SqlConnection(CommonFunctions.GetConnectionStringByConfig()))
@@ -114,7 +114,7 @@ namespace BLL.Personal
             }
             catch (Exception )
             {
-                return false;
+                throw;
             }
 
 
@@ -255,9 +255,9 @@ namespace BLL.Personal
                 str.AppendLine("[ToUser]=@ToUser,[EmployeeCode]=@EmployeeCode,[Status]=@Status ,[ErrorMessage]=@ErrorMessage,");
 
                 str.AppendLine("[Month]=@Month,[Year]=@Year ,[CreationDate]=GETDATE(),[CreatedBy]=@CreatedBy,Net=@Net");
-                // Rows are matched on EmployeeCode only, so every log row of that employee is
-                // overwritten, whatever its Month and Year.
-                str.AppendLine("where EmployeeCode=@EmployeeCode");
+                // Rows are matched on EmployeeCode, Month and Year, so only that employee's log
+                // rows for this period are overwritten.
+                str.AppendLine("where EmployeeCode=@EmployeeCode and [Month]=@Month and [Year]=@Year");
 
                 using (IDbConnection con = new SqlConnection(ConnectionString))
                 {
