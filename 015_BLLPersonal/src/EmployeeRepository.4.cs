@@ -68,9 +68,9 @@ namespace BLL.Personal
             {
                 //هر کارمند
                 case (int)DAL.Common.EntityState.employee:
-                     // FirstOrDefault here is not projected, so a SectionCode with no matching
-                     // section throws a NullReferenceException instead of yielding null.
-                     employeeIdt = _dbContext.Sections.FirstOrDefault(w => w.SectionCode == model.SectionCode).ManagerCode;
+                     // The manager code is projected before FirstOrDefault, so a SectionCode with no
+                     // matching section yields no holder.
+                     employeeIdt = _dbContext.Sections.Where(w => w.SectionCode == model.SectionCode).Select(e => e.ManagerCode).FirstOrDefault();
                     break;
                 case (int)DAL.Common.EntityState.safetyOfficer://مسئول ایمنی پروژه"
                      employeeIdt = _dbContext.Employees.Where(w => w.EmployeeCode == employeeId).Select(e => e.EmployeesExtend.ManagerCode).FirstOrDefault();
@@ -176,8 +176,8 @@ namespace BLL.Personal
 
                     break;
                 case (int)DAL.Common.EntityState.chairman2://رئیس شعبه 2
-                    // Same throw risk as the employee case when the section is missing.
-                    employeeIdt = _dbContext.Sections.FirstOrDefault(w => w.SectionCode == model.SectionCode).ManagerCode2;
+                    // Like the employee case, a missing section yields no holder.
+                    employeeIdt = _dbContext.Sections.Where(w => w.SectionCode == model.SectionCode).Select(e => e.ManagerCode2).FirstOrDefault();
                     break;
                 case (int)DAL.Common.EntityState.safetyOfficer2://مسئول ايمني پروژه2
                     employeeIdt = _dbContext.Employees.Where(w => w.EmployeeCode == employeeId).Select(e => e.EmployeesExtend.ManagerCode2).FirstOrDefault();
