@@ -37,8 +37,11 @@ namespace Models.Dashboard
                // under Models.Dashboard.Resources. The part after the dot is the string to read
                // from that class.
                return this.ResourceKeysArray?.Select(p =>
-                 new ResourceManager(Type.GetType("Models.Dashboard.Resources." + p.Split('.')[0])
-                 ).GetString(p.Split('.')[1])).ToArray();         
+               {
+                 string[] parts = p.Split('.');
+                 Type type = parts.Length < 2 ? null : Type.GetType("Models.Dashboard.Resources." + parts[0]);
+                 return type == null ? null : new ResourceManager(type).GetString(parts[1]);
+               }).ToArray();         
             }
         }
         public int SecurityPrivilegeID { get; set; }
