@@ -144,8 +144,8 @@ namespace NotificationServiceBLL
                 {
                     result = result.Where(p => sectionCode.Contains(p.SectionCode)&&lstEmpIds.Contains(p.EmployeeCode));
                 }
-                // A null emailPaySlipCode also enters this branch, because null != 0 is true.
-                if (emailPaySlipCode != 0)
+                // A null emailPaySlipCode skips this branch, as 0 does.
+                if (emailPaySlipCode.GetValueOrDefault() != 0)
                 {
                     var emailPaySlipRecord = dbContext.EmailPaySlips
                        .FirstOrDefault(p => p.EmailPaySlipCode == emailPaySlipCode);
@@ -322,9 +322,10 @@ namespace NotificationServiceBLL
                 // model are used.
                 if (model.Resend)
                 {
-                    // SectionCode is a single string here, so this is a substring test: a section
-                    // matches when its code appears anywhere in that string.
-                    employeeLst = dbContext.Employees.Where(p => model.SectionCode.Contains(p.SectionCode))
+                    // SectionCode is a single comma-separated string here; a section matches when
+                    // its code equals one of the parts.
+                    var sectionCodes = model.SectionCode.Split(',').Select(s => s.Trim()).ToList();
+                    employeeLst = dbContext.Employees.Where(p => sectionCodes.Contains(p.SectionCode))
                                                               .Where(p => employeesTypes.Count == 0 || employeesTypes.Contains(p.EmployeeType.Value))
                                                              .Select(p => new EmployeeModel()
                                                              {
@@ -375,7 +376,7 @@ namespace NotificationServiceBLL
                         }
                     }
                 }
-                SendNotification(employeeLst, model);
+                SendNotification(employeeLst.Where(p => lstEmpPaySlips.Contains(p.EmployeeCode)).ToList(), model);
             }
             else
             {
@@ -478,7 +479,7 @@ namespace NotificationServiceBLL
             var emailTemplateType = dbContext.EmailTemplateTypes
                         .Include(p => p.EmailTemplates)
                         .Include(p => p.EmailRecieverDetails)
-                        .Where(p => p.EmailTemplateTypeCode == (int)EmailTepmlateEnum.HaveRecieivedHisSalaryReceipt).Single();
+                        .Where(p => p.EmailTemplateTypeCode == (int)EmailTepmlateEnum.HaveRecieivedHisSalaryReceipt).AsNoTracking().Single();
             // Single throws unless exactly one template type has this code; First throws if it has
             // no templates.
             EmailTemplate emailTemplate = emailTemplateType.EmailTemplates.First();
@@ -499,6 +500,7 @@ namespace NotificationServiceBLL
             // name as display name.
             toAddresses.Add(new MailAddress(employeesGroup.EMail, employeesGroup.GroupArabic_Name));
             List<Attachment> attachments = new List<Attachment>();
+            List<int> failedEmployees = new List<int>();
             foreach (var employee in lstEmployees)
             {
                 try
@@ -509,8 +511,8 @@ namespace NotificationServiceBLL
                         locationCode = connection.Query<int>("SELECT LocationCode  from Employees where  EmployeeCode=@employeeCode", new { employeeCode = employee.EmployeeCode }).FirstOrDefault();
                     }
                     DataTable dt = GetLogo(locationCode);
-                    // A failure for one employee is ignored, so the other slips are still
-                    // attached. A null attachment, meaning no ResultNet row, is skipped.
+                    // A failure for one employee is recorded for that employee, so the other slips
+                    // are still attached. A null attachment, meaning no ResultNet row, is skipped.
                     Attachment attachment = GetSalarySlip(employee, dt, model, companyName);
                     if (attachment != null)
                     {
@@ -519,6 +521,7 @@ namespace NotificationServiceBLL
                 }
                 catch (Exception)
                 {
+                    failedEmployees.Add(employee.EmployeeCode);
                 }
             }
             string errormsg = string.Empty;
@@ -548,11 +551,13 @@ namespace NotificationServiceBLL
                 errormsg = string.IsNullOrEmpty(errormsg) ? "There are error in send mail......" : errormsg;
                 status = false;
             }
-            // Every employee in the group records the group address and the same outcome.
+            // Every employee in the group records the group address and the same outcome, except
+            // those whose slip failed to build, which record a failure.
             foreach (var employee in lstEmployees)
             {
                 employee.EMail = employeesGroup.EMail;
-                UpdateEmailPaySlipDetail(employee, model.EmailPaySlipCode.GetValueOrDefault(), status, errormsg);
+                var failed = failedEmployees.Contains(employee.EmployeeCode);
+                UpdateEmailPaySlipDetail(employee, model.EmailPaySlipCode.GetValueOrDefault(), status && !failed, failed ? "Exception In Get Attachments" : errormsg);
 
             }
         }
@@ -626,7 +631,7 @@ namespace NotificationServiceBLL
             var emailTemplateType = dbContext.EmailTemplateTypes
                         .Include(p => p.EmailTemplates)
                         .Include(p => p.EmailRecieverDetails)
-                        .Where(p => p.EmailTemplateTypeCode == (int)EmailTepmlateEnum.HaveRecieivedHisSalaryReceipt).Single();
+                        .Where(p => p.EmailTemplateTypeCode == (int)EmailTepmlateEnum.HaveRecieivedHisSalaryReceipt).AsNoTracking().Single();
             EmailTemplate emailTemplate = emailTemplateType.EmailTemplates.First();
             if (emailTemplateType.HaveUserAccount == true)
             {
@@ -720,7 +725,10 @@ namespace NotificationServiceBLL
                             }
                             var dt = GetLogo(locationCode);
                             Attachment attachment = GetSalarySlip(emp, dt, model, companyName);
-                            attachments.Add(attachment);
+                            if (attachment != null)
+                            {
+                                attachments.Add(attachment);
+                            }
                             // Narrowed to this one employee so that only their detail row records
                             // the outcome.
                             var employeeLst = lstEmployees.Where(x => x.EmployeeCode == emp.EmployeeCode).ToList();
@@ -738,9 +746,12 @@ namespace NotificationServiceBLL
         private void SendEmialByGroup(List<EmployeeModel> lstEmployees, EmailPaySlipModel model, EmailTemplateType emailTemplateType, EmailTemplate emailTemplate, string companyName, int userTypeCode)
         {
             CommonRepository commonRepository = new CommonRepository(ConnectionString, LanguageId);
-            // Precondition: lstEmployees is non-empty, because First throws on an empty list.
-            // GeEmployeeReciever must also return non-null for every employee, or the comparison
-            // below throws.
+            // An empty lstEmployees sends nothing. GeEmployeeReciever must return non-null for
+            // every employee, or the comparison below throws.
+            if (lstEmployees.Count == 0)
+            {
+                return;
+            }
             EmployeeModel emp = commonRepository.GeEmployeeReciever(userTypeCode, lstEmployees.First().EmployeeCode);
             List<MailAddress> toAddresses = new List<MailAddress>();
             List<MailAddress> CcAddresses = new List<MailAddress>();
@@ -762,8 +773,11 @@ namespace NotificationServiceBLL
                 if (commonRepository.GeEmployeeReciever(userTypeCode, employee.EmployeeCode).EmployeeCode == emp.EmployeeCode)
                 {
                     var attachment = GetSalarySlip(employee, dt, model, companyName);
-                    attachments.Add(attachment);
-                    employeeLstSend.Add(employee.EmployeeCode);
+                    if (attachment != null)
+                    {
+                        attachments.Add(attachment);
+                        employeeLstSend.Add(employee.EmployeeCode);
+                    }
                 }
                 else
                 {
