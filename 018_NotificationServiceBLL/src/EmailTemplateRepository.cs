@@ -148,13 +148,13 @@ namespace NotificationServiceBLL
 
             if (template == null)
             {
-                // The fallback also uses SingleOrDefault, so it throws when the type has more than
-                // one template. It returns null when the type has none.
-                template = dbContext.EmailTemplates.Where(p => p.EmailTemplateTypeCode == templateTypeCode).Select(p => new EmailTemplateModel
+                // The fallback prefers the template of the type marked as default. It returns null
+                // when the type has none.
+                template = dbContext.EmailTemplates.Where(p => p.EmailTemplateTypeCode == templateTypeCode).OrderByDescending(p => p.IsDefault).Select(p => new EmailTemplateModel
                 {
                     Subject = p.Subject,
                     Body = p.Body
-                }).SingleOrDefault();
+                }).FirstOrDefault();
             }
 
             return template;
