@@ -152,9 +152,9 @@ namespace NotificationServiceBLL
             {
                 emps = emps.Where(p => sectionCode.Contains(p.SectionCode));
             }
-            // A null code also enters this branch, because a lifted comparison of null with 0 is
-            // true. A value of 0 is the only one that falls through to the group or type branches.
-            if (emailVactionDueCode != 0)
+            // A null code skips this branch, as 0 does, and falls through to the group or type
+            // branches.
+            if (emailVactionDueCode.GetValueOrDefault() != 0)
             {
                 var EmailVactionDue = dbContext.EmailVactionDue.FirstOrDefault(p => p.EmailVactionDueCode == emailVactionDueCode);
                 // Status 3 means SectionCode holds comma-separated email group ids rather than
@@ -308,7 +308,8 @@ namespace NotificationServiceBLL
                 // in LstEmployees are used.
                 if (model.Resend)
                 {
-                    Employees = dbContext.Employees.Where(p => model.SectionCode.Contains(p.SectionCode)).Where(p => employeesTypes.Count == 0 || employeesTypes.Contains(p.EmployeeType.Value))
+                    var sectionCodes = model.SectionCode.Split(',').Select(s => s.Trim()).ToList();
+                    Employees = dbContext.Employees.Where(p => sectionCodes.Contains(p.SectionCode)).Where(p => employeesTypes.Count == 0 || employeesTypes.Contains(p.EmployeeType.Value))
                               .Select(p => new EmployeeModel
                               {
                                   EmployeeCode = p.EmployeeCode,
@@ -364,7 +365,7 @@ namespace NotificationServiceBLL
                     }
                 }
 
-                SendNotification(Employees, model);
+                SendNotification(Employees.Where(p => lstEmpVactionDues.Contains(p.EmployeeCode)).ToList(), model);
             }
             else if (model.GroupCodes.Count > 0)
             {
@@ -389,8 +390,8 @@ namespace NotificationServiceBLL
                 // Resend skips employees already marked sent for this code. Both variants take
                 // only Active = 1 employees with a non-empty email.
                 string query = model.Resend
-                               ? "SELECT EmployeeCode, CurrencyCode, EMail, BirthDate,Name,Arabic_Name from [dbo].[Employees] where Active = 1 and email !='' and [EmployeeCode] not in (select EmployeeCode from dbo.[EmailVactionDueDetail] where EmailVactionDueCode = @emailVactionDueCode and IsSent = 1)"
-                               : "SELECT EmployeeCode, CurrencyCode, EMail, BirthDate,Name,Arabic_Name from [dbo].[Employees] where Active = 1 and email !='' ";
+                               ? "SELECT EmployeeCode, CurrencyCode, EMail, BirthDate,Name,Arabic_Name,EmployeeType from [dbo].[Employees] where Active = 1 and email !='' and [EmployeeCode] not in (select EmployeeCode from dbo.[EmailVactionDueDetail] where EmailVactionDueCode = @emailVactionDueCode and IsSent = 1)"
+                               : "SELECT EmployeeCode, CurrencyCode, EMail, BirthDate,Name,Arabic_Name,EmployeeType from [dbo].[Employees] where Active = 1 and email !='' ";
 
                 var Employees = SendEmailVactionDue(model, query);
 
@@ -400,7 +401,7 @@ namespace NotificationServiceBLL
                 // failures and employees without an address are picked up again. Failures are
                 // retried once. Employees without an email get a detail row but are skipped by
                 // SendNotification, so they stay unsent.
-                query = "SELECT EmployeeCode, CurrencyCode, EMail, BirthDate,Name,Arabic_Name from [dbo].[Employees] where Active = 1 and [EmployeeCode] not in (select EmployeeCode from dbo.[EmailVactionDueDetail] where EmailVactionDueCode = @emailVactionDueCode and IsSent = 1)";
+                query = "SELECT EmployeeCode, CurrencyCode, EMail, BirthDate,Name,Arabic_Name,EmployeeType from [dbo].[Employees] where Active = 1 and [EmployeeCode] not in (select EmployeeCode from dbo.[EmailVactionDueDetail] where EmailVactionDueCode = @emailVactionDueCode and IsSent = 1)";
                 Employees = SendEmailVactionDue(model, query);
             }
         }
@@ -469,7 +470,7 @@ namespace NotificationServiceBLL
         {
             // Both send paths use template type 27. Single throws if there is none or more than
             // one, and only the first template of the type is used.
-            var emailTemplateType = dbContext.EmailTemplateTypes.Include(p => p.EmailTemplates).Include(y => y.EmailRecieverDetails).Single(p => p.EmailTemplateTypeCode == 27);
+            var emailTemplateType = dbContext.EmailTemplateTypes.Include(p => p.EmailTemplates).Include(y => y.EmailRecieverDetails).AsNoTracking().Single(p => p.EmailTemplateTypeCode == 27);
             var emailTemplate = emailTemplateType.EmailTemplates.First();
 
             // The stored sender password is decrypted only when the template type has a user
@@ -499,10 +500,12 @@ namespace NotificationServiceBLL
             toAddresses.Add(new MailAddress(employeesGroup.EMail, employeesGroup.GroupArabic_Name));
 
             var attachments = new List<Attachment>();
+            var failedEmployees = new List<int>();
             foreach (var employee in lstEmployees)
             {
                 // A report that fails or has no VacationDue row is simply left out of the group
-                // mail. The employee is still updated with the group mail's overall result below.
+                // mail. An employee without a row is still updated with the group mail's overall
+                // result below; one whose report failed records a failure.
                 try
                 {
                     int locationCode;
@@ -520,6 +523,7 @@ namespace NotificationServiceBLL
                 }
                 catch
                 {
+                    failedEmployees.Add(employee.EmployeeCode);
                 }
             }
 
@@ -554,7 +558,8 @@ namespace NotificationServiceBLL
                 // The group address is written into each employee so the detail row records where
                 // the mail actually went.
                 employee.EMail = employeesGroup.EMail;
-                UpdateEmailVactionDueDetail(employee, model.EmailVactionDueCode.GetValueOrDefault(), issent, reasonError);
+                var failed = failedEmployees.Contains(employee.EmployeeCode);
+                UpdateEmailVactionDueDetail(employee, model.EmailVactionDueCode.GetValueOrDefault(), issent && !failed, failed ? "Exception In Get Attachments" : reasonError);
             }
         }
 
@@ -621,7 +626,7 @@ namespace NotificationServiceBLL
 
         private void SendNotification(List<EmployeeModel> lstEmployees, EmailVactionDueModel model)
         {
-            var emailTemplateType = dbContext.EmailTemplateTypes.Include(p => p.EmailTemplates).Include(y => y.EmailRecieverDetails).Single(p => p.EmailTemplateTypeCode == 27);
+            var emailTemplateType = dbContext.EmailTemplateTypes.Include(p => p.EmailTemplates).Include(y => y.EmailRecieverDetails).AsNoTracking().Single(p => p.EmailTemplateTypeCode == 27);
             var emailTemplate = emailTemplateType.EmailTemplates.First();
             if (emailTemplateType.HaveUserAccount)
             {
