@@ -288,10 +288,9 @@ namespace NotificationServiceBLL
                         // The content id comes from the src position, e.g. src at 42 gives pic42.
                         var picName = "pic" + srcIndex.ToString();
 
-                        // Replaces every occurrence of the path, so repeated images all point at
-                        // this content id. The body length changes, and later searches run on the
-                        // edited text.
-                        body = body.Replace(imagePath, "cid:" + picName);
+                        // Replaces only this tag's path, so each tag gets its own content id. The
+                        // body length changes, and later searches run on the edited text.
+                        body = body.Substring(0, qoute1) + "cid:" + picName + body.Substring(qoute2);
 
                         // The file is looked up by file name alone in physicalPath, which must end
                         // with a separator. For example, "C:\img\" and "images/logo.png" give
@@ -364,9 +363,10 @@ namespace NotificationServiceBLL
         private static void CreateErrorFileAndWritErro(Exception ex, string asyncError)
         {
             StreamWriter sw;
-            // One file per local date under BaseDirectory\Error. That folder must already exist,
-            // because neither branch creates it.
+            // One file per local date under BaseDirectory\Error. That folder is created when it
+            // is missing.
             string physicalPath = "\\Error\\Error" + DateTime.Now.ToString("yyyy-MM-dd") + ".txt"; // must Backslash in path
+            Directory.CreateDirectory(AppDomain.CurrentDomain.BaseDirectory + "\\Error");
             if (!File.Exists(AppDomain.CurrentDomain.BaseDirectory + physicalPath))
             {
                 sw = File.CreateText(AppDomain.CurrentDomain.BaseDirectory + physicalPath);
