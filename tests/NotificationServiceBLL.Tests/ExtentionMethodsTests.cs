@@ -54,6 +54,24 @@ namespace NotificationServiceBLL.Tests
         }
 
         [Fact]
+        public void MailWithTheSameImageInTwoTags_ReachesTheSmtpServer()
+        {
+            var folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"))).FullName + Path.DirectorySeparatorChar;
+            using (var logo = new Bitmap(4, 4)) logo.Save(folder + "logo.png", ImageFormat.Png);
+
+            using (var smtp = new SmtpSink())
+            {
+                var reason = string.Empty;
+                var sent = new List<MailAddress> { new MailAddress("employee@example.com") }.SendMailWithEmbeddedImages(
+                    null, null, null, "Pay slip", "<div><img src=\"images/logo.png\" /> Dear employee <img src=\"images/logo.png\" /></div>",
+                    folder, null, "hr@example.com", null, "HR", smtp.Port.ToString(), "127.0.0.1", ref reason, false);
+
+                Assert.True(sent, reason);
+                Assert.Equal(2, Regex.Matches(smtp.WaitForMessage(), "content-id: <pic[0-9]+>", RegexOptions.IgnoreCase).Count);
+            }
+        }
+
+        [Fact]
         public void SendMail_ToAnUnreachableServer_ReturnsFalseWithTheReason()
         {
             var reason = string.Empty;

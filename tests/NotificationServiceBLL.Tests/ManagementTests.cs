@@ -91,6 +91,42 @@ namespace NotificationServiceBLL.Tests
             }
         }
 
+        // No template type is in the capture, so the send stops there, after choosing its employees.
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void SectionResend_ChoosesTheEmployeesOfTheListedSectionsOnly(bool vactionDue)
+        {
+            using (var sql = new SqlCapture())
+            {
+                if (vactionDue)
+                    Assert.Throws<InvalidOperationException>(() => new EmailVactionDueRepository(Connection, Languages.English).SendVactionDue(new EmailVactionDueModel { EmailVactionDueCode = 4, SectionCode = "1,20", Resend = true, EmployeeType = 2 }));
+                else
+                    Assert.Throws<InvalidOperationException>(() => new EmailPaySlipRepository(Connection, Languages.English).SendPaySlip(new EmailPaySlipModel { EmailPaySlipCode = 4, SectionCode = "1,20", Resend = true, EmployeeType = 2 }));
+
+                Assert.Contains("[Extent1].[SectionCode] IN (N'1', N'20')", sql.Sql);
+            }
+        }
+
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void RecipientListing_WithoutASendCode_TakesTheChosenGroups(bool vactionDue)
+        {
+            using (var sql = new SqlCapture())
+            {
+                var none = sql.Reply;
+                sql.Reply = text => text.Contains("FROM [dbo].[EmailEmployeesGroup] AS") ? SqlCapture.Row(text, new { EmailEmployeesGroupId = 5, EMail = "drivers@localhost" }, typeof(EmailEmployeesGroup)) : none(text);
+                var groups = new List<int> { 5 };
+                var listed = vactionDue
+                    ? new EmailVactionDueRepository(Connection, Languages.English).GetEmployeeEmailVactionDueDetails(null, null, groups, 2).Count
+                    : new EmailPaySlipRepository(Connection, Languages.English).GetEmployeeEmailPaySlipDetails(null, null, 2024, 3, groups, 2).Count;
+
+                Assert.Equal(0, listed);
+                Assert.Contains("[dbo].[EmailEmployeesGroupDetails]", sql.Sql);
+            }
+        }
+
         [Fact]
         public void PaySlipAddSavesTheMailingWithItsDetailRows()
         {
