@@ -9,6 +9,7 @@ using BLL.Recruitment.Services;
 using DAL.Recruitment;
 using DAL.Recruitment.Repositories;
 using DALTATOWeb.Helper;
+using Models.Base;
 using Models.Recruitment;
 using Tests.Shared;
 using Xunit;
@@ -128,6 +129,68 @@ namespace Recruitment.Tests
                 Assert.Equal(new[] { "5|First|الأول|1", "5|Second|الثاني|2" }, inserts.OrderBy(i => i));
                 Assert.Equal(9, sql.Commands.Single(c => c.Key.StartsWith("DELETE [dbo].[Rec_RecruitRankingAnswer]")).Value.Values.Single());
             }
+        }
+
+        // Removing a list of models deletes their rows.
+        [Theory]
+        [InlineData(typeof(CompanyDomainRepository), typeof(CompanyDomainModel), typeof(Rec_CompanyDomain), "CompanyDomainCode")]
+        [InlineData(typeof(CompanySizeRepository), typeof(CompanySizeModel), typeof(Rec_CompanySize), "CompanySizeCode")]
+        [InlineData(typeof(JobCategoryRepository), typeof(JobCategoryModel), typeof(Rec_JobCategory), "JobCategoryCode")]
+        [InlineData(typeof(JobOfferParameterGroupRepository), typeof(JobOfferParameterGroupModel), typeof(Rec_JobOfferParameterGroup), "JobOfferParameterGroupCode")]
+        [InlineData(typeof(JobOfferParameterRepository), typeof(JobOfferParameterModel), typeof(Rec_JobOfferParameter), "JobOfferParameterCode")]
+        [InlineData(typeof(JobRoleRepository), typeof(JobRoleModel), typeof(Rec_JobRole), "JobRoleCode")]
+        [InlineData(typeof(JobTypeRepository), typeof(JobTypeModel), typeof(Rec_JobType), "JobTypeCode")]
+        [InlineData(typeof(PersonalInterviewStagesRepository), typeof(PersonalInterviewStagesModel), typeof(Rec_PersonalInterviewStages), "PersonalInterviewStageCode")]
+        [InlineData(typeof(RecruitRequiredFileRepository), typeof(RecruitRequiredFileModel), typeof(Rec_RecruitRequiredFiles), "RecruitRequiredFileCode")]
+        [InlineData(typeof(RejectHiringRepository), typeof(RejectHiringModel), typeof(Rec_ReasonsRejectHiring), "RejectHiringCode")]
+        [InlineData(typeof(VisaStatusRepository), typeof(VisaStatusModel), typeof(Rec_VisaStatus), "VisaStatusCode")]
+        public void RemoveRangeDeletesTheRows(Type repository, Type model, Type entity, string key)
+        {
+            using (var sql = new SqlCapture { Reply = text => Stored(text, entity, key, 5) })
+            {
+                var context = new RecruitmentEntities(AppBranchProperties.BranchAppConnection);
+                var items = Array.CreateInstance(model, 1);
+                items.SetValue(Activator.CreateInstance(model), 0);
+                model.GetProperty(key).SetValue(items.GetValue(0), 5);
+                repository.GetMethod("RemoveRange").Invoke(Activator.CreateInstance(repository, context), new object[] { items });
+                new RecruitmentUoW(context).Commit();
+                Assert.Equal(5, sql.Commands.Single(c => c.Key.StartsWith("DELETE")).Value.Values.Single());
+            }
+        }
+
+        // Rejecting a candidate needs no interview stage: the job has none and the status is saved.
+        [Fact]
+        public void RejectingACandidateOfAJobWithoutStages()
+        {
+            using (var sql = new SqlCapture { Reply = text => text.Contains("FROM [dbo].[Rec_ApplyForJob]") ? Stored(text, typeof(Rec_ApplyForJob), "ApplyForJobCode", 3) : new DataTable() })
+            {
+                var context = new RecruitmentEntities(AppBranchProperties.BranchAppConnection);
+                var service = new ApplyForJobService(new RecruitmentUoW(context), new ApplyForJobRepository(context));
+                service.UpdateEvaluationStatus(new List<ApplyForJobModel> { new ApplyForJobModel { ApplyForJobCode = 3, EvaluationStatus = 2 } }, new DateTime(2024, 5, 1), "1445/10/22", 1);
+                Assert.Equal((byte)2, sql.Commands.Single(c => c.Key.StartsWith("UPDATE [dbo].[Rec_ApplyForJob]")).Value.Values.OfType<byte>().Single());
+            }
+        }
+
+        // Moving past the first or the last question of a posting gives null.
+        [Theory]
+        [InlineData(true)]
+        [InlineData(false)]
+        public void NoQuestionBeyondTheEnds(bool isPrevious)
+        {
+            using (new SqlCapture())
+            {
+                var context = new RecruitmentEntities(AppBranchProperties.BranchAppConnection);
+                var service = new RecruitJobQuestionService(new RecruitmentUoW(context), new RecruitJobQuestionRepository(context));
+                Assert.Null(service.GetRecruitJobQuestion(Languages.English, 1, 5, isPrevious));
+            }
+        }
+
+        // One stored row of the entity read by the statement, its key set to the given code.
+        private static DataTable Stored(string sql, Type entity, string key, int code)
+        {
+            var table = SqlCapture.Row(sql, new { }, entity);
+            table.Rows[0][key] = code;
+            return table;
         }
 
         // One row with the given columns: the given values first, the rest null.
