@@ -3,7 +3,9 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net.Mail;
+using System.Text.RegularExpressions;
 using System.Threading;
+using System.Threading.Tasks;
 using DALTATO.Utilities;
 using Models.Base;
 using Tests.Shared;
@@ -82,6 +84,16 @@ namespace DALTATO.Utilities.Tests
         }
 
         [Fact]
+        public void LinesLoggedAtOnceFromManyThreadsAreAllWritten()
+        {
+            FileStreamWriter.CreateDeleteFolder();
+            var name = "Parallel" + Guid.NewGuid().ToString("N");
+            Parallel.For(0, 200, i => FileStreamWriter.WriteLineToStreamWriter("line " + i + ";", name));
+            var text = File.ReadAllText(string.Format("{0}/{1} {2:yyyy-MM-dd}.txt", FileStreamWriter.LogFilePath, name, DateTime.Now));
+            Assert.All(Enumerable.Range(0, 200), i => Assert.Contains("line " + i + ";", text));
+        }
+
+        [Fact]
         public void ErrorAndInfoFilesAreWrittenUnderTheBaseDirectory()
         {
             WriteUtilitiesFiles.CreateErrorFileAndWritErrors(new Exception("boom"), "async:");
@@ -119,6 +131,21 @@ namespace DALTATO.Utilities.Tests
                 Assert.Contains("cid:pic", message);
                 Assert.Contains("content-id: <pic", message.ToLowerInvariant());
                 Assert.Contains("payslip.pdf", message);
+            }
+        }
+
+        [Fact]
+        public void ImageUsedTwiceIsEmbeddedAtEachTag()
+        {
+            var folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())).FullName + "/";
+            File.WriteAllBytes(folder + "logo.jpg", new byte[] { 255, 216, 255, 217 });
+            using (var smtp = new SmtpSink())
+            {
+                var settings = new EmailSettings { Host = "127.0.0.1", Port = smtp.Port, FromAddress = "hr@localhost", DisplayName = "HR" };
+                Assert.True(EmailHelper.SendMailWithEmbeddedImages(settings, new List<MailAddress> { new MailAddress("emp@localhost") }, null, null,
+                    "Payslip", "<img src=\"images/logo.jpg\" /><p>Hello</p><img src=\"images/logo.jpg\" />", folder, false));
+                var message = smtp.WaitForMessage().ToLowerInvariant();
+                Assert.Equal(2, Regex.Matches(message, "content-id: <pic").Count);
             }
         }
     }
