@@ -28,6 +28,7 @@ namespace Logging.Tests
         public DateTime HireDate { get; set; }
         public List<string> Tags { get; set; }
         public List<Phone> Phones { get; set; }
+        public byte[] Photo { get; set; }
     }
 
     [Table("Phone", Schema = "hr")]
@@ -99,6 +100,29 @@ namespace Logging.Tests
                     "U|hr.Phone|7|{\"Number\":\"123\"}|{\"Number\":\"999\"}",
                     "D|hr.Phone|8|{\"PhoneCode\":\"8\",\"Code\":\"0\",\"Number\":\"456\"}|",
                     "C|hr.Phone|9||{\"PhoneCode\":\"9\",\"Code\":\"0\",\"Number\":\"789\"}"
+                }, rows);
+            }
+        }
+
+        [Fact]
+        public void LogUpdateRecordsAnArrayAndDetailsAddedToAMissingList()
+        {
+            using (new SqlCapture())
+            using (var repository = new AuditingDataRepository(Connection))
+            {
+                var old = Employee("Ali");
+                old.Phones = null;
+                old.Photo = new byte[] { 1, 2 };
+                var changed = Employee("Ali", new Phone { PhoneCode = 7, Number = "123" });
+                changed.Photo = new byte[] { 1, 3 };
+                repository.Log(new AuditDataModel { AuditType = AuditTypes.Update, OldEntity = old, NewEntity = changed });
+
+                var rows = Rows(repository).OrderBy(r => r.TableName)
+                    .Select(r => string.Join("|", r.AuditType, r.TableName, r.EntityId, r.OldValue, r.NewValue));
+                Assert.Equal(new[]
+                {
+                    "U|hr.Employee|5|{\"Photo\":\"1,2\"}|{\"Photo\":\"1,3\"}",
+                    "C|hr.Phone|7||{\"PhoneCode\":\"7\",\"Code\":\"0\",\"Number\":\"123\"}"
                 }, rows);
             }
         }
