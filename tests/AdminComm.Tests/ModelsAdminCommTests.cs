@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
+using System.Globalization;
 using System.Linq;
+using System.Threading;
 using Models.AdminComm;
 using Xunit;
 
@@ -44,6 +46,30 @@ namespace AdminComm.Tests
             Assert.Equal(errors, results.Count);
             if (errors > 0)
                 Assert.Equal(new[] { "TransactionSerial", "AuthoritySerial" }, results.SelectMany(r => r.MemberNames));
+        }
+
+        [Fact]
+        public void HistoryTimesUseTheTwentyFourHourClock()
+        {
+            var history = new TransactionHistoryModel { ChangeDate = new DateTime(2024, 1, 10, 14, 30, 0), ReceivingDate = new DateTime(2024, 1, 10, 2, 30, 0) };
+            Assert.Equal(new[] { "14:30", "02:30" }, new[] { history.ChangeTime, history.ReceivingTime });
+        }
+
+        [Theory]
+        [InlineData("2024-01-10")]
+        [InlineData("0001-01-01")]
+        public void TransactionDateTextIsGregorianUnderAHijriCulture(string date)
+        {
+            var culture = Thread.CurrentThread.CurrentCulture;
+            try
+            {
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("ar-SA");
+                Assert.Equal(date, new TransactionModel { TransactionDate = DateTime.Parse(date, CultureInfo.InvariantCulture) }.TransactionDateStr);
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
         }
 
         [Fact]
