@@ -1,9 +1,15 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
 using System.Linq;
+using System.Reflection;
+using Models.Base;
 using Models.Base.Resources;
 using Models.WorkFlow;
+using Models.WorkFlow.AcademicDto;
+using Models.WorkFlow.ApiDto;
+using Models.WorkFlow.ClientRequestsDto;
 using Models.WorkFlow.Resources;
 using Xunit;
 
@@ -50,6 +56,54 @@ namespace Models.WorkFlow.Tests
             var noTrack = Vacation();
             noTrack.TrackCode = 0;
             Assert.Equal(new[] { VacationRequestRes.TrackCodeRequired }, Errors(noTrack));
+        }
+
+        [Theory]
+        [InlineData(typeof(ApiOtherEmployeeTrackModel), "RequestTypeId")]
+        [InlineData(typeof(ApiEmployeeTrackModel), "RequestTypeId")]
+        [InlineData(typeof(TaskForceRequestModel), "TaskForceBranchCode")]
+        [InlineData(typeof(LoanRequestApiModel), "NumberOfInstallments")]
+        [InlineData(typeof(AcademicCurricularActivityTypeModel), "CurricularActivityCategoryCode")]
+        public void ACodeLeftOutOfAnApiBodyIsRejected(Type type, string property)
+        {
+            Assert.NotEmpty(PropertyErrors(Activator.CreateInstance(type), property));
+        }
+
+        [Fact]
+        public void PermissionDetailLineWithReversedTimesIsRejected()
+        {
+            var detail = new ApiPermissionRequestDetails
+            {
+                EmployeeId = 7, TrackCode = 3, PermissionsDate = new DateTime(2024, 3, 10), PermissionsDateHijri = "1445/08/29",
+                TimeFrom = new TimeSpan(10, 0, 0), TimeTo = new TimeSpan(9, 0, 0)
+            };
+            Assert.Equal(new[] { PermissionRequestRes.MsgFromTimeGreaterThanToTime }, Errors(detail));
+        }
+
+        [Fact]
+        public void PendingSignerWithoutLinkedEmployeeIsNamedWithoutError()
+        {
+            var request = new ApiClientMasterRequestsModel { RequestTypeCodeNavigation = new ApiRequestTypeModel { DisplayUserName = 0 } };
+            var user = new ApiSecurityUserModel { UserName = "sami", Name = "Sami", Arabic_Name = "سامي" };
+            var signature = new ApiClientMasterRequestsSignatureModel { Turn = 0, UserCodeNavigation = user, MasterRequestCodeNavigation = request };
+            request.WfMasterRequestsSignatures = new List<ApiClientMasterRequestsSignatureModel> { signature };
+
+            Assert.Equal(new string[] { null, null }, new[] { request.UserPendingName, request.UserPendingNameAr });
+            Assert.Equal(new[] { "sami - Sami", "sami - سامي" }, new[] { signature.UserName, signature.UserNameAr });
+        }
+
+        [Fact]
+        public void OverTimeFinalSignatureWithoutEndDateGivesEmptyEndText()
+        {
+            var signature = new ApiOverTimeRequestFinalSignatureModel { OverTimeRequestCodeNavigation = new ApiOverTimeRequestModel { RequestDate = new DateTime(2024, 3, 10) } };
+            Assert.Equal(new[] { "2024-03-10", "" }, new[] { signature.RequestDateStr, signature.RequestDateToStr });
+        }
+
+        [Fact]
+        public void AuditKeysAndMasterTablesNameRealMembersAndTables()
+        {
+            Assert.NotNull(typeof(KeepingTypesModel).GetProperty(typeof(KeepingTypesModel).GetCustomAttribute<PrimaryKeyAttribute>().Name));
+            Assert.Equal(typeof(NewHireRequestModel).GetCustomAttribute<TableAttribute>().Name, typeof(NewHireRequestFilesModel).GetCustomAttribute<MasterTableAttribute>().Name);
         }
 
         [Theory]
