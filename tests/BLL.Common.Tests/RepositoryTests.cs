@@ -1,7 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Data.Common;
+using System.Data.Entity.Infrastructure.Interception;
 using System.Linq;
+using System.Runtime.CompilerServices;
+using System.Text.RegularExpressions;
 using AutoMapper;
 using DALTATOArchitectureBase.Paging;
 using Models.Base;
@@ -56,6 +60,135 @@ namespace BLL.Common.Tests
                 Assert.Equal(0, page.Total);
                 Assert.Equal(filtered, sql.Sql.Contains("LIKE"));
                 Assert.DoesNotContain("[ConditioncategoryCode] = @p__linq", sql.Sql);
+            }
+        }
+
+        // An unselected link whose delete is refused is left alone, and the next link is still
+        // deleted without trying the refused one again.
+        [Fact]
+        public void ARefusedDeleteIsNotTriedAgain()
+        {
+            var codes = new Queue<int>(new[] { 3, 4 });
+            using (var sql = new SqlCapture { Reply = text => text.Contains("EXISTS") ? SqlCapture.Row(text, new { C1 = true })
+                : text.StartsWith("SELECT TOP (2)") ? SqlCapture.Row(text, new { PositionConditionCode = codes.Peek(), PositionCode = "P1", ConditionCode = codes.Dequeue() }, typeof(DAL.Common.PositionCondition))
+                : new DataTable() })
+            using (new RefusedDelete(3))
+            {
+                Assert.True(new ConditionRepository(CommonModelTests.Connection, Languages.English).SavePositionCondition(new List<PositionConditionModel>
+                {
+                    new PositionConditionModel { PositionCode = "P1", ConditionCode = 3 },
+                    new PositionConditionModel { PositionCode = "P1", ConditionCode = 4 }
+                }));
+                var deleted = sql.Commands.Where(c => c.Key.StartsWith("DELETE")).Select(c => c.Value.Values.Single()).ToList();
+                Assert.Equal(new object[] { 3, 4 }, deleted);
+            }
+        }
+
+        // Refuses the delete of one row, as a reference to it would.
+        private sealed class RefusedDelete : IDbCommandInterceptor, IDisposable
+        {
+            private readonly object key;
+
+            public RefusedDelete(object key)
+            {
+                this.key = key;
+                DbInterception.Add(this);
+            }
+
+            public void Dispose() => DbInterception.Remove(this);
+
+            public void NonQueryExecuting(DbCommand c, DbCommandInterceptionContext<int> i)
+            {
+                if (c.CommandText.StartsWith("DELETE") && key.Equals(c.Parameters[0].Value)) i.Exception = new InvalidOperationException("The DELETE statement conflicted with the REFERENCE constraint.");
+            }
+
+            public void NonQueryExecuted(DbCommand c, DbCommandInterceptionContext<int> i) { }
+            public void ReaderExecuting(DbCommand c, DbCommandInterceptionContext<DbDataReader> i) { }
+            public void ReaderExecuted(DbCommand c, DbCommandInterceptionContext<DbDataReader> i) { }
+            public void ScalarExecuting(DbCommand c, DbCommandInterceptionContext<object> i) { }
+            public void ScalarExecuted(DbCommand c, DbCommandInterceptionContext<object> i) { }
+        }
+    }
+
+    public class ACDashboardRepositoryNewTests
+    {
+        // A finished transaction with no reply and no need-reply row for the caller waits on no
+        // authority.
+        [Fact]
+        public void TransactionWithoutReplyOrAuthorityRowWaitsOnNone()
+        {
+            var transaction = new Models.AdminComm.TransactionModel { TransactionCode = 5, AuthorityCode = 9, TransactionStatusCode = 7 };
+            Assert.Equal(0, new ACDashboardRepositoryNew(CommonModelTests.Connection, Languages.English).PendingAuthorityCode(transaction, null, null, null, 2, 3, false));
+        }
+    }
+
+    public class ConfigParameterRepositoryTests
+    {
+        // A request type or category without parameters yet numbers from 0.
+        [Fact]
+        public void OrderNoWithoutParametersIsZero()
+        {
+            var max = new DataTable { Columns = { { "A1", typeof(int) } } };
+            max.Rows.Add(DBNull.Value);
+            using (new SqlCapture { Reply = text => max })
+            using (var repository = new ConfigParameterRepository(CommonModelTests.Connection, Languages.English))
+            {
+                Assert.Equal(0, repository.GetOrderNoByRequestType(3));
+                Assert.Equal(0, repository.GetOrderNoByCategory(3));
+            }
+        }
+    }
+
+    public class EmailTemplateRepositoryTests
+    {
+        // A user without the payroll privilege is offered none of the payroll template types.
+        [Fact]
+        public void TypesOfAModuleWithoutPrivilegeAreAllHidden()
+        {
+            Func<string, DataTable> types = text =>
+            {
+                var rows = SqlCapture.Row(text, new { EmailTemplateTypeCode = 11, AppModuleCode = (int)AppModules.Payroll }, typeof(DAL.Common.EmailTemplateType));
+                rows.Rows.Add(SqlCapture.Row(text, new { EmailTemplateTypeCode = 12, AppModuleCode = (int)AppModules.Payroll }, typeof(DAL.Common.EmailTemplateType)).Rows[0].ItemArray);
+                return rows;
+            };
+            using (new SqlCapture { Reply = text => text.Contains("EXISTS") ? SqlCapture.Row(text, new { C1 = false })
+                : text.Contains("[dbo].[EmailTemplateType]") ? types(text) : new DataTable() })
+            using (var repository = new EmailTemplateRepository(CommonModelTests.Connection, Languages.English))
+            {
+                Assert.Empty(repository.GetEmailTemplateTypes((int)AppModules.Payroll, 7));
+            }
+        }
+    }
+
+    public class PaySlipPrivilegeRepositoryTests
+    {
+        // The mapper is set up once, by the class that first needed it.
+        static PaySlipPrivilegeRepositoryTests()
+        {
+            RuntimeHelpers.RunClassConstructor(typeof(EmployeeFilteringRepositoryTests).TypeHandle);
+        }
+
+        // The levels of a new privilege are stored under the privilege's new id.
+        [Fact]
+        public void ANewPrivilegeIsSavedWithItsLevels()
+        {
+            var id = 4;
+            using (var sql = new SqlCapture { Reply = text =>
+            {
+                var key = new DataTable();
+                if (text.StartsWith("INSERT"))
+                {
+                    key.Columns.Add(Regex.Match(text, @"SELECT \[(\w+)\]").Groups[1].Value, typeof(int));
+                    key.Rows.Add(++id);
+                }
+                return key;
+            } })
+            {
+                new PaySlipPrivilegeRepository(CommonModelTests.Connection, Languages.English).SavePaySlipPrivilege(
+                    new List<PaySlipPrivilegeLevelsModel> { new PaySlipPrivilegeLevelsModel(), new PaySlipPrivilegeLevelsModel() }, new PaySlipPrivilegeModel());
+                var levels = sql.Commands.Where(c => c.Key.StartsWith("INSERT [dbo].[PaySlipPrivilegeLevel]")).ToList();
+                Assert.Equal(2, levels.Count);
+                Assert.All(levels, c => Assert.Equal(5, c.Value.Values.Single()));
             }
         }
     }
