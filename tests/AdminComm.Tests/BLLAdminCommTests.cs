@@ -121,10 +121,56 @@ namespace AdminComm.Tests
             using (var repository = new TransactionRepository(Setup.Connection, Languages.English))
                 Assert.Equal(expected, repository.ValidateDelete(9));
         }
+
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void EnquiriesOfALocationWithoutAKind2AuthorityAreListed(bool onlyPending)
+        {
+            using (var sql = new SqlCapture())
+            using (var repository = new TransactionRepository(Setup.Connection, Languages.English))
+            {
+                var search = new TransactionSearch { LocationCode = 2, MyAuthoritiesIdz = new int?[] { 3 }, SrchIsHavePending = onlyPending };
+                Assert.Empty(repository.GetTransEnquiryForReplyQuarable(search, 0, 5).ToList());
+                Assert.Contains("FROM  [dbo].[AC_TransactionEnquiry] AS", sql.Sql);
+            }
+        }
+
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void ATransactionWithoutAReferralHistoryIsRevoked(bool skipped)
+        {
+            Func<string, DataTable> reply = text => text.Contains("FROM [dbo].[AC_Transaction] AS")
+                ? SqlCapture.Row(text, new { TransactionCode = 9, TransactionStatusCode = 4, AuthorityCode = 3 }, typeof(AC_Transaction))
+                : Setup.Table("A1", null);
+            using (var sql = new SqlCapture { Reply = reply })
+            using (var repository = new TransactionRepository(Setup.Connection, Languages.English))
+            {
+                if (skipped) repository.RevokeSkippedTransaction(9, 3, DateTime.Today, "1446/01/01", 5, 3);
+                else repository.RevokeTransaction(9, 3, DateTime.Today, "1446/01/01", 5);
+                Assert.Contains("UPDATE [dbo].[AC_Transaction]", sql.Sql);
+                Assert.DoesNotContain("INSERT [dbo].[AC_TransactionHistory]", sql.Sql);
+            }
+        }
     }
 
     public class TransactionReplyRepositoryTests
     {
+        [Fact]
+        public void TheOwnerMayReplyAgainAfterATargetRejectFinished()
+        {
+            var canAdd = typeof(TransactionReplyRepository).GetMethod("CanAddReplyWhenPendingOnMultiAuthority", BindingFlags.NonPublic | BindingFlags.Instance);
+            var transaction = new TransactionModel
+            {
+                AuthorityCode = 3,
+                TransactionAuthorities = new List<TransactionAuthorityModel> { new TransactionAuthorityModel { AuthorityCode = 8, NeedReply = true } },
+                TransactionReplies = new List<TransactionReplyModel> { new TransactionReplyModel { AuthorityCode = 8, ExportAuthorityCode = 3, ReplyStatusCode = Constants.TransactionStatus.RejectFinish, CreationDate = DateTime.Today } }
+            };
+            var repository = new TransactionReplyRepository(Setup.Connection, Languages.English);
+            Assert.True((bool)canAdd.Invoke(repository, new object[] { transaction, new List<int?> { 3 }, false }));
+        }
+
         [Theory]
         [InlineData(1, 1, true)]
         [InlineData(4, -1, false)]
@@ -139,6 +185,21 @@ namespace AdminComm.Tests
                 Assert.Equal(deleted, sql.Sql.Contains("FROM [dbo].[AC_TransactionReplyFile]"));
                 Assert.Equal(deleted, sql.Sql.Contains("FROM [dbo].[AC_TransactionHistory]"));
             }
+        }
+    }
+
+    public class TransactionAuthorityRepositoryTests
+    {
+        [Fact]
+        public void ADelegateAddsToTheUsersOwnExportOffices()
+        {
+            // Only a query of offices that reads the user's own export offices finds office 4.
+            Func<string, DataTable> reply = text => text.Contains("FROM [dbo].[AC_Authority] AS [Extent1]") && text.Contains("[dbo].[AC_SecurityUserExportAuthority]")
+                ? SqlCapture.Row(text, new { AuthorityCode = 4, Name = "Audit", AuthorityKind = (byte)3 }, typeof(AC_Authority))
+                : Setup.Table("A1", null);
+            using (new SqlCapture { Reply = reply })
+            using (var repository = new TransactionAuthorityRepository(Setup.Connection, Languages.English))
+                Assert.Equal(new[] { 4 }, repository.GetUserExportAuthorities(2, 5, 3, 9, true).Select(a => a.AuthorityCode));
         }
     }
 
