@@ -50,5 +50,18 @@ namespace BLL.Personal.Tests
                 Assert.Equal(target.Contains("SecurityUsers"), statement.Value.Values.Contains(5));
             }
         }
+
+        [Theory]
+        [InlineData((int)DAL.Common.EntityState.employee)]
+        [InlineData((int)DAL.Common.EntityState.chairman2)]
+        public void ASectionRoleOfAnUnknownSectionHasNoHolder(int userType)
+        {
+            using (var sql = Capture(null))
+            {
+                var repository = new EmployeeRepository(Setup.Connection, Languages.English);
+                Assert.Null(repository.GetEmployeeByUserTypeByHirirarcyTrack(7, userType, null, new Models.WorkFlow.HierarchyRequestTrackModel { SectionCode = "S9" }));
+                Assert.Contains("FROM [dbo].[Sections]", sql.Sql);
+            }
+        }
     }
 }

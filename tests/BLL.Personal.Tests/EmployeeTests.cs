@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 using Models.Base;
 using Models.Personal;
 using Tests.Shared;
@@ -60,6 +61,41 @@ namespace BLL.Personal.Tests
                 Assert.Contains("N'S1', N'S2'", sql.Sql);
                 Assert.Contains("7, 9", sql.Sql);
                 Assert.Contains("[dbo].[SecurityUser", sql.Sql);
+            }
+        }
+
+        [Fact]
+        public void ATeamMemberWithoutAKnownPositionIsListed()
+        {
+            Func<string, DataTable> reply = text => text.Contains("[ConfigParameter]")
+                ? SqlCapture.Row(text, new { ConfigCategoryCode = 1, ConfigKey = "LocationManadatory", RequestTypeId = 0, ConfigValue = "False", OrderNo = 1, ModifiedBy = 1, ModificationDate = DateTime.Today })
+                : text.Contains("FROM [dbo].[EmployeesExtend]") ? SqlCapture.Row(text, new { EmployeeExtendCode = 5 })
+                : text.Contains("FROM [dbo].[Employees]") ? SqlCapture.Row(text, new { EmployeeCode = 5, PositionCode = "P9" })
+                : new DataTable();
+            using (new SqlCapture { Reply = reply })
+            {
+                var member = new EmployeeRepository(Setup.Connection, Languages.English).GetTeamWork(1).Single();
+                Assert.Equal(5, member.EmployeeCode);
+                Assert.Null(member.PositionName);
+            }
+        }
+
+        [Fact]
+        public void TotalTimeIsTheTotalOfTheWorkedHours()
+        {
+            Func<string, DataTable> reply = text => text.Contains("[ConfigParameter]")
+                ? SqlCapture.Row(text, new { ConfigCategoryCode = 1, ConfigKey = "Any", RequestTypeId = 0, ConfigValue = "True", OrderNo = 1, ModifiedBy = 1, ModificationDate = DateTime.Today })
+                : text.Contains("FROM [dbo].[Employees]") ? SqlCapture.Row(text, new { EmployeeCode = 7, AttendWorkingHours = 8.0 }, typeof(DAL.Personal.Employee))
+                : new DataTable();
+            using (new SqlCapture { Reply = reply })
+            {
+                var days = new List<TimeAttendanceModel>
+                {
+                    new TimeAttendanceModel { EmployeeCode = 7, Date = new DateTime(2024, 3, 3), AcTimeIn = "08:00", AcTimeOut = "15:30" }
+                };
+                var profile = new EmployeeRepository(Setup.Connection, Languages.English).EmployeeAttendanceInfo(days, new List<Models.WorkFlow.VacationTypeModel>(), new List<Models.WorkFlow.TimePermissionsTypeModel>());
+                Assert.Equal(7.5m, profile.TotalWorkingHours);
+                Assert.Equal(7.5m, profile.TotalTime);
             }
         }
     }
