@@ -167,7 +167,7 @@ namespace DAL.Recruitment.Repositories
 
                 // Status 1 is the accepted path. Only then is the candidate placed in the first
                 // stage and given stage rows; other values only record the status and date.
-                if (evaluationStatus.GetValueOrDefault() == 1)
+                if (evaluationStatus.GetValueOrDefault() == (byte)EvaluationStatus.Accepted)
                 {
                     applyForJob.PersonalInterviewStageCode = personalInterviewStage.PersonalInterviewStageCode;
                     var jobApplyingStageModel = new JobApplyingStagesModel()

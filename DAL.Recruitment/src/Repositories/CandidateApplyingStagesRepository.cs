@@ -105,7 +105,7 @@ namespace DAL.Recruitment.Repositories
             _context.ChangeTracker.DetectChanges();
 
             /* Validate if Candidate can go to next Phase */
-            if (res.ResultStatus != 0)
+            if (res.ResultStatus != (byte)ResultStatusType.Select)
             {
                 // A result status of 0 means no decision yet, so only the detail is saved. 1
                 // advances the candidate and 2 fails the application.
@@ -118,7 +118,7 @@ namespace DAL.Recruitment.Repositories
                 // Single throws unless the candidate has exactly one application for this job.
                 var JobApplication = _context.Rec_ApplyForJob.Single(p => p.ForeignerUserCode == currentInterview.ForeignerUserCode && p.RecruitJobCode == currentInterview.RecruitJobCode);
 
-                if (res.ResultStatus == 1)
+                if (res.ResultStatus == (byte)ResultStatusType.Passed)
                 {
                     /* Get Next Interivew Stage Code (based on current interview Step number ) */
                     var currentStepNumber = _context.Rec_ForeignerJobStages
@@ -164,7 +164,7 @@ namespace DAL.Recruitment.Repositories
                     }
                 }
 
-                else if (res.ResultStatus == 2)
+                else if (res.ResultStatus == (byte)ResultStatusType.Failed)
                 {
                     JobApplication.PassedStages = (byte)1; //Failed
                 }

@@ -101,7 +101,7 @@ namespace DAL.Recruitment.Repositories
             // The description is built inside the query. Language 1 gets Arabic wording and any
             // other language gets English. For example, 10 and 50 give " From 10 To 50", with a
             // leading space. Only the code and description are filled in.
-            return _context.Rec_CompanySize.Select(p => new CompanySizeModel { CompanySizeCode = p.CompanySizeCode, FromToDesc = (int)languageId == 1 ? " من " + p.FromSize + " الى " + p.ToSize : " From " + p.FromSize + " To " + p.ToSize }).ToList();
+            return _context.Rec_CompanySize.Select(p => new CompanySizeModel { CompanySizeCode = p.CompanySizeCode, FromToDesc = languageId == Languages.Arabic ? " من " + p.FromSize + " الى " + p.ToSize : " From " + p.FromSize + " To " + p.ToSize }).ToList();
         }
 
         public int AddWithIdentity(CompanySizeModel entityModel)

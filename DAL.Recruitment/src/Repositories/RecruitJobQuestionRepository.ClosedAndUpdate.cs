@@ -88,7 +88,7 @@ namespace DAL.Recruitment.Repositories
 
             // Each question type replaces only its own answer set; answers stored under other
             // types are left untouched, and a type outside 2 to 7 changes only the scalar fields.
-            if (model.QuestionTypeCode == 2)
+            if (model.QuestionTypeCode == (int)QuestionTypes.ClosedQuestionType)
             {
                 // The old rows are removed before the mapped list is added, so the question ends
                 // up with exactly the answers sent in the model.
@@ -99,7 +99,7 @@ namespace DAL.Recruitment.Repositories
                 var closedAnswer = Mapper.Map<List<RecruitClosedAnswerModel>, IEnumerable<Rec_RecruitClosedAnswer>>(model.Rec_RecruitClosedAnswer);
                 _context.Rec_RecruitClosedAnswer.AddRange(closedAnswer);
             }
-            else if (model.QuestionTypeCode == 3)
+            else if (model.QuestionTypeCode == (int)QuestionTypes.NumericQuestionType)
             {
                 _context.Rec_RecruitNumRangeAnswer.RemoveRange(jobQuestion.Rec_RecruitNumRangeAnswer);
 
@@ -107,7 +107,7 @@ namespace DAL.Recruitment.Repositories
                     Mapper.Map<List<RecruitNumRangeAnswerModel>, IEnumerable<Rec_RecruitNumRangeAnswer>>(model.Rec_RecruitNumRangeAnswer);
                 _context.Rec_RecruitNumRangeAnswer.AddRange(numRangeAnswer);
             }
-            else if (model.QuestionTypeCode == 4)
+            else if (model.QuestionTypeCode == (int)QuestionTypes.DateQuestionType)
             {
                 _context.Rec_RecruitDateRangeAnswer.RemoveRange(jobQuestion.Rec_RecruitDateRangeAnswer);
 
@@ -115,7 +115,7 @@ namespace DAL.Recruitment.Repositories
                     Mapper.Map<List<RecruitDateRangeAnswerModel>, IEnumerable<Rec_RecruitDateRangeAnswer>>(model.Rec_RecruitDateRangeAnswer);
                 _context.Rec_RecruitDateRangeAnswer.AddRange(dateRangeAnswer);
             }
-            else if (model.QuestionTypeCode == 5)
+            else if (model.QuestionTypeCode == (int)QuestionTypes.MultiChoiceQuestionType)
             {
                 _context.Rec_RecruitMultiChoiceAnswer.RemoveRange(jobQuestion.Rec_RecruitMultiChoiceAnswer);
 
@@ -123,14 +123,14 @@ namespace DAL.Recruitment.Repositories
                     Mapper.Map<List<RecruitMultiChoiceAnswerModel>, IEnumerable<Rec_RecruitMultiChoiceAnswer>>(model.Rec_RecruitMultiChoiceAnswer);
                 _context.Rec_RecruitMultiChoiceAnswer.AddRange(multiChoiceAnswer);
             }
-            else if (model.QuestionTypeCode == 6)
+            else if (model.QuestionTypeCode == (int)QuestionTypes.RatingQuestionType)
             {
                 _context.Rec_RecruitRatingAnswer.RemoveRange(jobQuestion.Rec_RecruitRatingAnswer);
 
                 var ratingAnswer = Mapper.Map<List<RecruitRatingAnswerModel>, IEnumerable<Rec_RecruitRatingAnswer>>(model.Rec_RecruitRatingAnswer);
                 _context.Rec_RecruitRatingAnswer.AddRange(ratingAnswer);
             }
-            else if (model.QuestionTypeCode == 7)
+            else if (model.QuestionTypeCode == (int)QuestionTypeEnum.RankingType)
             {
                 _context.Rec_RecruitRankingAnswer.RemoveRange(jobQuestion.Rec_RecruitRankingAnswer);
 

@@ -33,7 +33,7 @@ namespace DAL.Recruitment.Repositories
                             LstMultiChoiceAnswerModel = _context.Rec_RecruitMultiChoiceAnswer.Where(w => w.RecruitJobQuestionCode == entities.RecruitJobQuestionCode)
                                 .Select(k => new MultiChoiceAnswerModel
                                 {
-                                    AnswerDescription = (int)languageId == 1 ? k.AnswerDescription_Arabic : k.AnswerDescription,
+                                    AnswerDescription = languageId == Languages.Arabic ? k.AnswerDescription_Arabic : k.AnswerDescription,
                                     AnswerDescription_Arabic = k.AnswerDescription_Arabic,
                                     MultiChoiceAnswerCode = k.RecruitMultiChoiceAnswerCode,
                                     IsTrue = k.IsTrue
@@ -55,7 +55,7 @@ namespace DAL.Recruitment.Repositories
                                     LstMultiChoiceAnswerModel = _context.Rec_MultiChoiceAnswer.Where(w => w.QuestionTemplateCode == entities.QuestionTemplateCode)
                                         .Select(k => new MultiChoiceAnswerModel
                                         {
-                                            AnswerDescription = (int)languageId == 1 ? k.AnswerDescription_Arabic : k.AnswerDescription,
+                                            AnswerDescription = languageId == Languages.Arabic ? k.AnswerDescription_Arabic : k.AnswerDescription,
                                             AnswerDescription_Arabic = k.AnswerDescription_Arabic,
                                             MultiChoiceAnswerCode = k.MultiChoiceAnswerCode,
                                             IsTrue = k.IsTrue

@@ -90,7 +90,7 @@ namespace DAL.Recruitment.Repositories
                                             QuestionKind = p.QuestionKind,
                                             QuestionGrade = p.QuestionGrade,
                                             IsMandatoryQuestion = p.IsMandatoryQuestion,
-                                            QuestionTypeName = (int)languageId == 1?_context.Rec_QuestionType.Where(s=>s.QuestionTypeCode== p.Rec_QuestionTemplate.QuestionTypeCode)
+                                            QuestionTypeName = languageId == Languages.Arabic?_context.Rec_QuestionType.Where(s=>s.QuestionTypeCode== p.Rec_QuestionTemplate.QuestionTypeCode)
                                                                                                              .Select(s=>s.Arabic_Name).FirstOrDefault():
                                                                                     _context.Rec_QuestionType.Where(s => s.QuestionTypeCode == p.Rec_QuestionTemplate.QuestionTypeCode)
                                                                                                              .Select(s => s.Name).FirstOrDefault()
@@ -119,7 +119,7 @@ namespace DAL.Recruitment.Repositories
                                             QuestionKind = p.QuestionKind,
                                             QuestionGrade = p.QuestionGrade,
                                             QuestionGradeString = p.QuestionGrade.HasValue ? p.QuestionGrade.ToString(): string.Empty,
-                                            QuestionTypeName = (int)languageId == 1 ? p.Rec_QuestionType.Arabic_Name : p.Rec_QuestionType.Name
+                                            QuestionTypeName = languageId == Languages.Arabic ? p.Rec_QuestionType.Arabic_Name : p.Rec_QuestionType.Name
                                         }).ToList();
         }
 
