@@ -160,13 +160,13 @@ namespace DAL.Recruitment.Repositories
                     else
                     {
                         // PassedStages 2 marks the application passed. 1 marks it failed.
-                        JobApplication.PassedStages = (byte)2;   // Passed
+                        JobApplication.PassedStages = 2;   // Passed
                     }
                 }
 
                 else if (res.ResultStatus == (byte)ResultStatusType.Failed)
                 {
-                    JobApplication.PassedStages = (byte)1; //Failed
+                    JobApplication.PassedStages = 1; //Failed
                 }
 
                 _context.Entry(JobApplication).State = EntityState.Modified;

@@ -32,7 +32,7 @@ namespace DAL.Recruitment.Repositories
                 Name = p.Name,
                 Arabic_Name = p.Arabic_Name,
                 JobCategoryCode = p.JobCategoryCode,
-                JobCategoryName = (int)languageId == (int)Languages.Arabic ? p.Rec_JobCategory.Arabic_Name : p.Rec_JobCategory.Name,
+                JobCategoryName = languageId == Languages.Arabic ? p.Rec_JobCategory.Arabic_Name : p.Rec_JobCategory.Name,
             }).ToList();
         }
 
@@ -49,7 +49,7 @@ namespace DAL.Recruitment.Repositories
                     Name = p.Name,
                     Arabic_Name = p.Arabic_Name,
                     JobCategoryCode = p.JobCategoryCode,
-                    JobCategoryName = (int)languageId == (int)Languages.Arabic ? p.Rec_JobCategory.Arabic_Name : p.Rec_JobCategory.Name,
+                    JobCategoryName = languageId == Languages.Arabic ? p.Rec_JobCategory.Arabic_Name : p.Rec_JobCategory.Name,
                 }).ToPagingResult(pagingRequest);
         }
 
@@ -111,7 +111,7 @@ namespace DAL.Recruitment.Repositories
                 Name = p.Name,
                 Arabic_Name = p.Arabic_Name,
                 JobCategoryCode = p.JobCategoryCode,
-                JobCategoryName = (int)languageId == (int)Languages.Arabic ? p.Rec_JobCategory.Arabic_Name : p.Rec_JobCategory.Name,
+                JobCategoryName = languageId == Languages.Arabic ? p.Rec_JobCategory.Arabic_Name : p.Rec_JobCategory.Name,
             }).ToList();
         }
 
@@ -128,7 +128,7 @@ namespace DAL.Recruitment.Repositories
                 Name = p.Name,
                 Arabic_Name = p.Arabic_Name,
                 JobCategoryCode = p.JobCategoryCode,
-                JobCategoryName = (int)languageId == (int)Languages.Arabic ? p.Rec_JobCategory.Arabic_Name : p.Rec_JobCategory.Name,
+                JobCategoryName = languageId == Languages.Arabic ? p.Rec_JobCategory.Arabic_Name : p.Rec_JobCategory.Name,
                 IsAppliedForJob = _context.Rec_RecruitEmployeeUndeclaredPosition.Any(x => x.RecruitEmployeeCode == recruitEmployeeCode && x.PositionCode == p.PositionCode) ? _context.Rec_RecruitEmployeeUndeclaredPosition.Where(x => x.RecruitEmployeeCode == recruitEmployeeCode && x.PositionCode == p.PositionCode).FirstOrDefault().IsAppliedForJob : false,
                 IsExists = _context.Rec_RecruitEmployeeUndeclaredPosition.Any(x => x.RecruitEmployeeCode == recruitEmployeeCode && x.PositionCode == p.PositionCode)
 

@@ -81,7 +81,7 @@ namespace DAL.Recruitment.Repositories
             // Returns null when no stage has this code.
             return _context.Rec_PersonalInterviewStages
                 .Where(p => p.PersonalInterviewStageCode == personalInterviewStageCode)
-                .Select(p => (int)currentLanguage == (int)Languages.Arabic ? p.Arabic_Name : p.Name)
+                .Select(p => currentLanguage == Languages.Arabic ? p.Arabic_Name : p.Name)
                 .FirstOrDefault();
         }
         public List<EvaluationParameterModel> GetEvaluationInterviewStage(Languages languageId, int? parameterTypeCode, int personalInterviewStageCode)
@@ -97,7 +97,7 @@ namespace DAL.Recruitment.Repositories
                 ParameterTypeCode = p.Rec_EvaluationParameter.ParameterTypeCode,
                 Name = p.Rec_EvaluationParameter.Name,
                 Arabic_Name = p.Rec_EvaluationParameter.Arabic_Name,
-                ParameterName = (int)languageId == (int)Languages.Arabic ? p.Rec_EvaluationParameter.Arabic_Name : p.Rec_EvaluationParameter.Name,
+                ParameterName = languageId == Languages.Arabic ? p.Rec_EvaluationParameter.Arabic_Name : p.Rec_EvaluationParameter.Name,
                 IsActive = p.Rec_EvaluationParameter.IsActive,
                 EvaluationParameterChoice = p.Rec_EvaluationParameter.Rec_EvaluationParameterChoice.Select(x=> new EvaluationParameterChoiceModel
                 {

@@ -131,7 +131,7 @@ namespace DAL.Recruitment.Repositories
             }
             // The projection runs in the database. QuestionTypeName takes the Arabic type name
             // only when languageId is Arabic, and the English name for every other language.
-            return lstEntities.Select(p => new QuestionTemplateModel() { QuestionTemplateCode = p.QuestionTemplateCode, QuestionTypeCode = p.QuestionTypeCode, QuestionDescription = p.QuestionDescription,QuestionDescription_Arabic=p.QuestionDescription_Arabic, QuestionKind = p.QuestionKind, QuestionGrade = p.QuestionGrade, QuestionTypeName = (int)languageId == (int)Languages.Arabic ? p.Rec_QuestionType.Arabic_Name : p.Rec_QuestionType.Name, IsDefaultForNewJob = p.IsDefaultForNewJob, IsActive = p.IsActive }).ToPagingResult(pagingRequest);
+            return lstEntities.Select(p => new QuestionTemplateModel() { QuestionTemplateCode = p.QuestionTemplateCode, QuestionTypeCode = p.QuestionTypeCode, QuestionDescription = p.QuestionDescription,QuestionDescription_Arabic=p.QuestionDescription_Arabic, QuestionKind = p.QuestionKind, QuestionGrade = p.QuestionGrade, QuestionTypeName = languageId == Languages.Arabic ? p.Rec_QuestionType.Arabic_Name : p.Rec_QuestionType.Name, IsDefaultForNewJob = p.IsDefaultForNewJob, IsActive = p.IsActive }).ToPagingResult(pagingRequest);
         }
 
         private IQueryable<Rec_QuestionTemplate> ApplayQuickSearch(QuickSearchModel search, IQueryable<Rec_QuestionTemplate> lstEntities)
@@ -148,7 +148,7 @@ namespace DAL.Recruitment.Repositories
         {
             // Filters only by type. The position links are projected into each result, so the
             // Include does not affect what is returned.
-            return _context.Rec_QuestionTemplate.Include(x => x.Rec_QuestionTemplatePositions).Where(p => questionTypeCode == null || p.QuestionTypeCode == questionTypeCode).Select(p => new QuestionTemplateModel() { QuestionTemplateCode = p.QuestionTemplateCode, QuestionTypeCode = p.QuestionTypeCode, QuestionDescription = p.QuestionDescription, QuestionKind = p.QuestionKind, QuestionGrade = p.QuestionGrade, QuestionTypeName = (int)languageId == (int)Languages.Arabic ? p.Rec_QuestionType.Arabic_Name : p.Rec_QuestionType.Name, IsDefaultForNewJob = p.IsDefaultForNewJob, IsActive = p.IsActive, Rec_QuestionTemplatePositions = p.Rec_QuestionTemplatePositions.Select(s => new QuestionTemplatePositionsModel { QuestionTemplateCode = s.QuestionTemplateCode, PositionCode = s.PositionCode }).ToList() }).ToList();
+            return _context.Rec_QuestionTemplate.Include(x => x.Rec_QuestionTemplatePositions).Where(p => questionTypeCode == null || p.QuestionTypeCode == questionTypeCode).Select(p => new QuestionTemplateModel() { QuestionTemplateCode = p.QuestionTemplateCode, QuestionTypeCode = p.QuestionTypeCode, QuestionDescription = p.QuestionDescription, QuestionKind = p.QuestionKind, QuestionGrade = p.QuestionGrade, QuestionTypeName = languageId == Languages.Arabic ? p.Rec_QuestionType.Arabic_Name : p.Rec_QuestionType.Name, IsDefaultForNewJob = p.IsDefaultForNewJob, IsActive = p.IsActive, Rec_QuestionTemplatePositions = p.Rec_QuestionTemplatePositions.Select(s => new QuestionTemplatePositionsModel { QuestionTemplateCode = s.QuestionTemplateCode, PositionCode = s.PositionCode }).ToList() }).ToList();
         }
 
         public int CanRemoveQuestionTemplate(int id)

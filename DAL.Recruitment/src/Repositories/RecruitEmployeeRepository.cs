@@ -80,9 +80,9 @@ namespace DAL.Recruitment.Repositories
                     Arabic_Name = p.ForeignerUser.Arabic_Name,
                     Name = p.ForeignerUser.Name,
                     GenderCode = p.GenderCode,
-                    CountryName = (int)languageId == (int)Languages.Arabic ? p.Country.Arabic_Name : p.Country.Name,
-                    CityName = (int)languageId == (int)Languages.Arabic ? p.City.Arabic_Name : p.City.Name,
-                    NationalityName = (int)languageId == (int)Languages.Arabic ? p.Nationality.Arabic_Name : p.Nationality.Name
+                    CountryName = languageId == Languages.Arabic ? p.Country.Arabic_Name : p.Country.Name,
+                    CityName = languageId == Languages.Arabic ? p.City.Arabic_Name : p.City.Name,
+                    NationalityName = languageId == Languages.Arabic ? p.Nationality.Arabic_Name : p.Nationality.Name
                 })
                 .ToList();
         }
@@ -100,9 +100,9 @@ namespace DAL.Recruitment.Repositories
                     Arabic_Name = p.ForeignerUser.Arabic_Name,
                     Name = p.ForeignerUser.Name,
                     GenderCode = p.GenderCode,
-                    CountryName = (int)languageId == (int)Languages.Arabic ? p.Country.Arabic_Name : p.Country.Name,
-                    CityName = (int)languageId == (int)Languages.Arabic ? p.City.Arabic_Name : p.City.Name,
-                    NationalityName = (int)languageId == (int)Languages.Arabic ? p.Nationality.Arabic_Name : p.Nationality.Name
+                    CountryName = languageId == Languages.Arabic ? p.Country.Arabic_Name : p.Country.Name,
+                    CityName = languageId == Languages.Arabic ? p.City.Arabic_Name : p.City.Name,
+                    NationalityName = languageId == Languages.Arabic ? p.Nationality.Arabic_Name : p.Nationality.Name
                 })
                 .ToPagingResult(pagingRequest);
         }

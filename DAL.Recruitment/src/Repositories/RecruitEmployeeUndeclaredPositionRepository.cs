@@ -73,7 +73,7 @@ namespace DAL.Recruitment.Repositories
                 {
                     RecruitEmployeeUndeclaredPositionCode = p.RecruitEmployeeUndeclaredPositionCode, RecruitEmployeeCode = p.RecruitEmployeeCode,
                     PositionCode = p.PositionCode,
-                    PositionName = (int)languageId == (int)Languages.Arabic ? p.Position.Arabic_Name : p.Position.Name,
+                    PositionName = languageId == Languages.Arabic ? p.Position.Arabic_Name : p.Position.Name,
                     RecruitJobCode = _context.Rec_RecruitJob.FirstOrDefault(x=>x.PositionCode==p.PositionCode) != null ? (int?)_context.Rec_RecruitJob.FirstOrDefault(x => x.PositionCode == p.PositionCode).RecruitJobCode : null,
                     IsAppliedForJob = p.IsAppliedForJob
                 }).ToList();

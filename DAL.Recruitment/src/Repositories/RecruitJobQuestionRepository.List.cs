@@ -29,7 +29,7 @@ namespace DAL.Recruitment.Repositories
                             ? p.Rec_QuestionTemplate.QuestionDescription_Arabic
                             : p.Rec_QuestionTemplate.QuestionDescription,
                     QuestionDescription_Arabic = p.Rec_QuestionTemplate.QuestionDescription_Arabic,
-                    QuestionKind = (int)p.Rec_QuestionTemplate.QuestionKind,
+                    QuestionKind = p.Rec_QuestionTemplate.QuestionKind,
                     QuestionGrade = p.QuestionGrade,
                     QuestionTypeCode = p.Rec_QuestionTemplate.QuestionTypeCode,
                     IsMandatoryQuestion = p.IsMandatoryQuestion,
