@@ -10,27 +10,27 @@ namespace DAL.Recruitment.Repositories
     public partial class RecruitJobQuestionRepository : IRecruitJobQuestionRepository
     {
         /// <summary>
-        /// Fills entities.QuestionTemplate (and, when the job's own answers are used,
-        /// entities.QuestionKind) in place; nothing is returned. Rating and ranking question types
+        /// Fills recruitJobQuestion.QuestionTemplate (and, when the job's own answers are used,
+        /// recruitJobQuestion.QuestionKind) in place; nothing is returned. Rating and ranking question types
         /// are loaded last, so for those types the options chosen in the first branch are replaced.
         /// </summary>
-        private void GetQuestionTemplate(Languages languageId, RecruitJobQuestionModel entities)
+        private void GetQuestionTemplate(Languages languageId, RecruitJobQuestionModel recruitJobQuestion)
         {
             // When IsAnswerChanged is set, options come from the job question's own stored
             // answers; otherwise they come from the shared template identified by
             // QuestionTemplateCode.
-            if (entities.IsAnswerChanged)
+            if (recruitJobQuestion.IsAnswerChanged)
             {
                 // FirstOrDefault yields null when no job question matches RecruitJobQuestionCode,
                 // and the assignment to QuestionKind below would then throw a
                 // NullReferenceException.
-                entities.QuestionTemplate = _context.Rec_RecruitJobQuestion.Include(q => q.Rec_QuestionTemplate)
-                    .Where(x => x.RecruitJobQuestionCode == entities.RecruitJobQuestionCode)
+                recruitJobQuestion.QuestionTemplate = _context.Rec_RecruitJobQuestion.Include(q => q.Rec_QuestionTemplate)
+                    .Where(x => x.RecruitJobQuestionCode == recruitJobQuestion.RecruitJobQuestionCode)
                         .Select(x => new QuestionTemplateModel
                         {
                             QuestionDescription = x.Rec_QuestionTemplate.QuestionDescription,
                             QuestionKind = x.QuestionKind.Value,
-                            LstMultiChoiceAnswerModel = _context.Rec_RecruitMultiChoiceAnswer.Where(w => w.RecruitJobQuestionCode == entities.RecruitJobQuestionCode)
+                            LstMultiChoiceAnswerModel = _context.Rec_RecruitMultiChoiceAnswer.Where(w => w.RecruitJobQuestionCode == recruitJobQuestion.RecruitJobQuestionCode)
                                 .Select(k => new MultiChoiceAnswerModel
                                 {
                                     AnswerDescription = languageId == Languages.Arabic ? k.AnswerDescription_Arabic : k.AnswerDescription,
@@ -40,19 +40,19 @@ namespace DAL.Recruitment.Repositories
                                 }).ToList(),
                         }).FirstOrDefault();
                 // Only this branch copies the kind back onto the model; the template branch leaves
-                // entities.QuestionKind as it was.
-                entities.QuestionKind = entities.QuestionTemplate.QuestionKind;
+                // recruitJobQuestion.QuestionKind as it was.
+                recruitJobQuestion.QuestionKind = recruitJobQuestion.QuestionTemplate.QuestionKind;
             }
             else
             {
                 // A missing template gives a null QuestionTemplate here without an exception.
-                entities.QuestionTemplate = _context.Rec_QuestionTemplate
-                                .Where(x => x.QuestionTemplateCode == entities.QuestionTemplateCode)
+                recruitJobQuestion.QuestionTemplate = _context.Rec_QuestionTemplate
+                                .Where(x => x.QuestionTemplateCode == recruitJobQuestion.QuestionTemplateCode)
                                 .Select(x => new QuestionTemplateModel
                                 {
                                     QuestionDescription = x.QuestionDescription,
                                     QuestionKind = x.QuestionKind,
-                                    LstMultiChoiceAnswerModel = _context.Rec_MultiChoiceAnswer.Where(w => w.QuestionTemplateCode == entities.QuestionTemplateCode)
+                                    LstMultiChoiceAnswerModel = _context.Rec_MultiChoiceAnswer.Where(w => w.QuestionTemplateCode == recruitJobQuestion.QuestionTemplateCode)
                                         .Select(k => new MultiChoiceAnswerModel
                                         {
                                             AnswerDescription = languageId == Languages.Arabic ? k.AnswerDescription_Arabic : k.AnswerDescription,
@@ -66,10 +66,10 @@ namespace DAL.Recruitment.Repositories
             // LstMultiChoiceAnswerModel from the earlier query are lost; only the code, the kind
             // and RatingAnswers are set. Rating answers are always read from the shared template,
             // even when IsAnswerChanged is set.
-            if (entities.QuestionTypeCode == (int)QuestionTypeEnum.RatingType)
+            if (recruitJobQuestion.QuestionTypeCode == (int)QuestionTypeEnum.RatingType)
             {
-                entities.QuestionTemplate = _context.Rec_RecruitJobQuestion.Include(q => q.Rec_QuestionTemplate)
-                    .Where(x => x.RecruitJobQuestionCode == entities.RecruitJobQuestionCode)
+                recruitJobQuestion.QuestionTemplate = _context.Rec_RecruitJobQuestion.Include(q => q.Rec_QuestionTemplate)
+                    .Where(x => x.RecruitJobQuestionCode == recruitJobQuestion.RecruitJobQuestionCode)
                         .Select(x => new QuestionTemplateModel
                         {
                             QuestionTemplateCode = x.Rec_QuestionTemplate.QuestionTemplateCode,
@@ -87,10 +87,10 @@ namespace DAL.Recruitment.Repositories
             // Same replacement for ranking questions. Both language texts are returned unchanged,
             // so languageId does not choose between them here, unlike the multiple-choice options
             // where a value of 1 selects the Arabic text.
-            if (entities.QuestionTypeCode == (int)QuestionTypeEnum.RankingType)
+            if (recruitJobQuestion.QuestionTypeCode == (int)QuestionTypeEnum.RankingType)
             {
-                entities.QuestionTemplate = _context.Rec_RecruitJobQuestion.Include(q => q.Rec_QuestionTemplate)
-                    .Where(x => x.RecruitJobQuestionCode == entities.RecruitJobQuestionCode)
+                recruitJobQuestion.QuestionTemplate = _context.Rec_RecruitJobQuestion.Include(q => q.Rec_QuestionTemplate)
+                    .Where(x => x.RecruitJobQuestionCode == recruitJobQuestion.RecruitJobQuestionCode)
                         .Select(x => new QuestionTemplateModel
                         {
                             QuestionTemplateCode = x.Rec_QuestionTemplate.QuestionTemplateCode,

@@ -51,22 +51,22 @@ namespace DAL.Recruitment.Repositories
         {
             // The four answer collections are loaded eagerly. RemoveRange can then mark every
             // answer row, not only those already in memory.
-            var lstRecruitJobQuestion = _context.Rec_RecruitJobQuestion.Include(x => x.Rec_RecruitClosedAnswer)
+            var recruitJobQuestion = _context.Rec_RecruitJobQuestion.Include(x => x.Rec_RecruitClosedAnswer)
                                                                        .Include(x => x.Rec_RecruitDateRangeAnswer)
                                                                        .Include(x => x.Rec_RecruitMultiChoiceAnswer)
                                                                        .Include(x => x.Rec_RecruitNumRangeAnswer)
                                                                        .FirstOrDefault(x => x.RecruitJobQuestionCode == id);
             // A query result is normally tracked already. This check only attaches it when it is
             // not, so Remove and RemoveRange have a tracked graph to work on.
-            if (_context.Entry(lstRecruitJobQuestion).State == System.Data.Entity.EntityState.Detached)
+            if (_context.Entry(recruitJobQuestion).State == System.Data.Entity.EntityState.Detached)
             {
-                _context.Rec_RecruitJobQuestion.Attach(lstRecruitJobQuestion);
+                _context.Rec_RecruitJobQuestion.Attach(recruitJobQuestion);
             }
-            _context.Rec_RecruitClosedAnswer.RemoveRange(lstRecruitJobQuestion.Rec_RecruitClosedAnswer);
-            _context.Rec_RecruitDateRangeAnswer.RemoveRange(lstRecruitJobQuestion.Rec_RecruitDateRangeAnswer);
-            _context.Rec_RecruitMultiChoiceAnswer.RemoveRange(lstRecruitJobQuestion.Rec_RecruitMultiChoiceAnswer);
-            _context.Rec_RecruitNumRangeAnswer.RemoveRange(lstRecruitJobQuestion.Rec_RecruitNumRangeAnswer);
-            _context.Rec_RecruitJobQuestion.Remove(lstRecruitJobQuestion);
+            _context.Rec_RecruitClosedAnswer.RemoveRange(recruitJobQuestion.Rec_RecruitClosedAnswer);
+            _context.Rec_RecruitDateRangeAnswer.RemoveRange(recruitJobQuestion.Rec_RecruitDateRangeAnswer);
+            _context.Rec_RecruitMultiChoiceAnswer.RemoveRange(recruitJobQuestion.Rec_RecruitMultiChoiceAnswer);
+            _context.Rec_RecruitNumRangeAnswer.RemoveRange(recruitJobQuestion.Rec_RecruitNumRangeAnswer);
+            _context.Rec_RecruitJobQuestion.Remove(recruitJobQuestion);
         }
 
 
