@@ -132,9 +132,7 @@ namespace BLL.Recruitment.Services
 /// <returns>The job offer model.</returns>
         public JobOfferModel GetOfferDetails(int recruitJobCode, int foreignerUserCode, Languages languageId)
         {
-            JobOfferModel jobOfferModel = _repository.GetOfferDetails(recruitJobCode, foreignerUserCode, languageId);
-
-            return jobOfferModel;
+            return _repository.GetOfferDetails(recruitJobCode, foreignerUserCode, languageId);
         }
 
         /// <summary>
@@ -147,9 +145,7 @@ namespace BLL.Recruitment.Services
         /// </returns>
         public JobOfferModel GetOfferDetailsById(int jobOfferCode, Languages languageId)
         {
-            JobOfferModel jobOfferModel = _repository.GetOfferDetailsById(jobOfferCode, languageId);
-
-            return jobOfferModel;
+            return _repository.GetOfferDetailsById(jobOfferCode, languageId);
         }
 
         public IEnumerable<JobOfferModel> GetOfferByForeignuserCode(int foreignerUserCode,Languages languageId)

@@ -480,8 +480,7 @@ namespace DAL.Recruitment.Repositories
             {
                 return new List<ForeignerJobStagesModel>();
             }
-            var result = Mapper.Map<List<Rec_ForeignerJobStages>, List<ForeignerJobStagesModel>>(lstInterviewStages);
-            return result;
+            return Mapper.Map<List<Rec_ForeignerJobStages>, List<ForeignerJobStagesModel>>(lstInterviewStages);
         }
 
         /// <summary>

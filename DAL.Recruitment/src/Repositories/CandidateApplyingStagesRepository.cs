@@ -178,8 +178,7 @@ namespace DAL.Recruitment.Repositories
             var JobApplyingStage = _context.Rec_JobApplyingStages.FirstOrDefault(p => p.JobApplyingStageCode == JobApplyingStageCode);
             // FirstOrDefault may give null for either lookup, and GeneralTypeCode itself is
             // nullable.
-            var GeneralType = _context.Rec_RecruitJob.FirstOrDefault(p => p.RecruitJobCode == JobApplyingStage.RecruitJobCode).GeneralTypeCode;
-            return GeneralType;
+            return _context.Rec_RecruitJob.FirstOrDefault(p => p.RecruitJobCode == JobApplyingStage.RecruitJobCode).GeneralTypeCode;
         }
 
 

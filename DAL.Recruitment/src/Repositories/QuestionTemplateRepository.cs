@@ -37,10 +37,7 @@ namespace DAL.Recruitment.Repositories
 
         public IEnumerable<QuestionTemplateModel> GetAll(Languages languageId)
         {
-            IEnumerable<QuestionTemplateModel> lstModel = Mapper.Map<IEnumerable<Rec_QuestionTemplate>, IEnumerable<QuestionTemplateModel>>(_context.Rec_QuestionTemplate.ToList());
-
-
-            return lstModel;
+            return Mapper.Map<IEnumerable<Rec_QuestionTemplate>, IEnumerable<QuestionTemplateModel>>(_context.Rec_QuestionTemplate.ToList());
         }
 
         public void Add(QuestionTemplateModel entityModel)
