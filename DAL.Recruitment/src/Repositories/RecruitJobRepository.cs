@@ -173,9 +173,9 @@ namespace DAL.Recruitment.Repositories
             // SaveChanges returns the number of rows written, not the new key. The generated
             // RecruitJobCode is copied back onto the model on the next line so callers can read it
             // there.
-            var id = _context.SaveChanges();
+            var rowAffected = _context.SaveChanges();
             entityModel.RecruitJobCode = entity.RecruitJobCode;
-            return id;
+            return rowAffected;
         }
 
         public void AddRange(IEnumerable<RecruitJobModel> entities)
