@@ -122,11 +122,11 @@ namespace BLL.Common
                                        select p.NotificationUserCode).ToList();
             // The ids go to the database as one comma-joined string, for example 4, 9 and 15
             // become "4,9,15". With no matches the string is empty.
-            var DeMeThePullStory = string.Join(",", itemsToChange);
+            var notificationUserCodes = string.Join(",", itemsToChange);
             // One raw UPDATE covers all picked rows. It bypasses the context's change tracking, so
             // entities already loaded here keep their old flags.
             OperationResult = (dbContext.Database.ExecuteSqlCommand(
-               "UPDATE NotificationUser SET IsOpened = 1,IsReaded = 1,ReadingDate={0} WHERE  NotificationUserCode IN(SELECT val FROM dbo.f_split({1}, ','))", readingDate, DeMeThePullStory));
+               "UPDATE NotificationUser SET IsOpened = 1,IsReaded = 1,ReadingDate={0} WHERE  NotificationUserCode IN(SELECT val FROM dbo.f_split({1}, ','))", readingDate, notificationUserCodes));
 
             if (OperationResult == 0)
             {
@@ -270,11 +270,11 @@ namespace BLL.Common
                                        where p.UserCode == userCode && p.IsOpened == false
                                        && p.Notification.NotificationTypeCode == notificationType
                                        select p.NotificationUserCode).ToList();
-            var DeMeThePullStory = string.Join(",", itemsToChange);
+            var notificationUserCodes = string.Join(",", itemsToChange);
             // Same comma-joined id string as in MarkAsReadByType, with an empty string when
             // nothing matches.
             OperationResult = (dbContext.Database.ExecuteSqlCommand(
-               "UPDATE NotificationUser SET IsOpened = 1 WHERE  NotificationUserCode IN(SELECT val FROM dbo.f_split({0}, ','))", DeMeThePullStory));
+               "UPDATE NotificationUser SET IsOpened = 1 WHERE  NotificationUserCode IN(SELECT val FROM dbo.f_split({0}, ','))", notificationUserCodes));
 
             if (OperationResult == 0)
             {

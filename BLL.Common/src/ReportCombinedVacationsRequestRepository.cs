@@ -167,11 +167,11 @@ namespace BLL.Common
                                    vc.AddDate, vc.AddDateHijri
                                   , 1, vc.VacationFromDate, vc.FromDateHijri, vc.VacationToDate, vc.ToDateHijri);
 
-                    var struggleVacationTotal = reportHelperRepository.GetEmployeeVacationDueSeperated(vc.EmployeeId,
+                    var dayoffVacationTotal = reportHelperRepository.GetEmployeeVacationDueSeperated(vc.EmployeeId,
                                        vc.AddDate, vc.AddDateHijri,
                                        2, vc.VacationFromDate, vc.FromDateHijri, vc.VacationToDate, vc.ToDateHijri);
 
-                    var moralPambisonViscerisVacationTotla = reportHelperRepository.GetEmployeeVacationDueSeperated(vc.EmployeeId,
+                    var holidayVacationTotal = reportHelperRepository.GetEmployeeVacationDueSeperated(vc.EmployeeId,
                                 vc.AddDate, vc.AddDateHijri,
                                 3, vc.VacationFromDate, vc.FromDateHijri, vc.VacationToDate, vc.ToDateHijri);
 
@@ -187,21 +187,21 @@ namespace BLL.Common
                     if (Convert.ToBoolean(config.GetById("RemoveDecimalPointVacation").ConfigValue))
                     {
                         annualVacationTotal = Math.Floor(annualVacationTotal);
-                        struggleVacationTotal = Math.Floor(struggleVacationTotal);
-                        moralPambisonViscerisVacationTotla = Math.Floor(moralPambisonViscerisVacationTotla);
+                        dayoffVacationTotal = Math.Floor(dayoffVacationTotal);
+                        holidayVacationTotal = Math.Floor(holidayVacationTotal);
                         emiergencyVacationTotal = Math.Floor(emiergencyVacationTotal);
                     }
                     else
                     {
                         annualVacationTotal = Math.Round(annualVacationTotal, 3);
-                        struggleVacationTotal = Math.Round(struggleVacationTotal, 3);
-                        moralPambisonViscerisVacationTotla = Math.Round(moralPambisonViscerisVacationTotla, 3);
+                        dayoffVacationTotal = Math.Round(dayoffVacationTotal, 3);
+                        holidayVacationTotal = Math.Round(holidayVacationTotal, 3);
                         emiergencyVacationTotal = Math.Round(emiergencyVacationTotal, 3);
                     }
                     // The balance before the request is the sum of the four rounded parts.
                     // Rounding happens per part, not on the total.
-                    var vacationBalanceBefore = annualVacationTotal + struggleVacationTotal +
-                       moralPambisonViscerisVacationTotla + emiergencyVacationTotal;
+                    var vacationBalanceBefore = annualVacationTotal + dayoffVacationTotal +
+                       holidayVacationTotal + emiergencyVacationTotal;
 
                     // The original day count is kept so the deduction below subtracts from the
                     // stored value.

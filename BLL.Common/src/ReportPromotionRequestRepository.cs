@@ -44,7 +44,7 @@ namespace BLL.Common
             bool HasSig = Convert.ToBoolean(UseSig.FirstOrDefault());
             if (HasSig)
             {
-                List<PromotionRequestSignatureModel> UaserSig = GetPermissionRequestSig(id);
+                List<PromotionRequestSignatureModel> UaserSig = GetPromotionRequestSig(id);
                 // The security-user repository is always created with Arabic, whatever language
                 // this repository uses.
                 var secUsersRepository = new SecurityUserRepository(ConnectionString, Languages.Arabic);
@@ -225,7 +225,7 @@ namespace BLL.Common
             if (HasSig)
             {
 
-                List<PromotionRequestSignatureModel> UaserSig = GetPermissionRequestSig(id);
+                List<PromotionRequestSignatureModel> UaserSig = GetPromotionRequestSig(id);
                 var secUsersRepository = new SecurityUserRepository(ConnectionString, Languages.Arabic);
                 for (int i = 0; i < UaserSig.Count; i++)
                 {
@@ -546,7 +546,7 @@ namespace BLL.Common
             }
         }
 
-        private List<PromotionRequestSignatureModel> GetPermissionRequestSig(long id)
+        private List<PromotionRequestSignatureModel> GetPromotionRequestSig(long id)
         {
             using (IDbConnection con = new SqlConnection(ConnectionString))
             {

@@ -112,9 +112,9 @@ namespace BLL.Common
 
         public List<DefaultPagesForParentMenuModel> GetDefaultPagesForParentMenu(int userCode)
         {
-            List<DefaultPagesForParentMenu> test = dbContext.DefaultPagesForParentMenu.Where(p => p.SecurityUserCode == userCode)
+            List<DefaultPagesForParentMenu> defaultPages = dbContext.DefaultPagesForParentMenu.Where(p => p.SecurityUserCode == userCode)
                                      .ToList();
-            return Mapper.Map<List<DefaultPagesForParentMenu>, List<DefaultPagesForParentMenuModel>>(test);
+            return Mapper.Map<List<DefaultPagesForParentMenu>, List<DefaultPagesForParentMenuModel>>(defaultPages);
         }
 
         public void SaveUserSettings(UserSettingsModel model)
