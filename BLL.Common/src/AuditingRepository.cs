@@ -55,8 +55,8 @@ namespace BLL.Common
                               AreaAccessed = p.AreaAccessed,
                               IPAddress = p.IPAddress,
                               UserName = p.SecurityUser.UserName,
-                              UserFullName = (int)LanguageId == 1 ? p.SecurityUser.Arabic_Name : p.SecurityUser.Name,
-                              MenuFullName = (int)LanguageId == 1 ? p.SystemMenu.Arabic_Name : p.SystemMenu.Name
+                              UserFullName = LanguageId == Languages.Arabic ? p.SecurityUser.Arabic_Name : p.SecurityUser.Name,
+                              MenuFullName = LanguageId == Languages.Arabic ? p.SystemMenu.Arabic_Name : p.SystemMenu.Name
                           })
                           .OrderByDescending(p => p.TimeAccessed)
                           .ToList();

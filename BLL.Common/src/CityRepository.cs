@@ -57,7 +57,7 @@ namespace BLL.Common
                 CityCode = p.CityCode,
                 Name = p.Name,
                 Arabic_Name = p.Arabic_Name,
-                CountryName = (int)LanguageId == 1 ? p.Country.Arabic_Name : p.Country.Name
+                CountryName = LanguageId == Languages.Arabic ? p.Country.Arabic_Name : p.Country.Name
             }).ToList();
 
             return lstCityModel;
@@ -70,7 +70,7 @@ namespace BLL.Common
                               CityCode = p.CityCode,
                               Name = p.Name,
                               Arabic_Name = p.Arabic_Name,
-                              CountryName = (int)LanguageId == 1 ? p.Country.Arabic_Name : p.Country.Name
+                              CountryName = LanguageId == Languages.Arabic ? p.Country.Arabic_Name : p.Country.Name
                           });
             // The query stays unexecuted until paging, so the filter and projection run in the
             // database together with the page limits.

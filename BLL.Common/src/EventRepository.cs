@@ -83,7 +83,7 @@ namespace BLL.Common
                               Title = p.Title,
                               SendEmail = p.SendEmail,
                               SendBCC = p.SendBCC,
-                              CreatorName = (int)LanguageId == 1 ? user.Arabic_Name : user.Name
+                              CreatorName = LanguageId == Languages.Arabic ? user.Arabic_Name : user.Name
                           }).Single();
             return result;
         }
@@ -158,7 +158,7 @@ namespace BLL.Common
                 {
                     EventCode = eventCode.Value,
                     SectionCode = section.SectionCode,
-                    SectionName = (int)LanguageId == 1 ? section.Arabic_Name : section.Name,
+                    SectionName = LanguageId == Languages.Arabic ? section.Arabic_Name : section.Name,
                     IsSelected = eventSection != null
                 }).ToList();
 
@@ -177,7 +177,7 @@ namespace BLL.Common
                 {
                     EventCode = eventCode.Value,
                     EmployeeCode = emp.EmployeeCode,
-                    EmployeeName = (int)LanguageId == 1 ? emp.Arabic_Name : emp.Name,
+                    EmployeeName = LanguageId == Languages.Arabic ? emp.Arabic_Name : emp.Name,
                     IsSelected = eventEmployee != null || isChecked == true
                 }).ToList();
 

@@ -112,7 +112,7 @@ namespace BLL.Common
                 IPAddress = p.IPAddress,
                 UserName = p.UserName,
                 WinUserName = p.WinUserName,
-                NameUser = ((int)LanguageId == 1 ? p.SecurityUser.Arabic_Name : p.SecurityUser.Name)
+                NameUser = (LanguageId == Languages.Arabic ? p.SecurityUser.Arabic_Name : p.SecurityUser.Name)
             }).ToPagingResult(pagingRequest);
         }
 
@@ -149,7 +149,7 @@ namespace BLL.Common
                         IPAddress = p.IPAddress,
                         UserName = p.UserName,
                         WinUserName = p.WinUserName,
-                        NameUser = ((int)LanguageId == 1 ? p.SecurityUser.Arabic_Name : p.SecurityUser.Name)
+                        NameUser = (LanguageId == Languages.Arabic ? p.SecurityUser.Arabic_Name : p.SecurityUser.Name)
                     }).FirstOrDefault();
 
                 if (dataItem != null)

@@ -383,7 +383,7 @@ namespace BLL.Common
                 .Include(x => x.Employee)
                 .Select(p => new SecurityUserModel
                 {
-                    Name = (int)LanguageId == 1 ? p.Arabic_Name : p.Name,
+                    Name = LanguageId == Models.Base.Languages.Arabic ? p.Arabic_Name : p.Name,
                     EmployeeCode = p.EmployeeCode,
                     Email = p.Email,
                     Password = p.Password,
@@ -397,7 +397,7 @@ namespace BLL.Common
                     SecurityUserLocations = p.SecurityUserLocations.Select(s => new SecurityUserLocationModel
                     {
                         LocationCode = s.LocationCode,
-                        LocationName = (int)LanguageId == 1 ? s.Location.Arabic_Name : s.Location.Name,
+                        LocationName = LanguageId == Models.Base.Languages.Arabic ? s.Location.Arabic_Name : s.Location.Name,
                         IsMainLocation = s.Location.IsMain ?? false
                     }).ToList()
                 }).FirstOrDefault();

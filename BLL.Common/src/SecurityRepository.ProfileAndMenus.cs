@@ -245,7 +245,7 @@ namespace BLL.Common
                              .Where(p => lstUserMenusIDz.Contains(p.SystemMenuCode))
                              .Where(p => p.SystemMenuModules.Any(x => x.SystemMenuCode == p.SystemMenuCode && x.AppModule.IsLicensed) && p.IsVisible)
                              .Where(p => p.Name.ToLower().Contains(filter.ToLower()) || p.Arabic_Name.ToLower().Contains(filter.ToLower()))
-                             .OrderBy(p => (int)LanguageId == 1 ? p.Arabic_Name : p.Name).Select(p => new SystemMenuModel
+                             .OrderBy(p => LanguageId == Languages.Arabic ? p.Arabic_Name : p.Name).Select(p => new SystemMenuModel
                              {
                                  SystemMenuCode = p.SystemMenuCode,
                                  Arabic_Name = p.Arabic_Name,

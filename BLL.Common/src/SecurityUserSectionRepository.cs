@@ -155,8 +155,8 @@ namespace BLL.Common
                                       LocationCode = locationCode,
                                       SecurityUserCode = userId.Value,
                                       EmployeeCode = emp.EmployeeCode,
-                                      EmployeeName = (int)this.LanguageId == 1 ? emp.Arabic_Name : emp.Name,
-                                      LevelName = ((int)this.LanguageId == 1 ? levels.Where(x => x.LevelCode == (int?)emp.LevelCode).FirstOrDefault().Arabic_Name : levels.Where(x => x.LevelCode == (int?)emp.LevelCode).FirstOrDefault().Name),
+                                      EmployeeName = this.LanguageId == Languages.Arabic ? emp.Arabic_Name : emp.Name,
+                                      LevelName = (this.LanguageId == Languages.Arabic ? levels.Where(x => x.LevelCode == (int?)emp.LevelCode).FirstOrDefault().Arabic_Name : levels.Where(x => x.LevelCode == (int?)emp.LevelCode).FirstOrDefault().Name),
                                       IsSelected = userEmployee != null ? true : false,
                                       FullOption = userEmployees.Where(p => p.EmployeeCode == emp.EmployeeCode)
                                        .Select(p => p.FullOption).FirstOrDefault(),

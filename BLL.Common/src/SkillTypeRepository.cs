@@ -68,7 +68,7 @@ namespace BLL.Common
         public List<SkillTypeModel> GetAllDisplyName()
         {
             // Language id 1 gives the Arabic name; any other gives the default name.
-            return _dbContext.SkillsTypes.Select(x => new SkillTypeModel { SkillTypeName = (int)LanguageId == 1 ? x.Arabic_Name : x.Name, SkillTypeCode = x.SkillTypeCode }).ToList();
+            return _dbContext.SkillsTypes.Select(x => new SkillTypeModel { SkillTypeName = LanguageId == Languages.Arabic ? x.Arabic_Name : x.Name, SkillTypeCode = x.SkillTypeCode }).ToList();
         }
 
         /// <summary>

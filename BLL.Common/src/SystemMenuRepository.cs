@@ -99,7 +99,7 @@ namespace BLL.Common
                     Sequence = p.Sequence,
                     IsVisible = p.IsVisible,
                     ShowInPrivilegePage = p.ShowInPrivilegePage,
-                    ParentName = (int)LanguageId == 1 ? p.ParentSystemMenu.Arabic_Name : p.ParentSystemMenu.Name
+                    ParentName = LanguageId == Languages.Arabic ? p.ParentSystemMenu.Arabic_Name : p.ParentSystemMenu.Name
                 }).ToList();
 
         }
@@ -117,7 +117,7 @@ namespace BLL.Common
                     Sequence = p.Sequence,
                     IsVisible = p.IsVisible,
                     ShowInPrivilegePage = p.ShowInPrivilegePage,
-                    ParentName = (int)LanguageId == 1 ? p.ParentSystemMenu.Arabic_Name : p.ParentSystemMenu.Name
+                    ParentName = LanguageId == Languages.Arabic ? p.ParentSystemMenu.Arabic_Name : p.ParentSystemMenu.Name
                 }).ToList();
 
         }

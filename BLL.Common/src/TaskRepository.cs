@@ -110,7 +110,7 @@ namespace BLL.Common
             return this._dbContext.CategoryTask.Where(p=> lstCategoryTaskCodes.Contains(p.CategoryTaskCode)).Select(p => new CategoryTaskModel
             {
                 CategoryTaskCode = p.CategoryTaskCode,
-                CategoryTaskName = (int)LanguageId == 1 ? p.Arabic_Name : p.Name
+                CategoryTaskName = LanguageId == Languages.Arabic ? p.Arabic_Name : p.Name
             }).ToList();
         }
         public List<TaskModel> GetEmployeeCategoryTask(int employeeCode, DateTime dtTaskFromDate, DateTime dtTaskToDate, int categoryTaskCode ,byte sortType)

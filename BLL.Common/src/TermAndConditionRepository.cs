@@ -195,7 +195,7 @@ namespace BLL.Common
                 {
                     TermsAndConditionId = p.TermsAndConditionId,
                     UserName = p.SecurityUser.UserName,
-                    Name = (int)this.LanguageId == 1 ? p.SecurityUser.Arabic_Name : p.SecurityUser.Name,
+                    Name = this.LanguageId == Languages.Arabic ? p.SecurityUser.Arabic_Name : p.SecurityUser.Name,
                     Subject = p.TermsAndCondition.Subject,
                     SendDate = p.SendDate
                 }).ToPagingResult(pagingRequest);
