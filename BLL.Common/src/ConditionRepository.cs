@@ -66,7 +66,7 @@ namespace BLL.Common
                 ConditionCode = s.ConditionCode,
                 Name = s.Name,
                 Arabic_Name = s.Arabic_Name,
-                ConditionCategoryName = (int)LanguageId == (int)Languages.Arabic ? s.ConditionCategory.Arabic_Name : s.ConditionCategory.Name
+                ConditionCategoryName = LanguageId == Languages.Arabic ? s.ConditionCategory.Arabic_Name : s.ConditionCategory.Name
 
             }).ToList();
         }
@@ -83,7 +83,7 @@ namespace BLL.Common
                 ConditionCode = s.ConditionCode,
                 Name = s.Name,
                 Arabic_Name = s.Arabic_Name,
-                ConditionCategoryName = (int)LanguageId == (int)Languages.Arabic ? s.ConditionCategory.Arabic_Name : s.ConditionCategory.Name
+                ConditionCategoryName = LanguageId == Languages.Arabic ? s.ConditionCategory.Arabic_Name : s.ConditionCategory.Name
 
             }).ToPagingResult(pagingRequest, 0);
         }

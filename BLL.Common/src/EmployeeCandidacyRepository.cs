@@ -319,7 +319,7 @@ namespace BLL.Common
             if (monthSetup?.Month != null)
             {
                 var monthInfo = new DateTimeFormatInfo();
-                var month = monthInfo.GetMonthName((int)monthSetup.Month);
+                var month = monthInfo.GetMonthName(monthSetup.Month);
                 model.Month = month.Substring(0, 3);
             }
 

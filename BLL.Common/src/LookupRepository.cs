@@ -247,7 +247,7 @@ namespace BLL.Common
                     LevelCode = s.LevelCode,
                     Name = s.Name,
                     Arabic_Name = s.Arabic_Name,
-                    LevelName = (int)currentLanguage == (int)Languages.Arabic ? s.Arabic_Name : s.Name
+                    LevelName = currentLanguage == Languages.Arabic ? s.Arabic_Name : s.Name
 
                 }).ToList();
             }
@@ -256,7 +256,7 @@ namespace BLL.Common
                 LevelCode = s.LevelCode,
                 Name = s.LevelCode + "-" + s.Name,
                 Arabic_Name = s.LevelCode + "-" + s.Arabic_Name,
-                LevelName = (int)currentLanguage == (int)Languages.Arabic ? s.Arabic_Name : s.Name
+                LevelName = currentLanguage == Languages.Arabic ? s.Arabic_Name : s.Name
 
             }).ToList();
 

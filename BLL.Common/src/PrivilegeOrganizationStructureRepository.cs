@@ -113,8 +113,8 @@ namespace BLL.Common
                     {
                         EmployeeCode = s.EmployeeCode,
                         LocationCode = s.LocationCode,
-                        UserFullName = (int)LanguageId == (int)Languages.Arabic ? s.Arabic_Name : s.Name,
-                        SectionName = (int)LanguageId == (int)Languages.Arabic ? s.Section.Arabic_Name : s.Section.Name
+                        UserFullName = LanguageId == Languages.Arabic ? s.Arabic_Name : s.Name,
+                        SectionName = LanguageId == Languages.Arabic ? s.Section.Arabic_Name : s.Section.Name
                     }).ToList();
 
             return userEmployees;

@@ -113,7 +113,7 @@ namespace BLL.Common
         {
             return _dbContext.Sections
                 .Where(p => p.Closed == false)
-                .Where(p => p.Department.Division.MandatoryLocation.HasValue == false || p.Department.Division.MandatoryLocation == (byte)locationCode)
+                .Where(p => p.Department.Division.MandatoryLocation.HasValue == false || p.Department.Division.MandatoryLocation == locationCode)
                 .Where(p => string.IsNullOrEmpty(departmentCode) || p.DepartmentCode == departmentCode)
                 .Select(s => new SectionModel { SectionCode = s.SectionCode, Name = s.SectionCode + " - " + s.Name, Arabic_Name = s.SectionCode + " - " + s.Arabic_Name })
                 .ToList();
@@ -127,7 +127,7 @@ namespace BLL.Common
         {
             return _dbContext.Sections
                 .Where(p => p.Closed == false)
-                .Where(p => p.Department.Division.MandatoryLocation.HasValue == false || p.Department.Division.MandatoryLocation == (byte)locationCode)
+                .Where(p => p.Department.Division.MandatoryLocation.HasValue == false || p.Department.Division.MandatoryLocation == locationCode)
                 .Where(p => string.IsNullOrEmpty(filter)
                     || ((p.SectionCode + " - " + p.Arabic_Name).ToLower().Contains(filter.ToLower()))
                     || ((p.SectionCode + " - " + p.Name).Contains(filter.ToLower())))
@@ -151,7 +151,7 @@ namespace BLL.Common
             // that is in their list.
             return _dbContext.Sections
                 .Where(p => userSections.Contains(p.SectionCode))
-                .Where(p => p.Department.Division.MandatoryLocation.HasValue == false || p.Department.Division.MandatoryLocation == (byte)locationCode)
+                .Where(p => p.Department.Division.MandatoryLocation.HasValue == false || p.Department.Division.MandatoryLocation == locationCode)
                 .Select(s => new SectionModel { SectionCode = s.SectionCode, Name = s.SectionCode + " - " + s.Name, Arabic_Name = s.SectionCode + " - " + s.Arabic_Name })
                     .ToList();
         }
@@ -247,7 +247,7 @@ namespace BLL.Common
             return _dbContext.Sections
                 .Where(p => p.Closed == false)
                 .Where(p => userSections.Contains(p.SectionCode))
-                .Where(p => p.Department.Division.MandatoryLocation.HasValue == false || p.Department.Division.MandatoryLocation == (byte)locationCode)
+                .Where(p => p.Department.Division.MandatoryLocation.HasValue == false || p.Department.Division.MandatoryLocation == locationCode)
                 .Where(p => string.IsNullOrEmpty(departmentCode) || p.DepartmentCode == departmentCode)
                 .Where(p => string.IsNullOrEmpty(filter)
                     || ((p.SectionCode + " - " + p.Arabic_Name).ToLower().Contains(filter.ToLower()))
@@ -264,7 +264,7 @@ namespace BLL.Common
         {
             return _dbContext.Sections
                 .Where(p => p.Closed == false)
-                .Where(p => p.Department.Division.MandatoryLocation.HasValue == false || p.Department.Division.MandatoryLocation == (byte)locationCode)
+                .Where(p => p.Department.Division.MandatoryLocation.HasValue == false || p.Department.Division.MandatoryLocation == locationCode)
                 .Where(p => string.IsNullOrEmpty(departmentCode) || p.DepartmentCode == departmentCode)
                 .Where(p => string.IsNullOrEmpty(divisionCode) || p.Department.DivisionCode == divisionCode)
                 .Where(p => string.IsNullOrEmpty(filter)

@@ -64,14 +64,14 @@ namespace BLL.Common
                 {
                     SecurityUserCode = p.SecurityUserCode,
                     UserName = p.UserName,
-                    Name = (int)LanguageId == (int)Models.Base.Languages.Arabic ? p.Arabic_Name : p.Name,
-                    SecurityGroupName = (int)LanguageId == (int)Models.Base.Languages.Arabic ? p.SecurityGroup.Arabic_Name : p.SecurityGroup.Name,
+                    Name = LanguageId == Models.Base.Languages.Arabic ? p.Arabic_Name : p.Name,
+                    SecurityGroupName = LanguageId == Models.Base.Languages.Arabic ? p.SecurityGroup.Arabic_Name : p.SecurityGroup.Name,
                     IsAdmin = p.IsAdmin,
                     IsActive = p.IsActive,
                     IsEditable = p.IsEditable,
                     EmployeeCode = p.EmployeeCode,
-                    EmployeeName = (int)LanguageId == (int)Models.Base.Languages.Arabic ? p.Employee.Arabic_Name : p.Employee.Name,
-                    UserTypeName = (int)LanguageId == (int)Models.Base.Languages.Arabic ? p.UserType.Arabic_Name : p.UserType.Name
+                    EmployeeName = LanguageId == Models.Base.Languages.Arabic ? p.Employee.Arabic_Name : p.Employee.Name,
+                    UserTypeName = LanguageId == Models.Base.Languages.Arabic ? p.UserType.Arabic_Name : p.UserType.Name
                 }).ToList();
         }
 
@@ -124,7 +124,7 @@ namespace BLL.Common
                     SecurityUserCode = p.SecurityUserCode,
                     UserName = p.UserName,
                     Name = p.Name,
-                    SecurityGroupName = (int)LanguageId == (int)Models.Base.Languages.Arabic ? p.SecurityGroup.Arabic_Name : p.SecurityGroup.Name,
+                    SecurityGroupName = LanguageId == Models.Base.Languages.Arabic ? p.SecurityGroup.Arabic_Name : p.SecurityGroup.Name,
                     IsAdmin = p.IsAdmin,
                     IsActive = p.IsActive,
                     IsEditable = p.IsEditable,
@@ -134,8 +134,8 @@ namespace BLL.Common
                     Arabic_Name = p.Arabic_Name,
                     RandomPasswordStatus = p.RandomPasswordStatus,
                     IsFirstLogin = p.IsFirstLogin,
-                    EmployeeName = (int)LanguageId == (int)Models.Base.Languages.Arabic ? p.Employee.Arabic_Name : p.Employee.Name,
-                    UserTypeName = (int)LanguageId == (int)Models.Base.Languages.Arabic ? p.UserType.Arabic_Name : p.UserType.Name
+                    EmployeeName = LanguageId == Models.Base.Languages.Arabic ? p.Employee.Arabic_Name : p.Employee.Name,
+                    UserTypeName = LanguageId == Models.Base.Languages.Arabic ? p.UserType.Arabic_Name : p.UserType.Name
                 })
                 .AsQueryable();
             return securityUserModel;
@@ -173,8 +173,8 @@ namespace BLL.Common
                 {
                     SecurityUserCode = p.SecurityUserCode,
                     UserName = p.UserName,
-                    Name = (int)LanguageId == (int)Models.Base.Languages.Arabic ? p.Arabic_Name : p.Name,
-                    SecurityGroupName = (int)LanguageId == (int)Models.Base.Languages.Arabic ? p.SecurityGroup.Arabic_Name : p.SecurityGroup.Name,
+                    Name = LanguageId == Models.Base.Languages.Arabic ? p.Arabic_Name : p.Name,
+                    SecurityGroupName = LanguageId == Models.Base.Languages.Arabic ? p.SecurityGroup.Arabic_Name : p.SecurityGroup.Name,
                     IsAdmin = p.IsAdmin,
                     IsActive = p.IsActive,
                     IsEditable = p.IsEditable,
@@ -184,8 +184,8 @@ namespace BLL.Common
                     Arabic_Name = p.Arabic_Name,
                     IsFirstLogin = p.IsFirstLogin,
                     RandomPasswordStatus = p.RandomPasswordStatus,
-                    EmployeeName = (int)LanguageId == (int)Models.Base.Languages.Arabic ? p.Employee.Arabic_Name : p.Employee.Name,
-                    UserTypeName = (int)LanguageId == (int)Models.Base.Languages.Arabic ? p.UserType.Arabic_Name : p.UserType.Name,
+                    EmployeeName = LanguageId == Models.Base.Languages.Arabic ? p.Employee.Arabic_Name : p.Employee.Name,
+                    UserTypeName = LanguageId == Models.Base.Languages.Arabic ? p.UserType.Arabic_Name : p.UserType.Name,
                 })
                 .ToList();
             }
@@ -790,7 +790,7 @@ namespace BLL.Common
                 .Select(p => new SecurityUserModel
                 {
                     SecurityUserCode = p.SecurityUserCode,
-                    Name = (int)LanguageId == (int)Models.Base.Languages.Arabic ? p.Arabic_Name : p.Name,
+                    Name = LanguageId == Models.Base.Languages.Arabic ? p.Arabic_Name : p.Name,
                     Email = p.Email ?? p.Employee.EMail,
                     RecieveEmailNotifications = p.RecieveEmailNotifications
                 })
@@ -803,7 +803,7 @@ namespace BLL.Common
                 .Select(p => new SecurityUserModel
                 {
                     SecurityUserCode = p.SecurityUserCode,
-                    Name = (int)LanguageId == (int)Models.Base.Languages.Arabic ? p.Arabic_Name : p.Name,
+                    Name = LanguageId == Models.Base.Languages.Arabic ? p.Arabic_Name : p.Name,
                     Email = p.Email ?? p.Employee.EMail,
                     RecieveEmailNotifications = p.RecieveEmailNotifications
                 })
@@ -816,7 +816,7 @@ namespace BLL.Common
                 .Where(x => x.SecUserGeneralTypes.Any(p => p.GeneralTypeCode == generalTypeCode))
                 .Select(p => new SecurityUserModel
                 {
-                    Name = (int)LanguageId == (int)Models.Base.Languages.Arabic ? p.Arabic_Name : p.Name,
+                    Name = LanguageId == Models.Base.Languages.Arabic ? p.Arabic_Name : p.Name,
                     Email = p.Email ?? p.Employee.EMail,
                     RecieveEmailNotifications = p.RecieveEmailNotifications
                 })
@@ -883,7 +883,7 @@ namespace BLL.Common
             return dbContext.SecurityUsers.Where(x => ids.Contains(x.EmployeeCode))
                 .Select(p => new SecurityUserModel
                 {
-                    Name = (int)LanguageId == (int)Models.Base.Languages.Arabic ? p.Arabic_Name : p.Name,
+                    Name = LanguageId == Models.Base.Languages.Arabic ? p.Arabic_Name : p.Name,
                     Email = p.Email ?? p.Employee.EMail,
                     RecieveEmailNotifications = p.RecieveEmailNotifications,
                     SecurityUserCode = p.SecurityUserCode
@@ -912,7 +912,7 @@ namespace BLL.Common
         {
             return dbContext.SecurityUsers.Where(p => p.IsEditable && p.IsActive).Select(p=> new SecurityUserModel {
                 SecurityUserCode = p.SecurityUserCode,
-                Name = p.EmployeeCode+"-"+((int)LanguageId==(int)Models.Base.Languages.Arabic?p.Arabic_Name:p.Name),
+                Name = p.EmployeeCode+"-"+(LanguageId == Models.Base.Languages.Arabic?p.Arabic_Name:p.Name),
                 EmployeeCode = p.EmployeeCode}).ToList();
         }
 
@@ -984,7 +984,7 @@ namespace BLL.Common
                 .Select(p => new SecurityUserModel
                 {
                     SecurityUserCode = p.SecurityUserCode,
-                    Name = (int)LanguageId == (int)Models.Base.Languages.Arabic ? p.Arabic_Name : p.Name,
+                    Name = LanguageId == Models.Base.Languages.Arabic ? p.Arabic_Name : p.Name,
                     EmployeeCode = p.EmployeeCode,
                     UserImage = p.UserImage,
                     Employee = (p.Employee == null ? null :
@@ -1075,7 +1075,7 @@ namespace BLL.Common
 
         public string GetSecurityUserNameById(int securityUserCode)
         {
-            return dbContext.SecurityUsers.Where(p => p.SecurityUserCode == securityUserCode).Select(p => (int)LanguageId == (int)Models.Base.Languages.Arabic ? p.Arabic_Name : p.Name).FirstOrDefault();
+            return dbContext.SecurityUsers.Where(p => p.SecurityUserCode == securityUserCode).Select(p => LanguageId == Models.Base.Languages.Arabic ? p.Arabic_Name : p.Name).FirstOrDefault();
         }
 
         public bool UpdateSecurityUserFromEmployee()

@@ -57,7 +57,7 @@ namespace BLL.Common
 					}
 					else
 					{
-						int? num = (b == null) ? default(int?) : new int?((int)b.GetValueOrDefault());
+						int? num = (b == null) ? default(int?) : new int?(b.GetValueOrDefault());
 						// After the last closed period the next one is current; once period 12 is
 						// closed the month stays 12 since there is no month 13. With no closing
 						// rows for the year, month 1 is used.
@@ -654,7 +654,7 @@ namespace BLL.Common
 					// Accrual for a partial month uses a fixed 30-day month, e.g. a monthly due of
 					// 2.5 with days 12 gives 2.5 / 30 * 12 = 1.0 added before that month's
 					// consumed and discounted days are taken off.
-					double num2 = value / 30.0 * (double)days;
+					double num2 = value / 30.0 * days;
 					num = num + num2 - consumeAnnualByMonth - discountAnnualByMonth;
 				}
 				break;
@@ -668,7 +668,7 @@ namespace BLL.Common
 					// Unlike annual and fourth leave, day-off accrual divides by the month length
 					// from CommonFunctions.GetMonthDays, so the same days count yields a different
 					// fraction in a 28-day and a 31-day month.
-					double num3 = value2 / (double)CommonFunctions.GetMonthDays(currentMonth + 1) * (double)days;
+					double num3 = value2 / CommonFunctions.GetMonthDays(currentMonth + 1) * days;
 					num = num + num3 - consumeDayoffByMonth - discountDayoffByMonth;
 				}
 				break;
@@ -696,7 +696,7 @@ namespace BLL.Common
 					double value3 = this.GetFourthBalanceByMonth(currentMonth + 1, vacationDue);
 					double consumeFourthByMonth = this.GetConsumeFourthByMonth(currentMonth + 1, vacationDue);
 					double discountFourthByMonth = this.GetDiscountFourthByMonth(currentMonth + 1, vacationDue);
-					double num4 = value3 / 30.0 * (double)days;
+					double num4 = value3 / 30.0 * days;
 					num = num + num4 - consumeFourthByMonth - discountFourthByMonth;
 				}
 				break;
@@ -883,28 +883,28 @@ namespace BLL.Common
 				num2 = ((currentMonth == 0) ? empVacationsBalance.PAnnual.GetValueOrDefault() : empVacationsBalance.TAnnual.GetValueOrDefault());
 				if (num > 0)
 				{
-					num2 += empVacationsBalance.DueAnnual.GetValueOrDefault() / 30.0 * (double)num;
+					num2 += empVacationsBalance.DueAnnual.GetValueOrDefault() / 30.0 * num;
 				}
 				return Math.Round(num2, 3);
 			case 2:
 				num2 = ((currentMonth == 0) ? empVacationsBalance.PDayOff.GetValueOrDefault() : empVacationsBalance.TDayOff.GetValueOrDefault());
 				if (num > 0)
 				{
-					num2 += empVacationsBalance.DueDayOff.GetValueOrDefault() / 30.0 * (double)num;
+					num2 += empVacationsBalance.DueDayOff.GetValueOrDefault() / 30.0 * num;
 				}
 				return Math.Round(num2, 3);
 			case 3:
 				num2 = ((currentMonth == 0) ? empVacationsBalance.PHolidays.GetValueOrDefault() : empVacationsBalance.THolidays.GetValueOrDefault());
 				if (num > 0)
 				{
-					num2 += empVacationsBalance.DueHolidays.GetValueOrDefault() / 30.0 * (double)num;
+					num2 += empVacationsBalance.DueHolidays.GetValueOrDefault() / 30.0 * num;
 				}
 				return Math.Round(num2, 3);
 			case 8:
 				num2 = ((currentMonth == 0) ? empVacationsBalance.POther.GetValueOrDefault() : empVacationsBalance.TOther.GetValueOrDefault());
 				if (num > 0)
 				{
-					num2 += empVacationsBalance.DueOther.GetValueOrDefault() / 30.0 * (double)num;
+					num2 += empVacationsBalance.DueOther.GetValueOrDefault() / 30.0 * num;
 				}
 				return Math.Round(num2, 3);
 			default:
@@ -1040,7 +1040,7 @@ namespace BLL.Common
 			num3 = ((currentMonth == 0) ? empVacationsBalance.PAnnual.GetValueOrDefault() : empVacationsBalance.TAnnual.GetValueOrDefault());
 			if (num2 > 0)
 			{
-				num3 += empVacationsBalance.DueAnnual.GetValueOrDefault() / 30.0 * (double)num2;
+				num3 += empVacationsBalance.DueAnnual.GetValueOrDefault() / 30.0 * num2;
 			}
 			vacationCollectCode = this.GetcBalanceCalcPeriod(2);
 			this.GetCalcVacationMonthYear(vacationDateFrom, vacationDateFromHijri, vacationDateTo, vacationDateToHijri, vacationCollectCode, ref year, ref num, ref num2, ref balanceDate, ref currentMonth);
@@ -1048,14 +1048,14 @@ namespace BLL.Common
 			num4 = ((currentMonth == 0) ? empVacationsBalance.PDayOff.GetValueOrDefault() : empVacationsBalance.TDayOff.GetValueOrDefault());
 			if (num2 > 0)
 			{
-				num4 += empVacationsBalance.DueDayOff.GetValueOrDefault() / 30.0 * (double)num2;
+				num4 += empVacationsBalance.DueDayOff.GetValueOrDefault() / 30.0 * num2;
 			}
 			// Holidays reuse the day-off calculation period and balance row rather than their own
 			// code 3.
 			num5 = ((currentMonth == 0) ? empVacationsBalance.PHolidays.GetValueOrDefault() : empVacationsBalance.THolidays.GetValueOrDefault());
 			if (num2 > 0)
 			{
-				num5 += empVacationsBalance.DueHolidays.GetValueOrDefault() / 30.0 * (double)num2;
+				num5 += empVacationsBalance.DueHolidays.GetValueOrDefault() / 30.0 * num2;
 			}
 			vacationCollectCode = this.GetcBalanceCalcPeriod(8);
 			this.GetCalcVacationMonthYear(vacationDateFrom, vacationDateFromHijri, vacationDateTo, vacationDateToHijri, vacationCollectCode, ref year, ref num, ref num2, ref balanceDate, ref currentMonth);
@@ -1063,7 +1063,7 @@ namespace BLL.Common
 			num6 = ((currentMonth == 0) ? empVacationsBalance.POther.GetValueOrDefault() : empVacationsBalance.TOther.GetValueOrDefault());
 			if (num2 > 0)
 			{
-				num6 += empVacationsBalance.DueOther.GetValueOrDefault() / 30.0 * (double)num2;
+				num6 += empVacationsBalance.DueOther.GetValueOrDefault() / 30.0 * num2;
 			}
 			return Math.Round(num3 + num4 + num5 + num6, 3);
 		}
@@ -1105,7 +1105,7 @@ namespace BLL.Common
 				double annualByMonth = this.GetAnnualByMonth(currentMonth + 1, vacationDue);
 				double consumeAnnualByMonth = this.GetConsumeAnnualByMonth(currentMonth + 1, vacationDue);
 				double discountAnnualByMonth = this.GetDiscountAnnualByMonth(currentMonth + 1, vacationDue);
-				double num7 = annualByMonth / 30.0 * (double)num2;
+				double num7 = annualByMonth / 30.0 * num2;
 				num3 = num3 + num7 - consumeAnnualByMonth - discountAnnualByMonth;
 			}
 			vacationCollectCode = this.GetcBalanceCalcPeriod(2);
@@ -1123,7 +1123,7 @@ namespace BLL.Common
 				double dayoffByMonth = this.GetDayoffByMonth(currentMonth + 1, vacationDue);
 				double consumeDayoffByMonth = this.GetConsumeDayoffByMonth(currentMonth + 1, vacationDue);
 				double discountDayoffByMonth = this.GetDiscountDayoffByMonth(currentMonth + 1, vacationDue);
-				double num8 = dayoffByMonth / (double)CommonFunctions.GetMonthDays(currentMonth + 1) * (double)num2;
+				double num8 = dayoffByMonth / CommonFunctions.GetMonthDays(currentMonth + 1) * num2;
 				num4 = num4 + num8 - consumeDayoffByMonth - discountDayoffByMonth;
 			}
 			vacationCollectCode = this.GetcBalanceCalcPeriod(3);
@@ -1140,12 +1140,12 @@ namespace BLL.Common
 			{
 				if (num2 > 0)
 				{
-					num5 += (double)this.GetHolidayByMonthByStartAndEndPeriod(balanceDate);
+					num5 += this.GetHolidayByMonthByStartAndEndPeriod(balanceDate);
 				}
 			}
 			else if (num2 > 0)
 			{
-				num5 += (double)this.GetHolidayByMonth(balanceDate);
+				num5 += this.GetHolidayByMonth(balanceDate);
 			}
 			vacationCollectCode = this.GetcBalanceCalcPeriod(8);
 			this.GetCalcVacationMonthYear(vacationDateFrom, vacationDateFromHijri, vacationDateTo, vacationDateToHijri, vacationCollectCode, ref year, ref num, ref num2, ref balanceDate, ref currentMonth);
@@ -1162,7 +1162,7 @@ namespace BLL.Common
 				double fourthBalanceByMonth = this.GetFourthBalanceByMonth(currentMonth + 1, vacationDue);
 				double consumeFourthByMonth = this.GetConsumeFourthByMonth(currentMonth + 1, vacationDue);
 				double discountFourthByMonth = this.GetDiscountFourthByMonth(currentMonth + 1, vacationDue);
-				double num9 = fourthBalanceByMonth / 30.0 * (double)num2;
+				double num9 = fourthBalanceByMonth / 30.0 * num2;
 				num6 = num6 + num9 - consumeFourthByMonth - discountFourthByMonth;
 			}
 			return num3 + num4 + num5 + num6;
