@@ -50,8 +50,7 @@ namespace BLL.Common
                 { "AuthorityKind", authorityKind }
             };
             // Returns 0 when no active authority matches the location and kind.
-            var result= DapperDataLayer.Query<int>(ConnectionString, sql.ToString(), parameters).FirstOrDefault();
-            return result;
+            return DapperDataLayer.Query<int>(ConnectionString, sql.ToString(), parameters).FirstOrDefault();
         }
 
         /// <summary>
@@ -72,8 +71,7 @@ namespace BLL.Common
             };
 
             // Only history rows with IsVisible = 1 count as comments.
-            var result = DapperDataLayer.Query<bool>(ConnectionString, sql.ToString(), parameters).FirstOrDefault();
-            return result;
+            return DapperDataLayer.Query<bool>(ConnectionString, sql.ToString(), parameters).FirstOrDefault();
         }
 
 

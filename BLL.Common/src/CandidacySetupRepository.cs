@@ -72,8 +72,7 @@ namespace BLL.Common
             var Lst = _dbContext.CandidacySetups
                 .Include(p => p.CandidacySetupMonths)
                 .ToList();
-            var CandidacySetupModel = Mapper.Map<List<CandidacySetup>, List<CandidacySetupModel>>(Lst);
-            return CandidacySetupModel;
+            return Mapper.Map<List<CandidacySetup>, List<CandidacySetupModel>>(Lst);
         }
 
 
@@ -283,8 +282,7 @@ namespace BLL.Common
         public DateTime GetToDateFromCandidacySetup(int candidacySetupCode)
         {
             // When no setup has this code, FirstOrDefault gives DateTime.MinValue, not null.
-            DateTime toDate = _dbContext.CandidacySetups.Where(p => p.CandidacySetupCode == candidacySetupCode).Select(p => p.ToDate).FirstOrDefault();
-            return toDate;
+            return _dbContext.CandidacySetups.Where(p => p.CandidacySetupCode == candidacySetupCode).Select(p => p.ToDate).FirstOrDefault();
 
         }
         /// <summary>

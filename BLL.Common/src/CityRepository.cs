@@ -140,8 +140,7 @@ namespace BLL.Common
 
         public List<CityModel> GetCities()
         {
-            var lstCities = dbContext.Cities.Select(s => new CityModel { CityCode = s.CityCode, Name = s.Name, Arabic_Name = s.Arabic_Name }).ToList();
-            return lstCities;
+            return dbContext.Cities.Select(s => new CityModel { CityCode = s.CityCode, Name = s.Name, Arabic_Name = s.Arabic_Name }).ToList();
         }
 
         /// <summary>
@@ -150,8 +149,7 @@ namespace BLL.Common
         /// </summary>
         public List<CityModel> GetCitiesByCountry(int countryId)
         {
-            var lstCities = dbContext.Cities.Where(w => w.CountryCode == countryId).Select(s => new CityModel { CityCode = s.CityCode, Name = s.Name, Arabic_Name = s.Arabic_Name }).ToList();
-            return lstCities;
+            return dbContext.Cities.Where(w => w.CountryCode == countryId).Select(s => new CityModel { CityCode = s.CityCode, Name = s.Name, Arabic_Name = s.Arabic_Name }).ToList();
         }
         #region Validation
 

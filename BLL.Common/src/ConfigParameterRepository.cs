@@ -69,16 +69,14 @@ namespace BLL.Common
         {
             // Contains on the key list becomes an SQL IN clause; an empty list returns an empty
             // result, and keys with no row are simply missing from the result.
-            var lstConfigParameterModel = Mapper.Map<List<ConfigParameter>, List<ConfigParameterModel>>(_dbContext.ConfigParameters.Where(p => configKeys.Contains(p.ConfigKey)).ToList());
-            return lstConfigParameterModel;
+            return Mapper.Map<List<ConfigParameter>, List<ConfigParameterModel>>(_dbContext.ConfigParameters.Where(p => configKeys.Contains(p.ConfigKey)).ToList());
         }
 
         public ConfigParameterModel GetById(string configKey)
         {
             // Returns null when no row has the key (AutoMapper maps a null source to null) and
             // throws if the key is duplicated.
-            var lstConfigParameterModel = Mapper.Map<ConfigParameter, ConfigParameterModel>(_dbContext.ConfigParameters.SingleOrDefault(p => p.ConfigKey == configKey));
-            return lstConfigParameterModel;
+            return Mapper.Map<ConfigParameter, ConfigParameterModel>(_dbContext.ConfigParameters.SingleOrDefault(p => p.ConfigKey == configKey));
         }
 
         /// <summary>
@@ -88,13 +86,11 @@ namespace BLL.Common
         /// <returns></returns>
         public List<ConfigParameterModel> GetByCategory(int categoryId)
         {
-            var lstConfigParameterModel = Mapper.Map<List<ConfigParameter>, List<ConfigParameterModel>>(_dbContext.ConfigParameters.Where(p => p.ConfigCategoryCode == categoryId).OrderBy(p => p.OrderNo).ToList());
-            return lstConfigParameterModel;
+            return Mapper.Map<List<ConfigParameter>, List<ConfigParameterModel>>(_dbContext.ConfigParameters.Where(p => p.ConfigCategoryCode == categoryId).OrderBy(p => p.OrderNo).ToList());
         }
         public List<ConfigParameterModel> GetByRequestType(int requestTypeId)
         {
-            var lstConfigParameterModel = Mapper.Map<List<ConfigParameter>, List<ConfigParameterModel>>(_dbContext.ConfigParameters.Where(p => p.RequestTypeId == requestTypeId).OrderBy(p => p.OrderNo).ToList());
-            return lstConfigParameterModel;
+            return Mapper.Map<List<ConfigParameter>, List<ConfigParameterModel>>(_dbContext.ConfigParameters.Where(p => p.RequestTypeId == requestTypeId).OrderBy(p => p.OrderNo).ToList());
         }
 
 
@@ -166,32 +162,27 @@ namespace BLL.Common
         /// <returns></returns>
         public List<ConfigLookupModel> GetConfigLookups(string configKey)
         {
-            var lstConfigLookupModel = _dbContext.ConfigLookups.Where(p => p.ConfigKey == configKey).Select(s => new ConfigLookupModel { ConfigLookupCode = s.ConfigLookupCode, Name = s.Name, Arabic_Name = s.Arabic_Name }).ToList();
-            return lstConfigLookupModel;
+            return _dbContext.ConfigLookups.Where(p => p.ConfigKey == configKey).Select(s => new ConfigLookupModel { ConfigLookupCode = s.ConfigLookupCode, Name = s.Name, Arabic_Name = s.Arabic_Name }).ToList();
         }
         public ConfigLookupModel GetConfigLookupsNameByConfigLookupCode(int configKey)
         {
-            var lstConfigLookupModel = Mapper.Map<ConfigLookupModel>(_dbContext.ConfigLookups.Where(p => p.ConfigLookupCode == configKey).FirstOrDefault());
-            return lstConfigLookupModel;
+            return Mapper.Map<ConfigLookupModel>(_dbContext.ConfigLookups.Where(p => p.ConfigLookupCode == configKey).FirstOrDefault());
         }
 
         public List<int?> GetRequestTypeIdz()
         {
             // Category 20 is excluded here and is the only category in GetAcademicRequestTypeIdz,
             // so the two lists never share entries unless one request type spans both categories.
-            var lst = _dbContext.ConfigParameters.Where(p => p.RequestTypeId != null && p.RequestTypeId > 0 && p.ConfigCategoryCode!=20).Select(p => p.RequestTypeId).Distinct().ToList();
-            return lst;
+            return _dbContext.ConfigParameters.Where(p => p.RequestTypeId != null && p.RequestTypeId > 0 && p.ConfigCategoryCode!=20).Select(p => p.RequestTypeId).Distinct().ToList();
         }
         public List<int?> GetAcademicRequestTypeIdz()
         {
-            var lst = _dbContext.ConfigParameters.Where(p => p.RequestTypeId != null && p.RequestTypeId >0 && p.ConfigCategoryCode == 20).Select(p => p.RequestTypeId).Distinct().ToList();
-            return lst;
+            return _dbContext.ConfigParameters.Where(p => p.RequestTypeId != null && p.RequestTypeId >0 && p.ConfigCategoryCode == 20).Select(p => p.RequestTypeId).Distinct().ToList();
         }
 
         public List<ConfigParameterModel> GetAllConfigParameters()
         {
-            var lstConfigLookupModel = Mapper.Map<List<ConfigParameter>, List<ConfigParameterModel>>(_dbContext.ConfigParameters.ToList());
-            return lstConfigLookupModel;
+            return Mapper.Map<List<ConfigParameter>, List<ConfigParameterModel>>(_dbContext.ConfigParameters.ToList());
         }
 
         /// <param name="configCategoryCode"></param>
@@ -246,8 +237,7 @@ namespace BLL.Common
 
         public List<ConfigCategoryModel> GetConfigCategory()
         {
-            var lstConfigLookup = _dbContext.ConfigCategories.Select(s => new ConfigCategoryModel { ConfigCategoryCode = s.ConfigCategoryCode, Name = s.Name, Arabic_Name = s.Arabic_Name }).ToList();
-            return lstConfigLookup;
+            return _dbContext.ConfigCategories.Select(s => new ConfigCategoryModel { ConfigCategoryCode = s.ConfigCategoryCode, Name = s.Name, Arabic_Name = s.Arabic_Name }).ToList();
         }
         public int GetOrderNoByRequestType(int requestTypeId)
         {

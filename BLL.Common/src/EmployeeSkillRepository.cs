@@ -72,8 +72,7 @@ namespace BLL.Common
         public EmployeeSkillModel GetById(int id)
         {
             // Single throws when no row has this code, so callers must pass an existing id.
-            var model = Mapper.Map<EmployeesSkill, EmployeeSkillModel>(_dbContext.EmployeesSkills.Single(p => p.EmployeeSkillCode == id));
-            return model;
+            return Mapper.Map<EmployeesSkill, EmployeeSkillModel>(_dbContext.EmployeesSkills.Single(p => p.EmployeeSkillCode == id));
         }
 
         #endregion

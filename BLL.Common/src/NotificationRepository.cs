@@ -396,8 +396,7 @@ namespace BLL.Common
         }
         public List<int> GetNotificationCodeListByEntityCodeAndType(int entityCode, int notificationTypeCode)
         {
-            var resutl = dbContext.Notifications.Where(p => p.EntityCode == entityCode && p.NotificationTypeCode == notificationTypeCode).OrderByDescending(p => p.NotificationCode).Select(p => p.NotificationCode).ToList();
-            return resutl;
+            return dbContext.Notifications.Where(p => p.EntityCode == entityCode && p.NotificationTypeCode == notificationTypeCode).OrderByDescending(p => p.NotificationCode).Select(p => p.NotificationCode).ToList();
         }
         public int? GetNotificationCodeFromNotificationUsers(List<int> listNotificationCode, int userCode)
         {

@@ -69,8 +69,7 @@ namespace BLL.Common
                 {
                     // Returns the rows affected summed over the batch; a failing statement throws
                     // to the caller.
-                    var result = connection.Execute(query.ToString());
-                    return result;
+                    return connection.Execute(query.ToString());
                 }                                                 
             }
             catch (Exception)
@@ -96,8 +95,7 @@ namespace BLL.Common
 
                 using (IDbConnection connection = new SqlConnection(this.ConnectionString))
                 {
-                    var result = connection.Execute(query.ToString());
-                    return result;
+                    return connection.Execute(query.ToString());
                 }
             }
             catch (Exception)

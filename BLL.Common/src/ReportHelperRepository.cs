@@ -829,8 +829,7 @@ namespace BLL.Common
             var startDate = new DateTime(vacationToDate.Year, vacationToDate.Month, 1);
             using (IDbConnection db = new SqlConnection(CommonFunctions.GetConnectionStringByConfig()))
             {
-                var count = db.Query<double>("SELECT count( distinct(DayDate)) as count from dbo.HolidaysMap where [DayDate]<=@endDate and  [DayDate]>=@fromDate", new { endDate = vacationToDate.Date, fromDate = startDate.Date }).FirstOrDefault();
-                return count;
+                return db.Query<double>("SELECT count( distinct(DayDate)) as count from dbo.HolidaysMap where [DayDate]<=@endDate and  [DayDate]>=@fromDate", new { endDate = vacationToDate.Date, fromDate = startDate.Date }).FirstOrDefault();
             }
         }
 

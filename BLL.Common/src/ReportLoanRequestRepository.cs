@@ -385,8 +385,7 @@ namespace BLL.Common
                 }
 
             }
-            var model = res.Count > 0 ? res[0] : null;
-            return model;
+            return res.Count > 0 ? res[0] : null;
         }
 
         /// <summary>

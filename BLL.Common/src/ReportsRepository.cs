@@ -262,8 +262,7 @@ namespace BLL.Common
         /// <returns></returns>
         public List<ParameterModel> GetAllParameters()
         {
-            var result = AutoMapper.Mapper.Map<List<DAL.Common.Parameter>, List<ParameterModel>>(_dbContext.Parameters.ToList());            
-            return result;
+            return AutoMapper.Mapper.Map<List<DAL.Common.Parameter>, List<ParameterModel>>(_dbContext.Parameters.ToList());
         }
 
         /// <summary>
@@ -393,8 +392,7 @@ namespace BLL.Common
         /// <returns></returns>
         public List<LookupTableModel> GetAllLookupTable()
         {
-            var result = AutoMapper.Mapper.Map<List<DAL.Common.LookupTable>, List<LookupTableModel>>(_dbContext.LookupTables.ToList());
-            return result;
+            return AutoMapper.Mapper.Map<List<DAL.Common.LookupTable>, List<LookupTableModel>>(_dbContext.LookupTables.ToList());
         }
 
         /// <summary>
@@ -405,8 +403,7 @@ namespace BLL.Common
         {
             // Category 1 acts as shared: asking for it returns every table, and any other category
             // returns its own tables plus those of category 1.
-            var result = AutoMapper.Mapper.Map<List<DAL.Common.LookupTable>, List<LookupTableModel>>(_dbContext.LookupTables.WhereIf(categoryCode != 1, x => x.CategoryCode == categoryCode || x.CategoryCode == 1).ToList());
-            return result;
+            return AutoMapper.Mapper.Map<List<DAL.Common.LookupTable>, List<LookupTableModel>>(_dbContext.LookupTables.WhereIf(categoryCode != 1, x => x.CategoryCode == categoryCode || x.CategoryCode == 1).ToList());
         }
 
         /// <summary>

@@ -66,8 +66,7 @@ namespace BLL.Common
         /// <returns></returns>
         public List<string> GetUserSections(int securityUserCode, byte locationCode)
         {
-            var auserSections = this.dbContext.SecurityUserSections.Where(p => p.SecurityUserCode == securityUserCode).Where(p => p.LocationCode == locationCode).Select(p => p.SectionCode).ToList();
-            return auserSections;
+            return this.dbContext.SecurityUserSections.Where(p => p.SecurityUserCode == securityUserCode).Where(p => p.LocationCode == locationCode).Select(p => p.SectionCode).ToList();
         }
 
         /// <summary>
@@ -79,8 +78,7 @@ namespace BLL.Common
         /// <returns></returns>
         public List<SecurityUserEmployeeModel> GetSecurityUserEmployeesByUser(byte locationCode, int userCode)
         {
-            var userMapper = Mapper.Map<List<SecurityUserEmployee>, List<SecurityUserEmployeeModel>>(this.dbContext.SecurityUserEmployees.Where(p => p.LocationCode == locationCode && p.SecurityUserCode == userCode).ToList());
-            return userMapper;
+            return Mapper.Map<List<SecurityUserEmployee>, List<SecurityUserEmployeeModel>>(this.dbContext.SecurityUserEmployees.Where(p => p.LocationCode == locationCode && p.SecurityUserCode == userCode).ToList());
         }
         /// <summary>
         /// Get the SectionsModel for the specified section depending on UserId and LocationCode.
@@ -91,8 +89,7 @@ namespace BLL.Common
         /// <returns></returns>
         public List<SecurityUserSectionModel> GetSecurityUserSectionsByUser(byte locationCode, int userCode)
         {
-            var userMapper = Mapper.Map<List<SecurityUserSection>, List<SecurityUserSectionModel>>(this.dbContext.SecurityUserSections.Where(p => p.LocationCode == locationCode && p.SecurityUserCode == userCode).ToList());
-            return userMapper;
+            return Mapper.Map<List<SecurityUserSection>, List<SecurityUserSectionModel>>(this.dbContext.SecurityUserSections.Where(p => p.LocationCode == locationCode && p.SecurityUserCode == userCode).ToList());
         }
 
         /// <summary>
@@ -406,8 +403,7 @@ namespace BLL.Common
         {
             // This returns only the employees on which the user holds full option at this
             // location.
-            var empLst = this.dbContext.SecurityUserEmployees.Where(p => p.SecurityUserCode == userId && p.LocationCode == locationCode && p.FullOption).Select(p => p.EmployeeCode).ToList();
-            return empLst;
+            return this.dbContext.SecurityUserEmployees.Where(p => p.SecurityUserCode == userId && p.LocationCode == locationCode && p.FullOption).Select(p => p.EmployeeCode).ToList();
         }
 
         /// <summary>
@@ -417,8 +413,7 @@ namespace BLL.Common
         /// <returns></returns>
         public List<int> GetSecurityUserEmpCodes(int userCode)
         {
-            var empLst = this.dbContext.SecurityUserEmployees.Where(p => p.SecurityUserCode == userCode).Select(p => p.EmployeeCode).ToList();
-            return empLst;
+            return this.dbContext.SecurityUserEmployees.Where(p => p.SecurityUserCode == userCode).Select(p => p.EmployeeCode).ToList();
         }
 
         /// <summary>
@@ -430,8 +425,7 @@ namespace BLL.Common
         public bool CheckIfSecUserHaveEmployeeFullOption(int userCode, int employeeId)
         {
             // This check ignores location, so full option at any location counts.
-            var exists = this.dbContext.SecurityUserEmployees.Where(p => p.SecurityUserCode == userCode && p.EmployeeCode == employeeId && p.FullOption).Any();
-            return exists;
+            return this.dbContext.SecurityUserEmployees.Where(p => p.SecurityUserCode == userCode && p.EmployeeCode == employeeId && p.FullOption).Any();
         }
 
         /// <summary>
@@ -443,8 +437,7 @@ namespace BLL.Common
         {
             // FirstOrDefault returns 0 when the employee has no security user. If several users
             // share the employee, whichever the database returns first is used.
-            var secUserCode = this.dbContext.SecurityUsers.Where(p => p.EmployeeCode == empCode).Select(p => p.SecurityUserCode).FirstOrDefault();
-            return secUserCode;
+            return this.dbContext.SecurityUsers.Where(p => p.EmployeeCode == empCode).Select(p => p.SecurityUserCode).FirstOrDefault();
         }
     }
 }

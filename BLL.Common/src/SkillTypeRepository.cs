@@ -138,8 +138,7 @@ namespace BLL.Common
         /// </summary>
         public bool CheckIfUseInEmployeeSkill(int id)
         {
-            var result = _dbContext.EmployeesSkills.Any(p => p.SkillTypeCode == id);
-            return result;
+            return _dbContext.EmployeesSkills.Any(p => p.SkillTypeCode == id);
         }
     }
 }
