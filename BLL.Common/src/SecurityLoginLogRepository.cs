@@ -139,7 +139,7 @@ namespace BLL.Common
             {
                 // Takes each user's latest successful login only: status 1 and login type "Log
                 // In". Users with no such row are left out of the result.
-                SecurityLoginLogModel  dataItem = _dbContext.SecurityLoginLogs.Where(x => x.SecurityUserCode == item && x.Status == 1 && x.LoginType == "Log In").OrderByDescending(x => x.LoginDate).Select(p => new SecurityLoginLogModel
+                SecurityLoginLogModel  dataItem = _dbContext.SecurityLoginLogs.Where(x => x.SecurityUserCode == item && x.Status == (int)AuthenticationResultStatus.Succeeded && x.LoginType == "Log In").OrderByDescending(x => x.LoginDate).Select(p => new SecurityLoginLogModel
                     {
                         SecurityLoginLogCode = p.SecurityLoginLogCode,
                         SecurityUserCode = p.SecurityUserCode,

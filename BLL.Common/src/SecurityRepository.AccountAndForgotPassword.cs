@@ -262,7 +262,7 @@ namespace BLL.Common
             var secUserName = dbContext.SecurityUsers.Where(p => p.SecurityUserCode == id).Select(p => p.UserName).FirstOrDefault();
             // Takes the three most recent login logs with status 2 for this user name. The latest
             // and the oldest of the three are compared next.
-            var securityLoginLog = dbContext.SecurityLoginLogs.Where(p => p.UserName == secUserName && p.Status == 2).OrderByDescending(p => p.SecurityLoginLogCode).Take(3).ToList();
+            var securityLoginLog = dbContext.SecurityLoginLogs.Where(p => p.UserName == secUserName && p.Status == (int)AuthenticationResultStatus.Failed).OrderByDescending(p => p.SecurityLoginLogCode).Take(3).ToList();
             if (securityLoginLog.Count == 3)
             {
 
