@@ -59,18 +59,18 @@ namespace BLL.AdminComm
         }
         public int Add(AuthorityModel model)
         {
-            var det = Mapper.Map<AuthorityModel, AC_Authority>(model);
-            _dbContext.AC_Authority.Add(det);
+            var authority = Mapper.Map<AuthorityModel, AC_Authority>(model);
+            _dbContext.AC_Authority.Add(authority);
             OperationResult = _dbContext.SaveChanges();
             // The code is read after SaveChanges, when the generated key has been filled in.
-            return det.AuthorityCode;
+            return authority.AuthorityCode;
         }
         public void Edit(AuthorityModel model)
         {
             // Single throws when the authority no longer exists. SetValues copies properties whose
             // names match the entity's.
-            var divSetp = _dbContext.AC_Authority.Single(p => p.AuthorityCode == model.AuthorityCode);
-            _dbContext.Entry(divSetp).CurrentValues.SetValues(model);
+            var authority = _dbContext.AC_Authority.Single(p => p.AuthorityCode == model.AuthorityCode);
+            _dbContext.Entry(authority).CurrentValues.SetValues(model);
             OperationResult = _dbContext.SaveChanges();
             // SaveChanges returns 0 when no column actually changed; that still counts as a
             // successful edit, so callers reading OperationResult see 1 rather than 0.
@@ -80,8 +80,8 @@ namespace BLL.AdminComm
         {
             try
             {
-                var det = _dbContext.AC_Authority.Single(p => p.AuthorityCode == id);
-                _dbContext.AC_Authority.Remove(det);
+                var authority = _dbContext.AC_Authority.Single(p => p.AuthorityCode == id);
+                _dbContext.AC_Authority.Remove(authority);
                 OperationResult = _dbContext.SaveChanges();
             }
             catch
@@ -187,7 +187,7 @@ namespace BLL.AdminComm
 
         public List<AuthorityModel> GetUserAuthorities(int userCode,byte locationCode)
         {
-            var avi = _dbContext.SecurityUserAuthorities
+            var userAuthorities = _dbContext.SecurityUserAuthorities
                 .Where(p=> p.AC_Authority.IsActive)
                 .Where(p => p.SecurityUserCode == userCode)
                 .Where(p => p.AC_Authority.LocationCode == locationCode)
@@ -203,7 +203,7 @@ namespace BLL.AdminComm
                     }).ToList();
             // Codes are taken from the materialized list so the delegation query can turn Contains
             // into an IN clause.
-            var authorityCodeLst = avi.Select(p => p.AuthorityCode).ToList();
+            var authorityCodeLst = userAuthorities.Select(p => p.AuthorityCode).ToList();
             var date = DateTime.Now;
             // Lists authorities the user's own authorities delegate to, for delegations in status
             // Added whose FromDate..ToDate range covers today; times are cut off, so a delegation
@@ -230,10 +230,10 @@ namespace BLL.AdminComm
                        ExternalAuthoritySerial = s.ExternalAuthoritySerial,
                        IsDelegate = true
                    }).ToList();
-                avi.AddRange(authorities);
+                userAuthorities.AddRange(authorities);
             }
 
-            return avi;
+            return userAuthorities;
         }
 
         public List<AuthorityModel> GetAuthoritiesByIdz(List<int> srchAuthorities)

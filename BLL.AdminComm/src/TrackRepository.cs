@@ -91,28 +91,28 @@ namespace BLL.AdminComm
         public TrackModel GetById(int id)
         {
             // Single throws when no track has this code, so callers must pass an existing id.
-            var avi =
+            var track =
                 dbContext.AC_Track.Include(p => p.AC_TrackDetail.Select(s => s.UserType))
                     .Single(p => p.TrackCode == id);
             // AutoMapper fills the scalar fields; steps are added below so each one carries a user
             // type name in the current language.
-            var aviModel = Mapper.Map<AC_Track, TrackModel>(avi);
+            var trackModel = Mapper.Map<AC_Track, TrackModel>(track);
 
-            foreach (var t in avi.AC_TrackDetail)
+            foreach (var t in track.AC_TrackDetail)
             {
-                var cc = new TrackDetailModel
+                var detailModel = new TrackDetailModel
                 {
                     TrackCode = t.TrackCode,
                     StepNumber = t.StepNumber,
                     UserTypeCode = t.UserTypeCode,
                     UserTypeName = LanguageId == Languages.Arabic ? t.UserType.Arabic_Name : t.UserType.Name
                 };
-                aviModel.AC_TrackDetail.Add(cc);
+                trackModel.AC_TrackDetail.Add(detailModel);
             }
             // The caller uses this flag to know the track cannot be deleted while employees are
             // assigned to it.
-            aviModel.IsUsedInEmployeeTrack = dbContext.AC_EmployeeTrack.Any(p => p.TrackCode == aviModel.TrackCode);
-            return aviModel;
+            trackModel.IsUsedInEmployeeTrack = dbContext.AC_EmployeeTrack.Any(p => p.TrackCode == trackModel.TrackCode);
+            return trackModel;
         }
 
         public int Add(TrackModel model)
@@ -187,23 +187,23 @@ namespace BLL.AdminComm
         /// </summary>
         public TrackModel GetTrackById(int id)
         {
-            var avi =
+            var track =
                 dbContext.AC_Track.Include(p => p.AC_TrackDetail)
                     .Single(p => p.TrackCode == id);
-            var aviModel = Mapper.Map<AC_Track, TrackModel>(avi);
+            var trackModel = Mapper.Map<AC_Track, TrackModel>(track);
 
-            foreach (var t in avi.AC_TrackDetail)
+            foreach (var t in track.AC_TrackDetail)
             {
-                var cc = new TrackDetailModel
+                var detailModel = new TrackDetailModel
                 {
                     TrackDetailCode = t.TrackDetailCode,
                     TrackCode = t.TrackCode,
                     UserTypeCode = t.UserTypeCode,
                     StepNumber = t.StepNumber
                 };
-                aviModel.AC_TrackDetail.Add(cc);
+                trackModel.AC_TrackDetail.Add(detailModel);
             }
-            return aviModel;
+            return trackModel;
         }
         #endregion Methods
     }

@@ -41,8 +41,8 @@ namespace BLL.AdminComm
         {
             // A status below 3 counts as open; every matching row is loaded just to test the
             // count.
-            var possibleProvinces = dbContext.AC_TransactionEnquiry.Where(p => p.TransactionCode == transactionCode && p.Status < 3).ToList();
-            if (possibleProvinces.Count > 0)
+            var openEnquiries = dbContext.AC_TransactionEnquiry.Where(p => p.TransactionCode == transactionCode && p.Status < 3).ToList();
+            if (openEnquiries.Count > 0)
             {
                 return true;
             }

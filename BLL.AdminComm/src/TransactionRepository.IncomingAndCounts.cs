@@ -349,8 +349,8 @@ namespace BLL.AdminComm
             // Only the first of the user's authorities is passed to GetPendingTransaction, and a
             // null id becomes 0. With several authorities, the others are not used for the pending
             // set.
-            var authorityModel = search.MyAuthoritiesIdz.Select(p => p ?? 0).FirstOrDefault();
-            var lstPendingTransaction = dbContext.GetPendingTransaction(authorityModel).ToList();
+            var firstAuthorityCode = search.MyAuthoritiesIdz.Select(p => p ?? 0).FirstOrDefault();
+            var lstPendingTransaction = dbContext.GetPendingTransaction(firstAuthorityCode).ToList();
             // The location, status and year filters are applied first in SQL, then narrowed to the
             // codes the stored procedure reports as pending.
             return transactionModels.Count(p => lstPendingTransaction.Contains(p.TransactionCode));

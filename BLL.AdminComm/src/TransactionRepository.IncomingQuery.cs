@@ -90,7 +90,7 @@ namespace BLL.AdminComm
             // translated to SQL; imageTransactionCodes, transIdz and search.MyAuthoritiesIdz
             // become IN lists, and any expression added here must be one Entity Framework can
             // translate.
-            var zzz = transactions
+            var query = transactions
                                                .Include(p => p.AC_TransactionEnquiry)
                                                .WhereIf(!isForRelated, p => p.LocationCode == locationCode || p.AC_TransactionLocations.Select(s => s.LocationCode).Contains(locationCode))
                                                .Where(p => (search.SrchTransactionSerial == null || p.TransactionSerial == search.SrchTransactionSerial))
@@ -150,25 +150,25 @@ namespace BLL.AdminComm
             // These filters run after the projection and paging-independent ordering, so they work
             // on TransactionModel properties such as IsReceived.
             if (search.SrchIsReceived != null)
-                ApplyIsReceivedFilter(search.SrchIsReceived, ref zzz);
+                ApplyIsReceivedFilter(search.SrchIsReceived, ref query);
             if (search.SrchPendingOnAuthority != null)
             {
                 // The stored function result is materialised here and sent back as an IN list;
                 // ApprovedToEntity items are excluded even when the function still reports them
                 // pending.
                 var lstPendingTransaction = dbContext.GetPendingTransaction(search.SrchPendingOnAuthority).ToList();
-                zzz = zzz.Where(p => lstPendingTransaction.Contains(p.TransactionCode) && p.TransactionStatusCode != (int)TransactionTransactionStatus.ApprovedToEntity).AsQueryable();
+                query = query.Where(p => lstPendingTransaction.Contains(p.TransactionCode) && p.TransactionStatusCode != (int)TransactionTransactionStatus.ApprovedToEntity).AsQueryable();
             }
             // Overdue checks depend on the caller's time zone, so timeZoneInfo is passed through
             // rather than using UTC.
             if (search.SrchIsExceededDuration != null)
             {
-                ApplyIsExceededDurationFilter(search.SrchIsExceededDuration, ref zzz, timeZoneInfo);
+                ApplyIsExceededDurationFilter(search.SrchIsExceededDuration, ref query, timeZoneInfo);
             }
 
             // The query is not executed yet; callers page or count it, and each enumeration
             // re-runs the SQL.
-            return zzz;
+            return query;
         }
         #endregion IncomingTransactions
 

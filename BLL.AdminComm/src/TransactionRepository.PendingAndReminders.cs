@@ -34,10 +34,10 @@ namespace BLL.AdminComm {
                 // Only the newest history entry counts, so the authority it was last exported to
                 // is taken as the single pending one; a case with no history, or whose newest
                 // entry has no export authority, returns an empty list.
-                AC_TransactionHistory awt = dbContext.AC_TransactionHistory.Where(p => p.TransactionCode == transactionCode).OrderByDescending(p => p.TransactionHistoryCode).FirstOrDefault();
-                if (awt != null) {
-                    if (awt.AuthorityExportCode != null) {
-                        authCodes.Add(awt.AuthorityExportCode.GetValueOrDefault());
+                AC_TransactionHistory lastHistory = dbContext.AC_TransactionHistory.Where(p => p.TransactionCode == transactionCode).OrderByDescending(p => p.TransactionHistoryCode).FirstOrDefault();
+                if (lastHistory != null) {
+                    if (lastHistory.AuthorityExportCode != null) {
+                        authCodes.Add(lastHistory.AuthorityExportCode.GetValueOrDefault());
                     }
                 }
             } else {
@@ -61,7 +61,7 @@ namespace BLL.AdminComm {
                 // Unit and sector lookups below are keyed on the case's own location, never on the
                 // location of the replying authority.
                 byte locationCode = transaction.LocationCode;
-                AuthorityRepository authOld = new AuthorityRepository(ConnectionString, LanguageId);
+                AuthorityRepository authorityRepository = new AuthorityRepository(ConnectionString, LanguageId);
 
                 // الرأي الأصيل
                 if (transaction.TransactionStatusCode == 6) {
@@ -72,10 +72,10 @@ namespace BLL.AdminComm {
                     // Status 2 routes to the kind 2 authority of the case location, status 3 to
                     // the kind 1 authority; the status branches are checked before replies, so
                     // replies are ignored for these statuses.
-                    int unitCode = authOld.GetAuthorityByLocationAndKind(locationCode, 2);
+                    int unitCode = authorityRepository.GetAuthorityByLocationAndKind(locationCode, 2);
                     authCodes.Add(unitCode);
                 } else if (transaction.TransactionStatusCode == 3) {
-                    int sectorCode = authOld.GetAuthorityByLocationAndKind(locationCode, 1);
+                    int sectorCode = authorityRepository.GetAuthorityByLocationAndKind(locationCode, 1);
                     authCodes.Add(sectorCode);
                 } else if (transaction.TransactionReplies.Any()) {
                     // الرأي المرفق  ناقص من
@@ -91,7 +91,7 @@ namespace BLL.AdminComm {
                         // nothing, so it counts as answered.
                         if (tr != null) {
                             if (tr.ReplyStatusCode == 2) {
-                                int unitCode = authOld.GetAuthorityByLocationAndKind(locationCode, 2);
+                                int unitCode = authorityRepository.GetAuthorityByLocationAndKind(locationCode, 2);
                                 authCodes.Add(unitCode);
                             } else if (tr.ReplyStatusCode == 4 || tr.ReplyStatusCode == 7) {
                                 // supervisor
