@@ -34,14 +34,14 @@ namespace BLL.Personal
         /// </summary>
         public int Add(EmployeeGroupModel model)
         {
-            var objEmployee = Mapper.Map<EmployeeGroupModel, EmployeeGroup>(model);
+            var employeeGroup = Mapper.Map<EmployeeGroupModel, EmployeeGroup>(model);
             if (_dbContext.EmployeeGroups.Where(s => s.IsDefault == true).Count() > 0 && model.IsDefault == true)
             {
                 return OperationResult = -2;
             }
-            _dbContext.EmployeeGroups.Add(objEmployee);
+            _dbContext.EmployeeGroups.Add(employeeGroup);
             OperationResult = _dbContext.SaveChanges();
-            return objEmployee.EmployeeGroupCode;
+            return employeeGroup.EmployeeGroupCode;
         }
 
         /// <summary>

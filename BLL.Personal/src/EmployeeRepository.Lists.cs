@@ -102,12 +102,12 @@ namespace BLL.Personal
             List<int> authorityCodeList = dbContext.AC_SecurityUserExportAuthority.Where(x=>x.SecurityUserCode == userCode).Select(x=>x.AuthorityCode).ToList();
             // The location limit is applied only when locations are mandatory and a LocationCode
             // has been given. Otherwise authorities from every location count.
-            List<int> userAuthorityModel = dbContext.SecurityUserAuthorities.
+            List<int> securityUserCodes = dbContext.SecurityUserAuthorities.
                 Where(p => authorityCodeList.Contains(p.AuthorityCode)).WhereIf(_isLocationMandatory && employeeSearch.LocationCode.HasValue,
                    p => p.AC_Authority.LocationCode == employeeSearch.LocationCode).Select(p => p.SecurityUserCode).ToList();
             // EmployeeCode can be null here, and a user with no employee linked adds a null entry
             // that matches no row.
-            List<int?> empcodeList = dbContext.SecurityUsers.Where(p => userAuthorityModel.Contains(p.SecurityUserCode)).Select(p => p.EmployeeCode).ToList();
+            List<int?> empcodeList = dbContext.SecurityUsers.Where(p => securityUserCodes.Contains(p.SecurityUserCode)).Select(p => p.EmployeeCode).ToList();
 
             var result = _dbContext.Employees.Where(p=> empcodeList.Contains(p.EmployeeCode)).
             Where(p => string.IsNullOrEmpty(filter) || (p.EmployeeCode + " - " + p.Arabic_Name).ToLower().Contains(filter.ToLower())
