@@ -304,15 +304,15 @@ namespace BLL.AdminComm
                 AuthoritySerial = p.AuthoritySerial,
                 TransactionDate = p.TransactionDate,
                 Subject = p.Subject,
-                PriorityDegreeName = (int)this.LanguageId == (int)Languages.Arabic ? p.AC_PriorityDegree.Arabic_Name : p.AC_PriorityDegree.Name,
-                TransactionStatusName = (int)this.LanguageId == (int)Languages.Arabic ? p.AC_TransactionStatus.Arabic_Name : p.AC_TransactionStatus.Name,
+                PriorityDegreeName = this.LanguageId == Languages.Arabic ? p.AC_PriorityDegree.Arabic_Name : p.AC_PriorityDegree.Name,
+                TransactionStatusName = this.LanguageId == Languages.Arabic ? p.AC_TransactionStatus.Arabic_Name : p.AC_TransactionStatus.Name,
                 StatusColor = p.AC_TransactionStatus.StatusColor,
                 IsExternal = p.IsExternal,
                 PriorityDegree = new PriorityDegreeModel()
                 {
                     DegreeColor = p.AC_PriorityDegree.DegreeColor
                 },
-                AuthorityName = (int)this.LanguageId == (int)Languages.Arabic ? p.AC_AuthorityRelease.Arabic_Name : p.AC_AuthorityRelease.Name,
+                AuthorityName = this.LanguageId == Languages.Arabic ? p.AC_AuthorityRelease.Arabic_Name : p.AC_AuthorityRelease.Name,
                 LocationCode = p.LocationCode,
                 Comment = p.AC_TransactionNotes.OrderByDescending(o => o.TransactionNoteCode).Select(o => o.Note).FirstOrDefault()
             }).ToList();
@@ -562,7 +562,7 @@ namespace BLL.AdminComm
                 TransactionAuthorities = p.AC_TransactionAuthorities.Where(x => x.NeedReply).Select(x => new TransactionAuthorityModel
                 {
                     AuthorityCode = x.AuthorityCode,
-                    AuthorityName = (int)this.LanguageId == (int)Languages.Arabic ? x.AC_Authority.Arabic_Name : x.AC_Authority.Name
+                    AuthorityName = this.LanguageId == Languages.Arabic ? x.AC_Authority.Arabic_Name : x.AC_Authority.Name
                 }).ToList()
             });
             return transactions.ToList();

@@ -74,11 +74,11 @@ namespace BLL.AdminComm
             {
                 DelegationCode = p.DelegationCode,
                 AuthorityCode = p.AuthorityCode,
-                AuthorityName = (int)LanguageId == 1 ? p.AC_Authority.Arabic_Name : p.AC_Authority.Name,
-                DelegatedAuthorityName = (int)LanguageId == 1 ? p.AC_AuthorityDelegator.Arabic_Name : p.AC_AuthorityDelegator.Name,
+                AuthorityName = LanguageId == Languages.Arabic ? p.AC_Authority.Arabic_Name : p.AC_Authority.Name,
+                DelegatedAuthorityName = LanguageId == Languages.Arabic ? p.AC_AuthorityDelegator.Arabic_Name : p.AC_AuthorityDelegator.Name,
                 FromDate = p.FromDate,
                 ToDate = p.ToDate,
-                CreatorName = (int)LanguageId == 1 ? p.CreatorUser.Arabic_Name : p.CreatorUser.Name,
+                CreatorName = LanguageId == Languages.Arabic ? p.CreatorUser.Arabic_Name : p.CreatorUser.Name,
                 CreationDate = p.CreationDate
             }).ToList();
         } //GetAll
@@ -104,11 +104,11 @@ namespace BLL.AdminComm
                 {
                     DelegationCode = p.DelegationCode,
                     AuthorityCode = p.AuthorityCode,
-                    AuthorityName = (int)LanguageId == 1 ? p.AC_Authority.Arabic_Name : p.AC_Authority.Name,
-                    DelegatedAuthorityName = (int)LanguageId == 1 ? p.AC_AuthorityDelegator.Arabic_Name : p.AC_AuthorityDelegator.Name,
+                    AuthorityName = LanguageId == Languages.Arabic ? p.AC_Authority.Arabic_Name : p.AC_Authority.Name,
+                    DelegatedAuthorityName = LanguageId == Languages.Arabic ? p.AC_AuthorityDelegator.Arabic_Name : p.AC_AuthorityDelegator.Name,
                     FromDate = p.FromDate,
                     ToDate = p.ToDate,
-                    CreatorName = (int)LanguageId == 1 ? p.CreatorUser.Arabic_Name : p.CreatorUser.Name,
+                    CreatorName = LanguageId == Languages.Arabic ? p.CreatorUser.Arabic_Name : p.CreatorUser.Name,
                     CreationDate = p.CreationDate
                 }).ToPagingResult(pagingRequest);
         }
@@ -210,11 +210,11 @@ namespace BLL.AdminComm
                 {
                     DelegationCode = p.DelegationCode,
                     AuthorityCode = p.AuthorityCode,
-                    AuthorityName = p.AC_Authority.AuthoritySerial + "-" + ((int)LanguageId == 1 ? p.AC_Authority.Arabic_Name : p.AC_Authority.Name),
-                    DelegatedAuthorityName = p.AC_AuthorityDelegator.AuthoritySerial + "-" + ((int)LanguageId == 1 ? p.AC_AuthorityDelegator.Arabic_Name : p.AC_AuthorityDelegator.Name),
+                    AuthorityName = p.AC_Authority.AuthoritySerial + "-" + (LanguageId == Languages.Arabic ? p.AC_Authority.Arabic_Name : p.AC_Authority.Name),
+                    DelegatedAuthorityName = p.AC_AuthorityDelegator.AuthoritySerial + "-" + (LanguageId == Languages.Arabic ? p.AC_AuthorityDelegator.Arabic_Name : p.AC_AuthorityDelegator.Name),
                     FromDate = p.FromDate,
                     ToDate = p.ToDate,
-                    CreatorName = (int)LanguageId == 1 ? p.CreatorUser.Arabic_Name : p.CreatorUser.Name,
+                    CreatorName = LanguageId == Languages.Arabic ? p.CreatorUser.Arabic_Name : p.CreatorUser.Name,
                     CreationDate = p.CreationDate
                 }).ToList();
         } //GetAuthorityDelegation

@@ -181,13 +181,13 @@ namespace BLL.AdminComm
                     EmpTransactionCode = p.EmpTransactionCode,
                     TransactionDate = p.TransactionDate,
                     Subject = p.Subject.Length > 30 ? p.Subject.Substring(0, 30) + " ..." : p.Subject,
-                    PriorityDegreeName = (int)LanguageId == 1 ? p.AC_PriorityDegree.Arabic_Name : p.AC_PriorityDegree.Name,
+                    PriorityDegreeName = LanguageId == Languages.Arabic ? p.AC_PriorityDegree.Arabic_Name : p.AC_PriorityDegree.Name,
                     EmpTransactionStatusCode = p.EmpTransactionStatusCode,
-                    EmpTransactionStatusName = (int)LanguageId == 1 ? p.AC_EmpTransactionStatus.Arabic_Name : p.AC_EmpTransactionStatus.Name,
+                    EmpTransactionStatusName = LanguageId == Languages.Arabic ? p.AC_EmpTransactionStatus.Arabic_Name : p.AC_EmpTransactionStatus.Name,
                     StatusColor = p.AC_EmpTransactionStatus.StatusColor,
                     CreatedBy = p.CreatedBy,
-                    EmployeeName = p.Employee.EmployeeCode + " - " + ((int)LanguageId == 1 ? p.Employee.Arabic_Name : p.Employee.Name),
-                    TransactionTypeName = (int)LanguageId == 1 ? p.AC_TransactionType.Arabic_Name : p.AC_TransactionType.Name,
+                    EmployeeName = p.Employee.EmployeeCode + " - " + (LanguageId == Languages.Arabic ? p.Employee.Arabic_Name : p.Employee.Name),
+                    TransactionTypeName = LanguageId == Languages.Arabic ? p.AC_TransactionType.Arabic_Name : p.AC_TransactionType.Name,
                     RoutingType = p.RoutingType,
                     CanReferral = p.AC_EmpTransactionHistory.OrderByDescending(x=> x.ChangeDate).FirstOrDefault().ToUserCode == search.SrchUserCode,
                     IsTransferredToAdmins = p.IsTransferredToAdmins,
@@ -234,9 +234,9 @@ namespace BLL.AdminComm
                     EmpTransactionCode = p.EmpTransactionCode,
                     TransactionDate = p.TransactionDate,
                     TransactionDateHijri = p.TransactionDateHijri,
-                    EmployeeName = ((int)LanguageId == 1 ? p.Employee.Arabic_Name : p.Employee.Name),
-                    TransactionTypeName = (int)LanguageId == 1 ? p.AC_TransactionType.Arabic_Name : p.AC_TransactionType.Name,
-                    PriorityDegreeName = (int)LanguageId == 1 ? p.AC_PriorityDegree.Arabic_Name : p.AC_PriorityDegree.Name,
+                    EmployeeName = (LanguageId == Languages.Arabic ? p.Employee.Arabic_Name : p.Employee.Name),
+                    TransactionTypeName = LanguageId == Languages.Arabic ? p.AC_TransactionType.Arabic_Name : p.AC_TransactionType.Name,
+                    PriorityDegreeName = LanguageId == Languages.Arabic ? p.AC_PriorityDegree.Arabic_Name : p.AC_PriorityDegree.Name,
                     Subject = p.Subject,
                     Body = p.Body,
                     TransactionFiles = p.AC_EmpTransactionFile.Select(x => new EmpTransactionFileModel
@@ -245,26 +245,26 @@ namespace BLL.AdminComm
                         EmpTransactionCode = x.EmpTransactionCode,
                         FilePath = x.FilePath
                     }).ToList(),
-                    EmpTransactionStatusName = (int)LanguageId == 1 ? p.AC_EmpTransactionStatus.Arabic_Name : p.AC_EmpTransactionStatus.Name,
+                    EmpTransactionStatusName = LanguageId == Languages.Arabic ? p.AC_EmpTransactionStatus.Arabic_Name : p.AC_EmpTransactionStatus.Name,
                     CreationDate = p.CreationDate,
                     CreationDateHijri = p.CreationDateHijri,
-                    CreatedByName = (int)LanguageId == 1 ? p.SecurityUserCreate.Arabic_Name : p.SecurityUserCreate.Name,
+                    CreatedByName = LanguageId == Languages.Arabic ? p.SecurityUserCreate.Arabic_Name : p.SecurityUserCreate.Name,
                     ModificationDate = p.ModificationDate,
                     ModificationDateHijri = p.ModificationDateHijri,
-                    ModifiedByName = (int)LanguageId == 1 ? p.SecurityUserModify.Arabic_Name : p.SecurityUserModify.Name,
+                    ModifiedByName = LanguageId == Languages.Arabic ? p.SecurityUserModify.Arabic_Name : p.SecurityUserModify.Name,
                     TransactionHistories = p.AC_EmpTransactionHistory.Select(x => new EmpTransactionHistoryModel
                     {
-                        EmpTransactionStatusName = (int)LanguageId == 1 ? x.AC_EmpTransactionStatus.Arabic_Name : x.AC_EmpTransactionStatus.Name,
+                        EmpTransactionStatusName = LanguageId == Languages.Arabic ? x.AC_EmpTransactionStatus.Arabic_Name : x.AC_EmpTransactionStatus.Name,
                         ChangeDate = x.ChangeDate,
-                        FromUserName = (int)LanguageId == 1 ? x.SecurityUserFrom.Arabic_Name : x.SecurityUserFrom.Name,
-                        ToUserName = (int)LanguageId == 1 ? x.SecurityUserTo.Arabic_Name : x.SecurityUserTo.Name,
+                        FromUserName = LanguageId == Languages.Arabic ? x.SecurityUserFrom.Arabic_Name : x.SecurityUserFrom.Name,
+                        ToUserName = LanguageId == Languages.Arabic ? x.SecurityUserTo.Arabic_Name : x.SecurityUserTo.Name,
                         Comment = x.Comment,
                         IsRecieved = x.IsRecieved,
                         ReceivingDate = x.ReceivingDate
                     }).ToList(),
                     RoutingType = p.RoutingType,
-                    TrackName = (int)LanguageId == 1 ? p.AC_Track.Arabic_Name : p.AC_Track.Name,
-                    UserTypeName = (int)LanguageId == 1 ? p.UserType.Arabic_Name : p.UserType.Name,
+                    TrackName = LanguageId == Languages.Arabic ? p.AC_Track.Arabic_Name : p.AC_Track.Name,
+                    UserTypeName = LanguageId == Languages.Arabic ? p.UserType.Arabic_Name : p.UserType.Name,
                     TrackCode = p.TrackCode,
                     UserTypeCode = p.UserTypeCode,
                 }).Single();
@@ -278,9 +278,9 @@ namespace BLL.AdminComm
                 {
                     TransactionDate = p.TransactionDate,
                     Subject = p.Subject,
-                    PriorityDegreeName = (int)LanguageId == 1 ? p.AC_PriorityDegree.Arabic_Name : p.AC_PriorityDegree.Name,
-                    TransactionTypeName = (int)LanguageId == 1 ? p.AC_TransactionType.Arabic_Name : p.AC_TransactionType.Name,
-                    EmployeeName = (int)LanguageId == 1 ? p.Employee.Arabic_Name : p.Employee.Name,
+                    PriorityDegreeName = LanguageId == Languages.Arabic ? p.AC_PriorityDegree.Arabic_Name : p.AC_PriorityDegree.Name,
+                    TransactionTypeName = LanguageId == Languages.Arabic ? p.AC_TransactionType.Arabic_Name : p.AC_TransactionType.Name,
+                    EmployeeName = LanguageId == Languages.Arabic ? p.Employee.Arabic_Name : p.Employee.Name,
                     EmpTransactionCode = p.EmpTransactionCode,
                     TrackCode = p.TrackCode,
                     EmployeeCode = p.EmployeeCode,
@@ -297,9 +297,9 @@ namespace BLL.AdminComm
                 EmpTransactionHistoryCode = x.EmpTransactionHistoryCode,
                 ChangeDate = x.ChangeDate,
                 Comment = x.Comment,
-                FromUserName = (int)LanguageId == 1 ? x.SecurityUserFrom.Arabic_Name : x.SecurityUserFrom.Name,
-                ToUserName = (int)LanguageId == 1 ? x.SecurityUserTo.Arabic_Name : x.SecurityUserTo.Name,
-                EmpTransactionStatusName = (int)LanguageId == 1 ? x.AC_EmpTransactionStatus.Arabic_Name : x.AC_EmpTransactionStatus.Name
+                FromUserName = LanguageId == Languages.Arabic ? x.SecurityUserFrom.Arabic_Name : x.SecurityUserFrom.Name,
+                ToUserName = LanguageId == Languages.Arabic ? x.SecurityUserTo.Arabic_Name : x.SecurityUserTo.Name,
+                EmpTransactionStatusName = LanguageId == Languages.Arabic ? x.AC_EmpTransactionStatus.Arabic_Name : x.AC_EmpTransactionStatus.Name
             }).ToList();
         }
         
@@ -403,7 +403,7 @@ namespace BLL.AdminComm
             return dbContext.AC_TrackDetail.Where(p => p.TrackCode == empTransaction.TrackCode && p.StepNumber < currentStep).Select(p => new TrackDetailModel
             {
                 UserTypeCode = p.UserTypeCode,
-                UserTypeName = (int)LanguageId == 1 ? p.UserType.Arabic_Name : p.UserType.Name,
+                UserTypeName = LanguageId == Languages.Arabic ? p.UserType.Arabic_Name : p.UserType.Name,
             }).ToList();
         }
 
@@ -530,9 +530,9 @@ namespace BLL.AdminComm
                     EmpTransactionCode = p.EmpTransactionCode,
                     TransactionDate = p.TransactionDate,
                     Subject = p.Subject.Length > 30 ? p.Subject.Substring(0, 30) + " ..." : p.Subject,
-                    PriorityDegreeName = (int)LanguageId == 1 ? p.AC_PriorityDegree.Arabic_Name : p.AC_PriorityDegree.Name,
-                    EmployeeName = p.Employee.EmployeeCode + " - " + ((int)LanguageId == 1 ? p.Employee.Arabic_Name : p.Employee.Name),
-                    TransactionTypeName = (int)LanguageId == 1 ? p.AC_TransactionType.Arabic_Name : p.AC_TransactionType.Name,
+                    PriorityDegreeName = LanguageId == Languages.Arabic ? p.AC_PriorityDegree.Arabic_Name : p.AC_PriorityDegree.Name,
+                    EmployeeName = p.Employee.EmployeeCode + " - " + (LanguageId == Languages.Arabic ? p.Employee.Arabic_Name : p.Employee.Name),
+                    TransactionTypeName = LanguageId == Languages.Arabic ? p.AC_TransactionType.Arabic_Name : p.AC_TransactionType.Name,
                     RoutingType = p.RoutingType,
                     PriorityDegreeColor = p.AC_PriorityDegree.DegreeColor
                 })
@@ -547,10 +547,10 @@ namespace BLL.AdminComm
             return dbContext.AC_EmpTransactionHistory.Where(p => p.EmpTransactionCode == id)
                 .Select(x => new EmpTransactionHistoryModel
                 {
-                    EmpTransactionStatusName = (int)LanguageId == 1 ? x.AC_EmpTransactionStatus.Arabic_Name : x.AC_EmpTransactionStatus.Name,
+                    EmpTransactionStatusName = LanguageId == Languages.Arabic ? x.AC_EmpTransactionStatus.Arabic_Name : x.AC_EmpTransactionStatus.Name,
                     ChangeDate = x.ChangeDate,
-                    FromUserName = (int)LanguageId == 1 ? x.SecurityUserFrom.Arabic_Name : x.SecurityUserFrom.Name,
-                    ToUserName = (int)LanguageId == 1 ? x.SecurityUserTo.Arabic_Name : x.SecurityUserTo.Name,
+                    FromUserName = LanguageId == Languages.Arabic ? x.SecurityUserFrom.Arabic_Name : x.SecurityUserFrom.Name,
+                    ToUserName = LanguageId == Languages.Arabic ? x.SecurityUserTo.Arabic_Name : x.SecurityUserTo.Name,
                     Comment = x.Comment,
                     IsRecieved = x.IsRecieved,
                     ReceivingDate = x.ReceivingDate

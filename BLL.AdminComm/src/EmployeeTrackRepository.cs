@@ -160,7 +160,7 @@ namespace BLL.AdminComm
                 TrackCode = s.TrackCode,
                 TrackName = LanguageId == Languages.Arabic ? s.AC_Track.Arabic_Name : s.AC_Track.Name,
                 SectionCode = s.Employee.SectionCode,
-                SectionName = (int)LanguageId == 1 ? s.Employee.Section.Arabic_Name : s.Employee.Section.Name,
+                SectionName = LanguageId == Languages.Arabic ? s.Employee.Section.Arabic_Name : s.Employee.Section.Name,
             });
             return dbModel.ToPagingResult(pagingRequest);
         }

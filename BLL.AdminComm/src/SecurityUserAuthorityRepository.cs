@@ -62,7 +62,7 @@ namespace BLL.AdminComm
             {
                 // LanguageId 1 selects the Arabic name. Any other value selects the Latin name.
                 // Email falls back to the linked employee's address when the user has none.
-                Name = (int)LanguageId == 1 ? p.SecurityUser.Arabic_Name : p.SecurityUser.Name,
+                Name = LanguageId == Languages.Arabic ? p.SecurityUser.Arabic_Name : p.SecurityUser.Name,
                 Email= p.SecurityUser.Email ?? p.SecurityUser.Employee.EMail,
                 RecieveEmailNotifications = p.SecurityUser.RecieveEmailNotifications,
                 SecurityUserCode = (int)p.SecurityUser.SecurityUserCode
@@ -108,7 +108,7 @@ namespace BLL.AdminComm
                                   where p.SecurityUser.IsActive
                                   select new SecurityUserModel()
                                   {
-                                      Name = (int)LanguageId == 1 ? p.SecurityUser.Arabic_Name : p.SecurityUser.Name,
+                                      Name = LanguageId == Languages.Arabic ? p.SecurityUser.Arabic_Name : p.SecurityUser.Name,
                                       Email = p.SecurityUser.Email??p.SecurityUser.Employee.EMail,
                                       RecieveEmailNotifications = p.SecurityUser.RecieveEmailNotifications,
                                       SecurityUserCode = (int)p.SecurityUser.SecurityUserCode
@@ -136,9 +136,9 @@ namespace BLL.AdminComm
 
                                                                      SecurityUserCode = p.SecurityUserCode,
 
-                                                                     AuthorityName = (int)LanguageId == 1 ? p.AC_Authority.Arabic_Name : p.AC_Authority.Name,
+                                                                     AuthorityName = LanguageId == Languages.Arabic ? p.AC_Authority.Arabic_Name : p.AC_Authority.Name,
 
-                                                                     UserFullName = (int)LanguageId == 1 ? p.SecurityUser.Arabic_Name : p.SecurityUser.Name,
+                                                                     UserFullName = LanguageId == Languages.Arabic ? p.SecurityUser.Arabic_Name : p.SecurityUser.Name,
 
                                                                      UserName = p.SecurityUser.UserName,
                                                                      AuthoritySerial = p.AC_Authority.AuthoritySerial,
@@ -164,7 +164,7 @@ namespace BLL.AdminComm
                 IsDefault = p.IsDefault,
                 StartDate = p.StartDate,
                 EndDate = p.EndDate,
-                AuthorityName = (int)LanguageId == 1 ? p.AC_Authority.Arabic_Name : p.AC_Authority.Name,
+                AuthorityName = LanguageId == Languages.Arabic ? p.AC_Authority.Arabic_Name : p.AC_Authority.Name,
                 NotificationSent = p.NotificationSent,
             }).Single();
         }
@@ -380,8 +380,8 @@ namespace BLL.AdminComm
                 AuthorityCode = p.AuthorityCode,
                 SecurityUserCode = p.SecurityUserCode,
 
-                AuthorityName = (int)LanguageId == 1 ? p.AC_Authority.Arabic_Name : p.AC_Authority.Name,
-                UserName = (int)LanguageId == 1 ? p.SecurityUser.Arabic_Name : p.SecurityUser.Name
+                AuthorityName = LanguageId == Languages.Arabic ? p.AC_Authority.Arabic_Name : p.AC_Authority.Name,
+                UserName = LanguageId == Languages.Arabic ? p.SecurityUser.Arabic_Name : p.SecurityUser.Name
             }).ToList();
         }
 

@@ -64,7 +64,7 @@ namespace BLL.AdminComm
                             Name = p.Name,
                             TransactionTypeCode = p.TransactionTypeCode,
                             TransactionTypeName =
-                                (int) LanguageId == 1
+                                LanguageId == Languages.Arabic
                                     ? p.AC_TransactionType.Arabic_Name
                                     : p.AC_TransactionType.Name
                         }).ToPagingResult(pagingRequest, 0);
@@ -82,7 +82,7 @@ namespace BLL.AdminComm
                             Name = p.Name,
                             TransactionTypeCode = p.TransactionTypeCode,
                             TransactionTypeName =
-                                (int) LanguageId == 1
+                                LanguageId == Languages.Arabic
                                     ? p.AC_TransactionType.Arabic_Name
                                     : p.AC_TransactionType.Name
                         }).ToList();

@@ -2,6 +2,7 @@ using AutoMapper;
 using BLL.Base;
 using DAL.AdminComm;
 using Models.AdminComm;
+using Models.Base;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -23,7 +24,7 @@ namespace BLL.AdminComm
                             TransactionEnquiryId = p.TransactionEnquiryId,
                             TransactionCode = p.TransactionCode,
                             AuthorityCode = p.AuthorityCode,
-                            AuthorityName = dbContext.AC_Authority.Where(x => x.AuthorityCode == p.AuthorityCode).Select(x => (int)LanguageId == 1 ? x.Arabic_Name : x.Name).FirstOrDefault(),
+                            AuthorityName = dbContext.AC_Authority.Where(x => x.AuthorityCode == p.AuthorityCode).Select(x => LanguageId == Languages.Arabic ? x.Arabic_Name : x.Name).FirstOrDefault(),
                             Content = p.Content,
                             Status = p.Status
 

@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Data.Entity;
 using Models.AdminComm;
+using Models.Base;
 using BLL.Base;
 using DAL.AdminComm;
 using Models.Common;
@@ -35,9 +36,9 @@ namespace BLL.AdminComm
                       PenaltyDepartmentCode = p.PenaltyDepartmentCode,
                       LastUserCode = dbContext.AC_TransactionEnquiryReply.Where(x => x.TransactionEnquiryId == p.TransactionEnquiryId).OrderByDescending(x => x.TransEnquiryReplyId).Select(x => x.UserCode).FirstOrDefault(),
                       AuthorityUserCode = p.AuthorityUserCode,
-                      AuthorityUserName = dbContext.SecurityUsers.Where(x => x.SecurityUserCode == p.AuthorityUserCode).Select(x => (int)LanguageId == 1 ? x.Arabic_Name : x.Name).FirstOrDefault(),
+                      AuthorityUserName = dbContext.SecurityUsers.Where(x => x.SecurityUserCode == p.AuthorityUserCode).Select(x => LanguageId == Languages.Arabic ? x.Arabic_Name : x.Name).FirstOrDefault(),
                       ReplyContent = p.ReplyContent,
-                      AuthorityName = dbContext.AC_Authority.Where(x => x.AuthorityCode == p.AuthorityCode).Select(x => (int)LanguageId == 1 ? x.Arabic_Name : x.Name).FirstOrDefault()
+                      AuthorityName = dbContext.AC_Authority.Where(x => x.AuthorityCode == p.AuthorityCode).Select(x => LanguageId == Languages.Arabic ? x.Arabic_Name : x.Name).FirstOrDefault()
                   });
             return data.ToPagingResult(pagingRequest);
         }

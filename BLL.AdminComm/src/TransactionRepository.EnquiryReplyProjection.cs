@@ -26,7 +26,7 @@ namespace BLL.AdminComm
             // enter the query as fixed values, so every status 3 or 5 row shows the same
             // authority: the first one of kind 2 at the search location.
             var currAuthAc = dbContext.AC_Authority.FirstOrDefault(x => x.AuthorityKind == 2 && x.LocationCode == search.LocationCode);
-            var currAuthAcName = currAuthAc == null ? string.Empty : currAuthAc.AuthorityCode + "-" + (((int)LanguageId == 1) ? currAuthAc.Arabic_Name : currAuthAc.Name);
+            var currAuthAcName = currAuthAc == null ? string.Empty : currAuthAc.AuthorityCode + "-" + ((LanguageId == Languages.Arabic) ? currAuthAc.Arabic_Name : currAuthAc.Name);
 
             // The projection is translated to SQL, and each lookup becomes a correlated subquery
             // per enquiry. When LanguageId is 1, Arabic_Name is chosen; otherwise Name is used.
@@ -52,9 +52,9 @@ namespace BLL.AdminComm
                                              select x.UserCode).FirstOrDefault(),
 
                              AuthorityUserCode = p.AuthorityUserCode,
-                             AuthorityUserName = dbContext.SecurityUsers.FirstOrDefault(x => x.SecurityUserCode == p.AuthorityUserCode).UserName + "-" + dbContext.SecurityUsers.Where(x => x.SecurityUserCode == p.AuthorityUserCode).Select(x => (int)LanguageId == 1 ? x.Arabic_Name : x.Name).FirstOrDefault(),
+                             AuthorityUserName = dbContext.SecurityUsers.FirstOrDefault(x => x.SecurityUserCode == p.AuthorityUserCode).UserName + "-" + dbContext.SecurityUsers.Where(x => x.SecurityUserCode == p.AuthorityUserCode).Select(x => LanguageId == Languages.Arabic ? x.Arabic_Name : x.Name).FirstOrDefault(),
                              ReplyContent = p.ReplyContent,
-                             AuthorityName = p.AuthorityCode + "-" + (from x in dbContext.AC_Authority where x.AuthorityCode == p.AuthorityCode select (int)LanguageId == 1 ? x.Arabic_Name : x.Name).FirstOrDefault(),
+                             AuthorityName = p.AuthorityCode + "-" + (from x in dbContext.AC_Authority where x.AuthorityCode == p.AuthorityCode select LanguageId == Languages.Arabic ? x.Arabic_Name : x.Name).FirstOrDefault(),
                              CeoReplyContent = (from x in dbContext.AC_TransactionEnquiryReply
                                                 where x.TransactionEnquiryId == p.TransactionEnquiryId && x.UserCode == CeoUserCode
                                                 orderby x.TransEnquiryReplyId descending
@@ -66,10 +66,10 @@ namespace BLL.AdminComm
                                                                  where x.TransactionEnquiryId == p.TransactionEnquiryId
                                                                  orderby x.TransEnquiryReplyId descending
                                                                  select x.UserCode).FirstOrDefault()
-                                    select (int)LanguageId == 1 ? w.Arabic_Name : w.Name).FirstOrDefault()
+                                    select LanguageId == Languages.Arabic ? w.Arabic_Name : w.Name).FirstOrDefault()
 
                                  : p.Status == 0
-                                     ? p.AuthorityCode + "-" + (from x in dbContext.AC_Authority where x.AuthorityCode == p.AuthorityCode select (int)LanguageId == 1 ? x.Arabic_Name : x.Name).FirstOrDefault()
+                                     ? p.AuthorityCode + "-" + (from x in dbContext.AC_Authority where x.AuthorityCode == p.AuthorityCode select LanguageId == Languages.Arabic ? x.Arabic_Name : x.Name).FirstOrDefault()
 
                                      : (p.Status == 3 || p.Status == 5)
                                          ? currAuthAcName

@@ -52,7 +52,7 @@ namespace BLL.AdminComm
                     Name = p.Name,
                     Arabic_Name = p.Arabic_Name,
                     EmailTemplateTypeCode = p.EmailTemplateTypeCode,
-                    EmailTemplateTypeName = (int)LanguageId == 1 ? p.EmailTemplateType.Arabic_Name : p.EmailTemplateType.Name,
+                    EmailTemplateTypeName = LanguageId == Languages.Arabic ? p.EmailTemplateType.Arabic_Name : p.EmailTemplateType.Name,
                     Body = p.Body
                 }).ToList();
         }
@@ -67,7 +67,7 @@ namespace BLL.AdminComm
                     Name = p.Name,
                     Arabic_Name = p.Arabic_Name,
                     EmailTemplateTypeCode = p.EmailTemplateTypeCode,
-                    EmailTemplateTypeName = (int)LanguageId == 1 ? p.EmailTemplateType.Arabic_Name : p.EmailTemplateType.Name,
+                    EmailTemplateTypeName = LanguageId == Languages.Arabic ? p.EmailTemplateType.Arabic_Name : p.EmailTemplateType.Name,
                     Body = p.Body
                 }).ToPagingResult(pagingRequest);
         }
@@ -82,9 +82,9 @@ namespace BLL.AdminComm
                 .Select(p => new Models.AdminComm.TransactionTemplateModel()
                 {
                     TransactionTemplateCode = p.TransactionTemplateCode,
-                    Name = (int)LanguageId == 1 ? p.Arabic_Name : p.Name,
+                    Name = LanguageId == Languages.Arabic ? p.Arabic_Name : p.Name,
                     EmailTemplateTypeCode = p.EmailTemplateTypeCode,
-                    EmailTemplateTypeName = (int)LanguageId == 1 ? p.EmailTemplateType.Arabic_Name : p.EmailTemplateType.Name,
+                    EmailTemplateTypeName = LanguageId == Languages.Arabic ? p.EmailTemplateType.Arabic_Name : p.EmailTemplateType.Name,
                     Body = p.Body
                 }).FirstOrDefault();
         }

@@ -1,6 +1,7 @@
 using BLL.Base;
 using DAL.Personal;
 using Models.Personal;
+using Models.Base;
 using System;
 using System.Linq;
 using System.Data.Entity;
@@ -42,7 +43,7 @@ namespace BLL.Personal
                 HiringDateHijri = s.HiringDateHijri,
                 ContractExpireDate = s.ContractExpireDate,
                 ContractDate = s.ContractDate,
-                ContractName = _dbContext.Contracts.Where(p => p.ContractCode == s.ContractCode).Select(p => (int)LanguageId == 1 ? p.Arabic_Name : p.Name).FirstOrDefault(),
+                ContractName = _dbContext.Contracts.Where(p => p.ContractCode == s.ContractCode).Select(p => LanguageId == Languages.Arabic ? p.Arabic_Name : p.Name).FirstOrDefault(),
 
                 LevelCode = s.LevelCode,
                 ContractCode = s.ContractCode,
@@ -54,17 +55,17 @@ namespace BLL.Personal
 
                 ManagerCode = _dbContext.EmployeesExtends.Where(e => e.EmployeeExtendCode == s.EmployeeCode).Select(e => e.ManagerCode).FirstOrDefault(),
 
-                LocationName = _dbContext.Locations.Where(p => p.LocationCode == s.LocationCode).Select(p => (int)LanguageId == 1 ? p.Arabic_Name : p.Name).FirstOrDefault(),
+                LocationName = _dbContext.Locations.Where(p => p.LocationCode == s.LocationCode).Select(p => LanguageId == Languages.Arabic ? p.Arabic_Name : p.Name).FirstOrDefault(),
 
-                LevelName = _dbContext.Levels.Where(p => p.LevelCode == s.LevelCode).Select(p => (int)LanguageId == 1 ? p.Arabic_Name : p.Name).FirstOrDefault(),
-                PositionName = _dbContext.Positions.Where(p => p.PositionCode == s.PositionCode).Select(p => (int)LanguageId == 1 ? p.Arabic_Name : p.Name).FirstOrDefault(),
-                NationalityName = (int)LanguageId == 1 ? _dbContext.Nationalities.FirstOrDefault(p => p.NationalityCode == s.NationalityCode).Arabic_Name : _dbContext.Nationalities.FirstOrDefault(p => p.NationalityCode == s.NationalityCode).Name,
+                LevelName = _dbContext.Levels.Where(p => p.LevelCode == s.LevelCode).Select(p => LanguageId == Languages.Arabic ? p.Arabic_Name : p.Name).FirstOrDefault(),
+                PositionName = _dbContext.Positions.Where(p => p.PositionCode == s.PositionCode).Select(p => LanguageId == Languages.Arabic ? p.Arabic_Name : p.Name).FirstOrDefault(),
+                NationalityName = LanguageId == Languages.Arabic ? _dbContext.Nationalities.FirstOrDefault(p => p.NationalityCode == s.NationalityCode).Arabic_Name : _dbContext.Nationalities.FirstOrDefault(p => p.NationalityCode == s.NationalityCode).Name,
 
-                DivisionName = _dbContext.Divisions.Where(p => p.DivisionCode == s.DivisionCode).Select(p => (int)LanguageId == 1 ? p.Arabic_Name : p.Name).FirstOrDefault(),
-                DepartmentName = _dbContext.Departments.Where(p => p.DepartmentCode == s.DepartmentCode).Select(p => (int)LanguageId == 1 ? p.Arabic_Name : p.Name).FirstOrDefault(),
-                SectionName = _dbContext.Sections.Where(p => p.SectionCode == s.SectionCode).Select(p => (int)LanguageId == 1 ? p.Arabic_Name : p.Name).FirstOrDefault(),
+                DivisionName = _dbContext.Divisions.Where(p => p.DivisionCode == s.DivisionCode).Select(p => LanguageId == Languages.Arabic ? p.Arabic_Name : p.Name).FirstOrDefault(),
+                DepartmentName = _dbContext.Departments.Where(p => p.DepartmentCode == s.DepartmentCode).Select(p => LanguageId == Languages.Arabic ? p.Arabic_Name : p.Name).FirstOrDefault(),
+                SectionName = _dbContext.Sections.Where(p => p.SectionCode == s.SectionCode).Select(p => LanguageId == Languages.Arabic ? p.Arabic_Name : p.Name).FirstOrDefault(),
 
-                ManagerSectionName = _dbContext.Sections.Where(p => p.SectionCode == s.SectionCode).Select(p => p.ManagerCode).Select(managerCode => _dbContext.Employees.Where(employee => employee.EmployeeCode == managerCode).Select(employee => (int)LanguageId == 1 ? (employee.EmployeeCode + "-" + employee.Arabic_Name) : (employee.EmployeeCode + "-" + employee.Name)).FirstOrDefault()).FirstOrDefault()
+                ManagerSectionName = _dbContext.Sections.Where(p => p.SectionCode == s.SectionCode).Select(p => p.ManagerCode).Select(managerCode => _dbContext.Employees.Where(employee => employee.EmployeeCode == managerCode).Select(employee => LanguageId == Languages.Arabic ? (employee.EmployeeCode + "-" + employee.Arabic_Name) : (employee.EmployeeCode + "-" + employee.Name)).FirstOrDefault()).FirstOrDefault()
 
 
             });

@@ -118,7 +118,7 @@ namespace BLL.Personal
                 {
                     // LanguageId is read into the query as a value, so the language choice is
                     // fixed when the query runs.
-                    Name = (int)LanguageId == 1 ? emp.Arabic_Name : emp.Name,
+                    Name = LanguageId == Languages.Arabic ? emp.Arabic_Name : emp.Name,
                     EmployeeCode = emp.EmployeeCode,
                     English_Name = emp.Name,
                     Arabic_Name = emp.Arabic_Name,
@@ -126,7 +126,7 @@ namespace BLL.Personal
                     BirthDate = emp.BirthDate,
                     HiringDate = emp.HiringDate,
                     HiringDateHijri = emp.HiringDateHijri,
-                    LocationName = (int)LanguageId == 1 ? emp.Location.Arabic_Name : emp.Location.Name,
+                    LocationName = LanguageId == Languages.Arabic ? emp.Location.Arabic_Name : emp.Location.Name,
                     SectionCode = emp.SectionCode,
                     DepartmentCode = emp.DepartmentCode,
                     DivisionCode = emp.DivisionCode,
