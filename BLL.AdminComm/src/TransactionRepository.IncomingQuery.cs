@@ -118,9 +118,9 @@ namespace BLL.AdminComm
                                                        p.AC_PriorityDegree.Name,
                                                    TransactionStatusCode = p.TransactionStatusCode,
                                                    TransactionStatusName = LanguageId == Languages.Arabic ? p.AC_TransactionStatus.Arabic_Name
-                                                                            + (p.AC_TransactionReplies.OrderByDescending(o => o.TransactionReplyCode).Any(f => f.TransactionCode == p.TransactionCode && f.ReplyStatusCode == 6) == true ? " -  مطلوب تعديل الرد" : string.Empty)
+                                                                            + (p.AC_TransactionReplies.OrderByDescending(o => o.TransactionReplyCode).Any(f => f.TransactionCode == p.TransactionCode && f.ReplyStatusCode == (int)ReplyStatusType.FollowReply) == true ? " -  مطلوب تعديل الرد" : string.Empty)
                                                                           : p.AC_TransactionStatus.Name
-                                                                            + (p.AC_TransactionReplies.OrderByDescending(o => o.TransactionReplyCode).Any(f => f.TransactionCode == p.TransactionCode && f.ReplyStatusCode == 6) == true ? " - Updating Reply  Requested " : string.Empty),
+                                                                            + (p.AC_TransactionReplies.OrderByDescending(o => o.TransactionReplyCode).Any(f => f.TransactionCode == p.TransactionCode && f.ReplyStatusCode == (int)ReplyStatusType.FollowReply) == true ? " - Updating Reply  Requested " : string.Empty),
                                                    StatusColor = p.AC_TransactionStatus.StatusColor,
                                                    CreatedBy = p.CreatedBy,
                                                    LocationCode = p.LocationCode,
