@@ -131,8 +131,7 @@ namespace BLL.AdminComm
             var model = dbContext.AC_Decision
                 .Include(p => p.AC_DecisionFile)
                 .Single(p => p.DecisionCode == id);
-            var map = Mapper.Map<AC_Decision, DecisionModel>(model);
-            return map;
+            return Mapper.Map<AC_Decision, DecisionModel>(model);
         }
 
         public DecisionModel GetDecisionDetail(int id)
@@ -373,8 +372,7 @@ namespace BLL.AdminComm
                 .Include(p => p.AC_DecisionAuthority)
                 .Include(p => p.DecisionLocations)
                 .Single(p => p.DecisionCode == id);
-            var map = Mapper.Map<AC_Decision, DecisionModel>(model);
-            return map;
+            return Mapper.Map<AC_Decision, DecisionModel>(model);
         }
 
         public List<DecisionModel> GetAll()

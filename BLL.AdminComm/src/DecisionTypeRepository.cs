@@ -109,16 +109,14 @@ namespace BLL.AdminComm
         /// </summary>
         public bool IsDecisionTypeSerialExist(int? decisionTypeCode, string decisionTypeSerial)
         {
-            var retVal = dbContext.AC_DecisionType.Any(p => p.DecisionTypeCode != decisionTypeCode && p.DecisionTypeSerial == decisionTypeSerial);
-            return retVal;
+            return dbContext.AC_DecisionType.Any(p => p.DecisionTypeCode != decisionTypeCode && p.DecisionTypeSerial == decisionTypeSerial);
         }
         /// <summary>
         /// Same rule as the serial check, applied to the English name.
         /// </summary>
         public bool IsEnglishNameAvailableExist(int? decisionTypeCode, string enName)
         {
-            var retVal = dbContext.AC_DecisionType.Any(p => p.DecisionTypeCode != decisionTypeCode && p.Name == enName);
-            return retVal;
+            return dbContext.AC_DecisionType.Any(p => p.DecisionTypeCode != decisionTypeCode && p.Name == enName);
         }
 
         /// <summary>
@@ -126,8 +124,7 @@ namespace BLL.AdminComm
         /// </summary>
         public bool IsArabicNameAvailableExist(int? decisionTypeCode, string arabicName)
         {
-            var retVal = dbContext.AC_DecisionType.Any(p => p.DecisionTypeCode != decisionTypeCode && p.Arabic_Name == arabicName);
-            return retVal;
+            return dbContext.AC_DecisionType.Any(p => p.DecisionTypeCode != decisionTypeCode && p.Arabic_Name == arabicName);
         }
 
         #endregion

@@ -27,8 +27,7 @@ namespace BLL.AdminComm
             // No authorities means nothing to show, so the query is skipped.
             if (!search.MyAuthoritiesIdz.Any())
                 return new List<TransactionModel>();
-            var transactions = GetIncomingTransactionsQueryable(search, timeZoneInfo, isForRelated, userAuthorityCode).ToList();
-            return transactions;
+            return GetIncomingTransactionsQueryable(search, timeZoneInfo, isForRelated, userAuthorityCode).ToList();
         } //End of GetIncomingTransactions
 
         /// <summary>

@@ -159,7 +159,7 @@ namespace BLL.AdminComm {
             var entities = lstTransactionCodes != null && lstTransactionCodes.Any() ? dbContext.AC_Transaction.Where(p => lstTransactionCodes.Contains(p.TransactionCode)) : dbContext.AC_Transaction;
             // Statuses 1 and 5 are excluded from notification processing; only authorities that
             // need a reply are projected, which is what the reminder checks run against.
-            var transactions = entities.Where(p => p.TransactionStatusCode != 1 && p.TransactionStatusCode != 5).Select(p => new TransactionModel {
+            return entities.Where(p => p.TransactionStatusCode != 1 && p.TransactionStatusCode != 5).Select(p => new TransactionModel {
                 TransactionCode = p.TransactionCode,
                 TransactionDate = p.TransactionDate,
                 TransactionStatusCode = p.TransactionStatusCode,
@@ -193,7 +193,6 @@ namespace BLL.AdminComm {
                     TransactionReminderTime = p.AC_PriorityDegree.TransactionReminderTime
                 }
             }).ToList();
-            return transactions;
         }
 
         /// <summary>
@@ -365,8 +364,7 @@ namespace BLL.AdminComm {
             transactionRelCodeList.AddRange(dbContext.AC_TransactionRelated.Where(p => p.TransactionRelatedCode == transactionCode).Select(p => p.TransactionCode).ToList());
             // Related cases are filtered from the incoming search, so a related case that this
             // search cannot see is left out.
-            List<TransactionModel> transaction = GetIncomingTransactions(search, timeZoneInfo, true, userAuthorityCode).Where(p => transactionRelCodeList.Contains(p.TransactionCode.GetValueOrDefault())).ToList();
-            return transaction;
+            return GetIncomingTransactions(search, timeZoneInfo, true, userAuthorityCode).Where(p => transactionRelCodeList.Contains(p.TransactionCode.GetValueOrDefault())).ToList();
         }
 
         /// <summary>

@@ -101,8 +101,7 @@ namespace BLL.AdminComm
                     PenaltyDepartmentCode = p.PenaltyDepartmentCode,
                     AuthorityName = dbContext.AC_Authority.Where(x => x.AuthorityCode == p.AuthorityCode).Select(x => (LanguageId == Languages.Arabic) ? x.Arabic_Name : x.Name).FirstOrDefault(),
                 });
-            var result = query.ToPagingResult(pagingRequest, 0);
-            return result;
+            return query.ToPagingResult(pagingRequest, 0);
         }
 
         #endregion

@@ -102,8 +102,7 @@ namespace BLL.Personal
                 // With no ORDER BY, FirstOrDefault takes whichever duplicate row comes first. It
                 // returns null when the code matches no employee. All values go in as parameters,
                 // and LanguageId is cast to int to match the SQL comparisons.
-                var model = cn.Query<EmployeeModel>(builder.ToString(), new { EmployeeId = employeeId, LanguageId = (int)LanguageId, DisplayEmployeeTitle = displayEmployeeTitle, Country = country }).FirstOrDefault();
-                return model;
+                return cn.Query<EmployeeModel>(builder.ToString(), new { EmployeeId = employeeId, LanguageId = (int)LanguageId, DisplayEmployeeTitle = displayEmployeeTitle, Country = country }).FirstOrDefault();
             }
         }
         /// <summary>

@@ -256,8 +256,7 @@ namespace BLL.Personal
 
                     toSql.AppendLine("WHERE Promotion.EmployeeCode=@EmployeeCode");
 
-                    var result = conn.Query<EmployeesPromotionsView>(toSql.ToString(), new { EmployeeCode = EmployeeCode }).ToList();
-                    return result;
+                    return conn.Query<EmployeesPromotionsView>(toSql.ToString(), new { EmployeeCode = EmployeeCode }).ToList();
                 }
             }
             catch (Exception)
@@ -284,8 +283,7 @@ namespace BLL.Personal
 
                     // At most one health card is returned; any extra rows are ignored. No card
                     // gives null, but an error gives an empty model, so callers must handle both.
-                    var result = conn.Query<HealthCardModel>(toSql.ToString(), new { EmployeeCode = EmployeeCode }).FirstOrDefault();
-                    return result;
+                    return conn.Query<HealthCardModel>(toSql.ToString(), new { EmployeeCode = EmployeeCode }).FirstOrDefault();
                 }
             }
             catch (Exception)
@@ -318,8 +316,7 @@ namespace BLL.Personal
 
                     // With no matching row this returns null. Only an exception returns an empty
                     // model.
-                    var result = conn.Query<ComprehensiveHealthInsuranceModel>(toSql.ToString(), new { EmployeeCode = EmployeeCode }).FirstOrDefault();
-                    return result;
+                    return conn.Query<ComprehensiveHealthInsuranceModel>(toSql.ToString(), new { EmployeeCode = EmployeeCode }).FirstOrDefault();
                 }
             }
             catch (Exception)
@@ -374,8 +371,7 @@ namespace BLL.Personal
                     }
                     toSql.AppendLine(" WHERE EmployeeEducation.EmployeeCode=@EmployeeCode");
 
-                    var result = conn.Query<EmployeesQualificationsView>(toSql.ToString(), new { EmployeeCode = EmployeeCode }).ToList();
-                    return result;
+                    return conn.Query<EmployeesQualificationsView>(toSql.ToString(), new { EmployeeCode = EmployeeCode }).ToList();
                 }
             }
             catch (Exception)
@@ -409,8 +405,7 @@ namespace BLL.Personal
                     if (timePermissionTypeCode.HasValue) toSql.AppendLine("and TimePermission.TimePermissionCode=@TimePermissionCode");
                     if (year.HasValue) toSql.AppendLine($" and  TimePermission.PYear=@year");
 
-                    var result = conn.Query<EmployeesPermissionsView>(toSql.ToString(), new { EmployeeCode = EmployeeCode, TimePermissionCode = timePermissionTypeCode, year = year }).ToList();
-                    return result;
+                    return conn.Query<EmployeesPermissionsView>(toSql.ToString(), new { EmployeeCode = EmployeeCode, TimePermissionCode = timePermissionTypeCode, year = year }).ToList();
                 }
             }
             catch (Exception)
