@@ -65,7 +65,7 @@ namespace BLL.AdminComm
                 Name = LanguageId == Languages.Arabic ? p.SecurityUser.Arabic_Name : p.SecurityUser.Name,
                 Email= p.SecurityUser.Email ?? p.SecurityUser.Employee.EMail,
                 RecieveEmailNotifications = p.SecurityUser.RecieveEmailNotifications,
-                SecurityUserCode = (int)p.SecurityUser.SecurityUserCode
+                SecurityUserCode = p.SecurityUser.SecurityUserCode
             }).ToList();
             return authorityUsers;
         }
@@ -111,7 +111,7 @@ namespace BLL.AdminComm
                                       Name = LanguageId == Languages.Arabic ? p.SecurityUser.Arabic_Name : p.SecurityUser.Name,
                                       Email = p.SecurityUser.Email??p.SecurityUser.Employee.EMail,
                                       RecieveEmailNotifications = p.SecurityUser.RecieveEmailNotifications,
-                                      SecurityUserCode = (int)p.SecurityUser.SecurityUserCode
+                                      SecurityUserCode = p.SecurityUser.SecurityUserCode
 
                                   }).ToList();
             return authorityUsers;
@@ -393,7 +393,7 @@ namespace BLL.AdminComm
             var locationUsers = _dbContext.SecurityUserLocations.Where(p => p.LocationCode == locationCode).Select(p => p.SecurityUserCode).AsQueryable();
             return _dbContext.SecurityUsers.Where(p => locationUsers.Contains(p.SecurityUserCode) && p.IsEditable).Select((s) => new SecurityUserModel()
             {
-                SecurityUserCode = (int)s.SecurityUserCode,
+                SecurityUserCode = s.SecurityUserCode,
                 Name = s.UserName + " - " + s.Name,
                 Arabic_Name = s.UserName + " - " + s.Arabic_Name
 
@@ -406,7 +406,7 @@ namespace BLL.AdminComm
             var locationUsers = _dbContext.SecurityUserLocations.Where(p => p.LocationCode == locationCode && p.SecurityUserCode == securityUserCode).Select(p => p.SecurityUserCode).AsQueryable();
             return _dbContext.SecurityUsers.Where(p => locationUsers.Contains(p.SecurityUserCode) && p.IsEditable).Select((s) => new SecurityUserModel()
             {
-                SecurityUserCode = (int)s.SecurityUserCode,
+                SecurityUserCode = s.SecurityUserCode,
                 Name = s.UserName + " - " + s.Name,
                 Arabic_Name = s.UserName + " - " + s.Arabic_Name
 
@@ -422,7 +422,7 @@ namespace BLL.AdminComm
             // editable user at the location.
             return _dbContext.SecurityUsers.Where(p => locationUsers.Contains(p.SecurityUserCode) && p.IsEditable && p.IsActive).Where(p => string.IsNullOrEmpty(filter) || ((p.UserName + " - " + p.Arabic_Name).ToLower().Contains(filter.ToLower())) || ((p.UserName + " - " + p.Name).Contains(filter.ToLower()))).Select((s) => new SecurityUserModel()
             {
-                SecurityUserCode = (int)s.SecurityUserCode,
+                SecurityUserCode = s.SecurityUserCode,
                 Name = s.UserName + " - " + s.Name,
                 Arabic_Name = s.UserName + " - " + s.Arabic_Name
 

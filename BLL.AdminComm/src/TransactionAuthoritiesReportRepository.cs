@@ -351,7 +351,7 @@ namespace BLL.AdminComm
                         // The byte cast means a location code above 255 would wrap and match
                         // another location in the Contains test.
                         cntMonthTransaction = transactions
-                                .Where(p => (p.TransactionLocations.Contains((byte)authLocation) || p.LocationCode == authLocation)).Where(p => p.TransactionDate >= dtMonthFromDate)
+                                .Where(p => (p.TransactionLocations.Contains(authLocation) || p.LocationCode == authLocation)).Where(p => p.TransactionDate >= dtMonthFromDate)
                                 .Where(p => p.TransactionDate < dtMonthToDate).Count();
                     }
                     else
@@ -650,7 +650,7 @@ namespace BLL.AdminComm
                     if (authKind == (byte)EntityEnums.AuthorityKind.User && srchACMode == (int)EntityEnums.ACMode.FurtherActions)
                     {
                         cntMonthTransaction = transactions
-                                .Where(p => (p.TransactionLocations.Contains((byte)authLocation) || p.LocationCode == authLocation)).Where(p => p.TransactionDate >= dtMonthFromDate)
+                                .Where(p => (p.TransactionLocations.Contains(authLocation) || p.LocationCode == authLocation)).Where(p => p.TransactionDate >= dtMonthFromDate)
                                 .Where(p => p.TransactionDate < dtMonthToDate).Count();
                     }
                     else

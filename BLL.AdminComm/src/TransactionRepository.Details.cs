@@ -191,7 +191,7 @@ namespace BLL.AdminComm
                 mode = dbContext.AC_Authority.First(p => search.MyAuthoritiesIdz.Contains(p.AuthorityCode)).AuthorityKind;
             else
             {
-                mode = (byte)3;
+                mode = 3;
             }
             IQueryable<AC_Transaction> transactions;
             if (mode == (byte)AuthorityKind.Registry)

@@ -73,7 +73,7 @@ namespace BLL.AdminComm
                 // image row; both code lists are merged, so a code may appear twice, which
                 // Contains tolerates. When isForRelated is true, no authority filter is applied
                 // and every linked transaction is taken.
-                List<int> transIdz = dbContext.AC_TransactionAuthority.WhereIf(!isForRelated, p => search.MyAuthoritiesIdz.Contains((int)p.AuthorityCode)).Select(p => p.TransactionCode).Distinct().ToList();
+                List<int> transIdz = dbContext.AC_TransactionAuthority.WhereIf(!isForRelated, p => search.MyAuthoritiesIdz.Contains(p.AuthorityCode)).Select(p => p.TransactionCode).Distinct().ToList();
                 imageTransactionCodes = dbContext.AC_TransactionAuthorityImage.WhereIf(!isForRelated, p => search.MyAuthoritiesIdz.Contains(p.AuthorityCode)).Select(p => p.TransactionCode).Distinct().ToList();
                 transIdz.AddRange(imageTransactionCodes);
 

@@ -101,7 +101,7 @@ namespace BLL.AdminComm
             .Where(p => search.SrchTransactionStatusCode == default(int?) || p.TransactionStatusCode == search.SrchTransactionStatusCode)
             .Where(p => search.SrchTransactionCategoryCode == default(int?) || p.TransactionCategoryCode == search.SrchTransactionCategoryCode)
             .Where(p => search.SrchIsExternal == default(int?) || p.IsExternal == isExternal)
-            .Where(p => search.SrchExportAuthorityCode == default(int?) || p.AC_TransactionAuthorities.Select(s => s.AuthorityCode).Contains((int)search.SrchExportAuthorityCode.Value))
+            .Where(p => search.SrchExportAuthorityCode == default(int?) || p.AC_TransactionAuthorities.Select(s => s.AuthorityCode).Contains(search.SrchExportAuthorityCode.Value))
             .Where(p => p.TransactionDate.Year == year || (p.TransactionDate.Year != year && p.TransactionStatusCode != 5))
              .Select(p => new TransactionModel()
              {
