@@ -1,74 +1,139 @@
-using Models.BasicData;
-using Models.Common;
-using Models.WorkFlow.Resources;
-using Models.WorkFlow.ApiDto;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using Models.Base;
+using Models.BasicData;
+using Models.Common;
+using Models.WorkFlow;
+using Models.WorkFlow.ApiDto;
 
 namespace Models.WorkFlow
 {
     /// <summary>
-    /// Maps to the dbo signature table keyed by the signature code; one row per approver step of an
-    /// air-ticket request.
+    /// Defines the class AirTicketRequestSignature .
+    /// This class for AirTicketRequestSignature model and contains all properities of AirTicketRequestSignature
     /// </summary>
     [Table("WF_AirTicketRequestSignature", Schema = "dbo")]
     [PrimaryKey("AirTicketRequestSignatureCode")]
-    public class AirTicketRequestSignatureModel: IAuditModel
+    [MasterTable("WF_AirTicketRequest", "dbo")]
+    [MasterTableForeignKey("AirTicketRequestCode")]
+    public class AirTicketRequestSignatureModel : IAuditModel
     {
-        public int AirTicketRequestSignatureCode { get; set; }
-        public int BranchId { get; set; }
-        public int AirTicketRequestCode { get; set; }
-        public int UserCode { get; set; }
-        public int StepNumber { get; set; }
         /// <summary>
-        /// Not nullable here, unlike the promotion signature, so an unset turn reads as 0.
+        /// Constructor of the class
         /// </summary>
-        public int Turn { get; set; }
-        public int Approved { get; set; }
-        [Display(ResourceType = typeof(AirTicketRequestRes), Name = "SignatureDateLabel")]
+        public AirTicketRequestSignatureModel()
+        {
+
+        }
+        public int AirTicketRequestSignatureCode { get; set; }
+
+        public int AirTicketRequestCode { get; set; }
+
+        public int UserCode { get; set; }
+
+        public int StepNumber { get; set; }
+
+        /// <summary>
+        /// Approval state is held as a byte rather than a bool, so more than two states can be
+        /// recorded.
+        /// </summary>
+        public byte Approved { get; set; }
+
         [DisplayFormat(ApplyFormatInEditMode = true, DataFormatString = "{0:yyyy-MM-dd}")]
         public DateTime? SignatureDate { get; set; }
-        [Display(ResourceType = typeof(Common.Resources.AuditLogRes), Name = "SignatureTimeLabel")]
+
         public string SignatureTime { get; set; }
-        [Display(ResourceType = typeof(AirTicketRequestRes), Name = "CommentLabel")]
-        [DataType(DataType.MultilineText)]
+
         public string SignatureComment { get; set; }
-        public string SignatureDateHijri { get; set; }
-        public int? OldUserCode { get; set; }
-        public int? ChangedBy { get; set; }
-        public DateTime? ChangeDate { get; set; }
-        public string SignatureCommentInverse { get; set; }
+
         /// <summary>
-        /// Computed from the inverse comment only, never stored; null or empty text means false.
+        /// Nullable, so a signature row may exist with no turn assigned yet.
         /// </summary>
-        public bool IsInverse
+        public int? Turn { get; set; }
+
+        public string SignatureDateHijri { get; set; }
+
+        public string UserName { get; set; }
+        public string ApprovalName { get; set; }
+
+        public int AirTicketConditionCode { get; set; }
+
+        /// <summary>
+        /// Read-only and not stored on this row; it is copied from the parent request when that
+        /// navigation is loaded, otherwise it falls back to the current local time, so an unloaded
+        /// navigation yields today instead of a real date.
+        /// </summary>
+        public DateTime TicketToDate
         {
             get
             {
-                if (string.IsNullOrEmpty(SignatureCommentInverse))
+                if (AirTicketRequestCodeNavigation != null)
                 {
-                    return false;
+                    // The local is assigned but never read; the getter's result comes only from
+                    // the following return.
+                    var xxx = AirTicketRequestCodeNavigation.TicketToDate;
+                    return AirTicketRequestCodeNavigation.TicketToDate;
                 }
-                else
-                {
-                    return true;
-                }
+                return DateTime.Now;
             }
         }
 
         /// <summary>
-        /// Display-only names and cost centre filled in for listing alongside the stored signature
-        /// fields.
+        /// Same fallback rule as TicketToDate: the parent request's value when the navigation is
+        /// loaded, otherwise DateTime.Now on every read.
         /// </summary>
-        public string EmployeeName { get; set; }
-        public string ApprovalName { get; set; }
-        public int? UserTypeCode { get; set; }
-        public string CostCenter { get; set; }
+        public DateTime TicketFromDate
+        {
+            get
+            {
+                if (AirTicketRequestCodeNavigation != null)
+                {
+                    var xxx = AirTicketRequestCodeNavigation.TicketFromDate;
+                    return AirTicketRequestCodeNavigation.TicketFromDate;
+                }
+                return DateTime.Now;
+            }
+        }
 
-        public virtual SecurityUserModel UserCodeNavigation { get; set; }
+        /// <summary>
+        /// Mirrors the parent request's creation date; without the navigation loaded each read
+        /// returns a fresh DateTime.Now, so two reads can differ.
+        /// </summary>
+        public DateTime CreationDate
+        {
+            get
+            {
+                if (AirTicketRequestCodeNavigation != null)
+                {
+                    var xxx = AirTicketRequestCodeNavigation.CreationDate;
+                    return AirTicketRequestCodeNavigation.CreationDate;
+                }
+                return DateTime.Now;
+            }
+        }
+
+        public SaveAirTicketModel ConsumedAirTicket { get; set; }
+
+        public decimal? AmountBalance { get; set; }
+
+        public decimal? AmountAgreement { get; set; }
+
+        public byte? PaymentPeriod { get; set; }
+
+        public short? PaymentYear { get; set; }
+        public int? OldUserCode { get; set; }
+        public int? ChangedBy { get; set; }
+        public DateTime? ChangeDate { get; set; }
+        public int? UserTypeCode { get; set; }
+        /// <summary>
+        /// The three date getters above depend on this navigation being populated before they are
+        /// read.
+        /// </summary>
         public virtual AirTicketRequestModel AirTicketRequestCodeNavigation { get; set; }
-        public virtual ApiRequestStatusModel WfRequestStatusCodeNavigation { get; set; }
+        public virtual SecurityUserModel UserCodeNavigation { get; set; }
+        public virtual ApiRequestStatusModel WfRequestStatus { get; set; }
+        public string SignatureCommentInverse { get; set; }
+        public string EmployeeName { get; set; }
     }
 }
