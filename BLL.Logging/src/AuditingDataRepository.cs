@@ -885,8 +885,7 @@ namespace BLL.Logging
         public AuditDataViewModel GetLog(Guid auditId)
         {
             // Returns null when no row has this id; only the value and type fields are filled.
-            var log =
-                this.dbContext.AuditDatas.Where(p => p.AuditID == auditId)
+            return this.dbContext.AuditDatas.Where(p => p.AuditID == auditId)
                     .Select(p => new AuditDataViewModel
                     {
                         OldValue = p.OldValue,
@@ -894,7 +893,6 @@ namespace BLL.Logging
                         AuditType = p.AuditType
                     })
                     .FirstOrDefault();
-            return log;
         }
     }
 }

@@ -48,8 +48,7 @@ namespace BLL.Logging
         {
             // Loads every stored entry into memory before mapping, so the cost grows with the full
             // table size.
-            var auditActions = Mapper.Map<List<ForeignerAuditAction>, List<ForeignerAuditActionModel>>(dbContext.ForeignerAuditActions.ToList());
-            return auditActions;
+            return Mapper.Map<List<ForeignerAuditAction>, List<ForeignerAuditActionModel>>(dbContext.ForeignerAuditActions.ToList());
         }
 
         public void AddAuditAction(ForeignerAuditActionModel model)

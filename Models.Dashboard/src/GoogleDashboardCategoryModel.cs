@@ -24,8 +24,7 @@ namespace Models.Dashboard
                 {
                     // Only charts whose package name equals "corechart", ignoring case, are listed
                     // as pie charts.
-                    var all = Charts.Where(p => p.PackageName.ToLower() == "corechart").ToList();
-                    return all;
+                    return Charts.Where(p => p.PackageName.ToLower() == "corechart").ToList();
                 }
                 else
                     return new List<DashboardChartModel>();
@@ -40,8 +39,7 @@ namespace Models.Dashboard
                 {
                     // Only charts whose package name equals "bar", ignoring case, are listed as
                     // bar charts.
-                    var all = Charts.Where(p => p.PackageName.ToLower() == "bar").ToList();
-                    return all;
+                    return Charts.Where(p => p.PackageName.ToLower() == "bar").ToList();
                 }
                 else
                     return new List<DashboardChartModel>();

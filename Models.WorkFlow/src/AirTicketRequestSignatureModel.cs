@@ -70,9 +70,6 @@ namespace Models.WorkFlow
             {
                 if (AirTicketRequestCodeNavigation != null)
                 {
-                    // The local is assigned but never read; the getter's result comes only from
-                    // the following return.
-                    var xxx = AirTicketRequestCodeNavigation.TicketToDate;
                     return AirTicketRequestCodeNavigation.TicketToDate;
                 }
                 return DateTime.Now;
@@ -89,7 +86,6 @@ namespace Models.WorkFlow
             {
                 if (AirTicketRequestCodeNavigation != null)
                 {
-                    var xxx = AirTicketRequestCodeNavigation.TicketFromDate;
                     return AirTicketRequestCodeNavigation.TicketFromDate;
                 }
                 return DateTime.Now;
@@ -106,7 +102,6 @@ namespace Models.WorkFlow
             {
                 if (AirTicketRequestCodeNavigation != null)
                 {
-                    var xxx = AirTicketRequestCodeNavigation.CreationDate;
                     return AirTicketRequestCodeNavigation.CreationDate;
                 }
                 return DateTime.Now;

@@ -173,9 +173,6 @@ namespace Models.WorkFlow
                 {
                     return DateTime.Now;
                 }
-                // The local is never read, and the value is fetched from the master again on the
-                // next line.
-                var x = WF_ChangeDayoffRequest.RequestDate;
                 return WF_ChangeDayoffRequest.RequestDate;
             }
         }

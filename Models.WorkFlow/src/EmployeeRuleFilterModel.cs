@@ -127,19 +127,7 @@ namespace Models.WorkFlow
 
                 // The byte is widened to int before comparing, so only 1 reads as true; any other
                 // value such as 2 or 255 becomes false.
-                var first = value;
-                object second;
-                if (!first.HasValue)
-                {
-                    second = null;
-                }
-                else
-                {
-                    var valueOrDefault = first.GetValueOrDefault();
-                    second = (int?)valueOrDefault;
-                }
-                var nullable = (int?)second;
-                IsActive = new bool?(nullable.GetValueOrDefault() == 1);
+                IsActive = value == 1;
             }
         }
 

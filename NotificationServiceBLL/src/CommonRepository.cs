@@ -211,8 +211,7 @@ namespace NotificationServiceBLL
         }
         public bool IsActive(int emailTempType)
         {
-            var result = GeTemplateType(emailTempType).IsActive;
-            return result;
+            return GeTemplateType(emailTempType).IsActive;
         }
         public int StratVacationBalance()
         {

@@ -853,7 +853,6 @@ namespace NotificationServiceBLL
         /// </summary>
         private Attachment GetSalarySlip(EmployeeModel employee, DataTable logo, EmailPaySlipModel model, string companyName)
         {
-            var SPLangCode = LanguageId == Languages.Arabic ? 1 : 2;
             StringBuilder querystr = new StringBuilder();
             querystr.Append($"select * from dbo.ResultNet{model.PYear} as ResultNet where EmployeeCode = {employee.EmployeeCode} and Period= {model.Period} ;");
             using (DataSet dsCheck = new DataSet())
