@@ -645,7 +645,7 @@ namespace NotificationServiceBLL
             // Precondition: the template needs a receiver detail with RecieverType 1, or
             // UserTypeCode throws on null. Manager receiver types fall through to per-employee
             // sending. Other types take the bundled path unless SMS is enabled.
-            var userTypeCode = emailTemplateType.EmailRecieverDetails.FirstOrDefault(w => w.RecieverType == 1).UserTypeCode;
+            var userTypeCode = emailTemplateType.EmailRecieverDetails.FirstOrDefault(w => w.RecieverType == (byte)EmailReceiverDetailType.To).UserTypeCode;
             switch (userTypeCode)
             {
                 case (byte)EmailRecieverType.EmployeeManager:

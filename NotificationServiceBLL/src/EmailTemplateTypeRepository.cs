@@ -179,7 +179,7 @@ namespace NotificationServiceBLL
 
         public List<EmailUserTypeModel> GetEmailUserTypes()
         {
-            return dbContext.EmailUserTypes.Where(p => p.UserTypeCode != 6).Select(s => new EmailUserTypeModel
+            return dbContext.EmailUserTypes.Where(p => p.UserTypeCode != (int)EmailRecieverType.EmployeeEx).Select(s => new EmailUserTypeModel
             {
                 UserTypeCode = s.UserTypeCode,
                 Name = (int)LanguageId == (int)Languages.Arabic ? s.Arabic_Name : s.Name

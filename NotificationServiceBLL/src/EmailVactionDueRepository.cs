@@ -89,9 +89,9 @@ namespace NotificationServiceBLL
                 PYear = p.PYear,
                 Period = p.Period,
                 ConPeriod = p.ConPeriod,
-                CreatedByName = (int)LanguageId == 1 ? p.CreatedByUser.Arabic_Name : p.CreatedByUser.Name,
+                CreatedByName = (int)LanguageId == (int)Languages.Arabic ? p.CreatedByUser.Arabic_Name : p.CreatedByUser.Name,
                 CreationDate = p.CreationDate,
-                ModifiedByName = (int)LanguageId == 1 ? p.ModifiedByUser.Arabic_Name : p.ModifiedByUser.Name,
+                ModifiedByName = (int)LanguageId == (int)Languages.Arabic ? p.ModifiedByUser.Arabic_Name : p.ModifiedByUser.Name,
                 ModificationDate = p.ModificationDate,
                 SectionCode = p.SectionCode,
                 Status = p.Status
@@ -126,7 +126,7 @@ namespace NotificationServiceBLL
                     EmailVactionDueDetailCode = p.EmailVactionDueDetailCode,
                     EmailVactionDueCode = p.EmailVactionDueCode,
                     EmployeeCode = p.EmployeeCode,
-                    EmployeeName = (int)LanguageId == 1 ? p.Employees.Arabic_Name : p.Employees.Name,
+                    EmployeeName = (int)LanguageId == (int)Languages.Arabic ? p.Employees.Arabic_Name : p.Employees.Name,
                     EMail = p.EMail,
                     IsSent = p.IsSent,
                     SentDate = p.SentDate,
@@ -177,7 +177,7 @@ namespace NotificationServiceBLL
                  .Select(p => new EmailVactionDueDetailModel
                  {
                      EmployeeCode = p.EmployeeCode,
-                     EmployeeName = (int)LanguageId == 1 ? p.Arabic_Name : p.Name,
+                     EmployeeName = (int)LanguageId == (int)Languages.Arabic ? p.Arabic_Name : p.Name,
                      EMail = p.EMail == "" ? p.EmailVactionDueDetail.FirstOrDefault(x => x.EmailVactionDueCode == emailVactionDueCode.Value).EMail : p.EMail,
                      IsSent = p.EmailVactionDueDetail.FirstOrDefault(x => x.EmailVactionDueCode == emailVactionDueCode.Value) == null ? false : p.EmailVactionDueDetail.FirstOrDefault(x => x.EmailVactionDueCode == emailVactionDueCode.Value).IsSent,
                      SentDate = p.EmailVactionDueDetail.FirstOrDefault(x => x.EmailVactionDueCode == emailVactionDueCode.Value).SentDate,
@@ -195,7 +195,7 @@ namespace NotificationServiceBLL
                      .Select(p => new EmailVactionDueDetailModel
                      {
                          EmployeeCode = p.EmployeeCode,
-                         EmployeeName = (int)LanguageId == 1 ? p.Arabic_Name : p.Name,
+                         EmployeeName = (int)LanguageId == (int)Languages.Arabic ? p.Arabic_Name : p.Name,
                          EMail = employeeGroup.EMail,
                          IsSent = false,
                          SentDate = null
@@ -226,7 +226,7 @@ namespace NotificationServiceBLL
                   .Select(p => new EmailVactionDueDetailModel
                   {
                       EmployeeCode = p.EmployeeCode,
-                      EmployeeName = (int)LanguageId == 1 ? p.Arabic_Name : p.Name,
+                      EmployeeName = (int)LanguageId == (int)Languages.Arabic ? p.Arabic_Name : p.Name,
                       EMail = p.EMail,
                       IsSent = false,
                       SentDate = null
@@ -272,7 +272,7 @@ namespace NotificationServiceBLL
             return dbContext.EmailMonths.Select(s => new EmailMonthModel
             {
                 EmailMonthCode = s.EmailMonthCode,
-                Name = (int)LanguageId == 1 ? s.Arabic_Name : s.Name
+                Name = (int)LanguageId == (int)Languages.Arabic ? s.Arabic_Name : s.Name
             }).ToList();
         }
 
@@ -487,7 +487,7 @@ namespace NotificationServiceBLL
             {
                 var query5 = "Select CompanyName from [dbo].[Company]";
                 // Takes the first CompanyName row, or null if the table is empty.
-                companyName = connection.Query<string>(query5, new { Languageid = (int)LanguageId == 1 ? 1 : 2 }).FirstOrDefault();
+                companyName = connection.Query<string>(query5, new { Languageid = (int)LanguageId == (int)Languages.Arabic ? 1 : 2 }).FirstOrDefault();
             }
             #endregion CompanyInfo
 
@@ -639,7 +639,7 @@ namespace NotificationServiceBLL
             using (IDbConnection connection = new SqlConnection(ConnectionString))
             {
                 var query5 = "Select CompanyName from [dbo].[Company]";
-                companyName = connection.Query<string>(query5, new { Languageid = (int)LanguageId == 1 ? 1 : 2 }).FirstOrDefault();
+                companyName = connection.Query<string>(query5, new { Languageid = (int)LanguageId == (int)Languages.Arabic ? 1 : 2 }).FirstOrDefault();
             }
 
             #endregion CompanyInfo
@@ -896,10 +896,10 @@ namespace NotificationServiceBLL
         private void FillAddressesList(List<MailAddress> toAddresses, EmailTemplateType emailTemplateType, int empCode, List<MailAddress> bccAddresses, List<MailAddress> ccAddresses)
         {
             CommonRepository commonRepository = new CommonRepository(ConnectionString, LanguageId);
-            toAddresses.AddRange(emailTemplateType.EmailRecieverDetails.Where(w => w.RecieverType == 1).Select(item => commonRepository.GeEmployeeReciever(item.UserTypeCode, empCode)).Where(employee => employee != null).Select(employee => new MailAddress(employee.EMail, employee.Arabic_Name)));
+            toAddresses.AddRange(emailTemplateType.EmailRecieverDetails.Where(w => w.RecieverType == (byte)EmailReceiverDetailType.To).Select(item => commonRepository.GeEmployeeReciever(item.UserTypeCode, empCode)).Where(employee => employee != null).Select(employee => new MailAddress(employee.EMail, employee.Arabic_Name)));
             // SpecifiedEmails is a comma-separated list. Each entry is used as both address and
             // display name, and a malformed entry makes MailAddress throw.
-            foreach (var item in emailTemplateType.EmailRecieverDetails.Where(w => w.RecieverType == 3))
+            foreach (var item in emailTemplateType.EmailRecieverDetails.Where(w => w.RecieverType == (byte)EmailReceiverDetailType.Bcc))
             {
                 var employee = commonRepository.GeEmployeeReciever(item.UserTypeCode, empCode);
                 if (employee != null)
@@ -912,7 +912,7 @@ namespace NotificationServiceBLL
                     bccAddresses.AddRange(emailsArray.Select(email => new MailAddress(email, email)));
                 }
             }
-            foreach (var item in emailTemplateType.EmailRecieverDetails.Where(w => w.RecieverType == 2))
+            foreach (var item in emailTemplateType.EmailRecieverDetails.Where(w => w.RecieverType == (byte)EmailReceiverDetailType.Cc))
             {
                 var employee = commonRepository.GeEmployeeReciever(item.UserTypeCode, empCode);
                 if (employee != null)

@@ -468,10 +468,7 @@ namespace NotificationServiceBLL
 
         public void BirthDay(DateTime checkDate)
         {
-            // The template is loaded by the literal type code 10, while the query below uses
-            // EmailTemplateTypes.BirthDay. Both must refer to the same type for the flag filter to
-            // work.
-            var emailTemplateType = commonRepository.GeTemplateType(10);
+            var emailTemplateType = commonRepository.GeTemplateType((int)EmailTemplateTypes.BirthDay);
 
             List<int> lstEmployeeCode;
             using (IDbConnection db = new SqlConnection(_connectionString))
@@ -494,9 +491,7 @@ namespace NotificationServiceBLL
 
         public void Resignations(DateTime checkDate)
         {
-            // The template is loaded by the literal type code 8, while the flag filter uses
-            // EmailTemplateTypes.Resignations.
-            var emailTemplateType = commonRepository.GeTemplateType(8);
+            var emailTemplateType = commonRepository.GeTemplateType((int)EmailTemplateTypes.Resignations);
 
             var currentDate = checkDate.Date;
             List<int> lstEmployeeCode;
@@ -514,9 +509,7 @@ namespace NotificationServiceBLL
 
         public void NewHire(DateTime checkDate)
         {
-            // The template is loaded by the literal type code 6, while the flag filter uses
-            // EmailTemplateTypes.NewHire.
-            var emailTemplateType = commonRepository.GeTemplateType(6);
+            var emailTemplateType = commonRepository.GeTemplateType((int)EmailTemplateTypes.NewHire);
 
             var currentDate = checkDate.Date;
             List<EmployeeModel> lstEmployee;

@@ -2,8 +2,7 @@ namespace NotificationServiceModels
 {
     /// <summary>
     /// Codes of the EmailTemplateType rows (EmailTemplateTypeCode, EmailNotificationFlag.NotificationTypeCode).
-    /// NewHire 6, Resignations 8 and BirthDay 10 are the codes NotificationRepository also loads by
-    /// number; 27 (vacation due) is read by number only.
+    /// 27 (vacation due) is read by number only.
     /// </summary>
     public enum EmailTemplateTypes
     {
