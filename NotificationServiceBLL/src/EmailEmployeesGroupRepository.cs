@@ -84,10 +84,10 @@ namespace NotificationServiceBLL
         /// <param name="model"></param>
         public Int32 Add(EmailEmployeesGroupModel model)
         {
-            var po = Mapper.Map<EmailEmployeesGroupModel, EmailEmployeesGroup>(model);
-            dbContext.EmailEmployeesGroup.Add(po);
+            var entity = Mapper.Map<EmailEmployeesGroupModel, EmailEmployeesGroup>(model);
+            dbContext.EmailEmployeesGroup.Add(entity);
             OperationResult = dbContext.SaveChanges();
-            return po.EmailEmployeesGroupId;
+            return entity.EmailEmployeesGroupId;
         }
 
         /// <summary>
@@ -97,14 +97,14 @@ namespace NotificationServiceBLL
         public void Edit(EmailEmployeesGroupModel model)
         {
 
-            var wqer = dbContext.EmailEmployeesGroup.Include(p => p.EmailEmployeesGroupDetails).Single(p => p.EmailEmployeesGroupId == model.EmailEmployeesGroupId);
-            dbContext.Entry(wqer).CurrentValues.SetValues(model);
+            var employeesGroup = dbContext.EmailEmployeesGroup.Include(p => p.EmailEmployeesGroupDetails).Single(p => p.EmailEmployeesGroupId == model.EmailEmployeesGroupId);
+            dbContext.Entry(employeesGroup).CurrentValues.SetValues(model);
 
-            dbContext.EmailEmployeesGroupDetails.RemoveRange(wqer.EmailEmployeesGroupDetails.Where(p => p.EmailEmployeeGroupId == model.EmailEmployeesGroupId));
+            dbContext.EmailEmployeesGroupDetails.RemoveRange(employeesGroup.EmailEmployeesGroupDetails.Where(p => p.EmailEmployeeGroupId == model.EmailEmployeesGroupId));
             foreach (var r in model.EmailEmployeesGroupDetails)
             {
                 var c = Mapper.Map<EmailEmployeesGroupDetailsModel, EmailEmployeesGroupDetails>(r);
-                wqer.EmailEmployeesGroupDetails.Add(c);
+                employeesGroup.EmailEmployeesGroupDetails.Add(c);
 
             }
 

@@ -905,7 +905,7 @@ namespace NotificationServiceBLL
                         // is added as the last table, named "Logo".
                         ds.Tables.Add(logo.Copy());
                         // CurrencyCode 0 selects 201.rpt; every other value selects 450.rpt.
-                        var currencyCode = employee.CurrencyCode == 0 ? "201.rpt" : "450.rpt";
+                        var reportFileName = employee.CurrencyCode == 0 ? "201.rpt" : "450.rpt";
                         var imageFilename = ConfigurationManager.AppSettings["imagePhysicalPath"].ToString() + ConfigurationManager.AppSettings["Database"] + ".png";                       
                         using (CrystalDecisions.CrystalReports.Engine.ReportDocument rd = new CrystalDecisions.CrystalReports.Engine.ReportDocument())
                         {
@@ -913,7 +913,7 @@ namespace NotificationServiceBLL
                             // name. ReportPath is concatenated directly, so it must end with a
                             // separator.
                             string reportPath =  ReportPath + ConfigurationManager.AppSettings["Database"] + "\\";
-                            rd.Load(System.IO.Path.Combine(reportPath,currencyCode));
+                            rd.Load(System.IO.Path.Combine(reportPath,reportFileName));
                             int SubReportCount = Convert.ToInt32(ConfigurationManager.AppSettings["SubreportNo"]);
                             // Subreport names come from the settings SubreportName1 to
                             // SubreportNameN, where N is SubreportNo; SubreportNo=2 reads
@@ -960,19 +960,19 @@ namespace NotificationServiceBLL
         private DataTable GetLogo(int locationCode)
         {
             // Create DataTable
-            DataTable dtICart = new DataTable("Logo");
+            DataTable dtLogo = new DataTable("Logo");
             try
             {
                 DataColumn dtCol;
                 dtCol = new DataColumn("ID");
-                dtICart.Columns.Add(dtCol);
+                dtLogo.Columns.Add(dtCol);
                 //Byte[] Logo column
                 dtCol = new DataColumn("Logo");
                 dtCol.DataType = System.Type.GetType("System.Byte[]");
                 dtCol.AllowDBNull = true;
-                dtICart.Columns.Add(dtCol);
-                DataRow dtRItem = dtICart.Rows.Add();
-                dtRItem.SetField<int>("ID", 1);
+                dtLogo.Columns.Add(dtCol);
+                DataRow rwLogo = dtLogo.Rows.Add();
+                rwLogo.SetField<int>("ID", 1);
                 string savedName = $"{ConfigurationManager.AppSettings["Database"]}_{locationCode}";
                 // The logo file is ImagePath + "{Database}_{locationCode}.png". If loading fails,
                 // the table still holds its one row with ID 1 and a null Logo.
@@ -981,12 +981,12 @@ namespace NotificationServiceBLL
                 MemoryStream ms = new MemoryStream();
                 img.Save(ms, ImageFormat.Png);
                 bytLogo = ms.GetBuffer();
-                dtRItem.SetField<byte[]>("Logo", bytLogo);
-                return dtICart;
+                rwLogo.SetField<byte[]>("Logo", bytLogo);
+                return dtLogo;
             }
             catch (Exception)
             {
-                return dtICart;
+                return dtLogo;
             }
         }
         /// <summary>
@@ -1004,16 +1004,16 @@ namespace NotificationServiceBLL
                 .Where(employee => employee != null)
                 .Select(employee => new MailAddress(employee.EMail, employee.Arabic_Name))
                 );
-            foreach (var toItem in emailTemplateType.EmailRecieverDetails.Where(w => w.RecieverType == (byte)EmailReceiverDetailType.Bcc))
+            foreach (var bccItem in emailTemplateType.EmailRecieverDetails.Where(w => w.RecieverType == (byte)EmailReceiverDetailType.Bcc))
             {
-                var employee = commonRepository.GeEmployeeReciever(toItem.UserTypeCode, empCode);
+                var employee = commonRepository.GeEmployeeReciever(bccItem.UserTypeCode, empCode);
                 if (employee != null)
                 {
                     bccAddresses.Add(new MailAddress(employee.EMail, employee.Arabic_Name));
                 }
-                if (!string.IsNullOrEmpty(toItem.SpecifiedEmails))
+                if (!string.IsNullOrEmpty(bccItem.SpecifiedEmails))
                 {
-                    string[] bccSpecifiedEmail = toItem.SpecifiedEmails.Split(',');
+                    string[] bccSpecifiedEmail = bccItem.SpecifiedEmails.Split(',');
                     // Comma-separated fixed addresses, each used as its own display name. A
                     // malformed entry makes MailAddress throw FormatException.
                     bccAddresses.AddRange(bccSpecifiedEmail.Select(email => new MailAddress(email, email)));

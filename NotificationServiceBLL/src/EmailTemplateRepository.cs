@@ -203,13 +203,13 @@ namespace NotificationServiceBLL
             // codes 12 and 15 for level 3.
             for (var i = 1; i < emailTemplateCodes.Count; i++)
             {
-                var emailTemplateModel = new EmailTemplateLevel
+                var emailTemplateLevel = new EmailTemplateLevel
                 {
                     LevelCode = levelCode,
                     EmailTemplateCode = Convert.ToInt32(emailTemplateCodes[i])
                 };
 
-                dbContext.EmailTemplateLevels.Add(emailTemplateModel);
+                dbContext.EmailTemplateLevels.Add(emailTemplateLevel);
             }
 
             OperationResult = dbContext.SaveChanges();

@@ -527,16 +527,16 @@ namespace NotificationServiceBLL
                 }
             }
 
-            var model1 = new VactionDueFields();
+            var fields = new VactionDueFields();
             // Period is not padded here. Period 6 shows as "6" in the body but as "06" in the
             // attachment file name.
-            model1.VactionDueMonth = string.Format("{0} - {1}", model.PYear, model.Period);
-            model1.EmployeeName = employeesGroup.GroupName;
-            model1.EmployeeArabicName = employeesGroup.GroupArabic_Name;
+            fields.VactionDueMonth = string.Format("{0} - {1}", model.PYear, model.Period);
+            fields.EmployeeName = employeesGroup.GroupName;
+            fields.EmployeeArabicName = employeesGroup.GroupArabic_Name;
             // The group mail is not for one employee, so the code is left empty.
-            model1.EmployeeCode = string.Empty;
+            fields.EmployeeCode = string.Empty;
 
-            var body = RazorParse(emailTemplate.Body, model1);
+            var body = RazorParse(emailTemplate.Body, fields);
             string reasonError = string.Empty;
 
 
@@ -661,13 +661,13 @@ namespace NotificationServiceBLL
                     // With no To address, no mail is sent and the detail row is left unchanged.
                     if (toAddresses.Count > 0)
                     {
-                        var model1 = new VactionDueFields();
-                        model1.VactionDueMonth = string.Format("{0} - {1}", model.PYear, model.Period);
-                        model1.EmployeeName = employee.Name;
-                        model1.EmployeeArabicName = employee.Arabic_Name;
-                        model1.EmployeeCode = employee.EmployeeCode.ToString();
+                        var fields = new VactionDueFields();
+                        fields.VactionDueMonth = string.Format("{0} - {1}", model.PYear, model.Period);
+                        fields.EmployeeName = employee.Name;
+                        fields.EmployeeArabicName = employee.Arabic_Name;
+                        fields.EmployeeCode = employee.EmployeeCode.ToString();
 
-                        var body = RazorParse(emailTemplate.Body, model1);
+                        var body = RazorParse(emailTemplate.Body, fields);
 
                         int locationCode;
                         using (IDbConnection connection = new SqlConnection(ConnectionString))

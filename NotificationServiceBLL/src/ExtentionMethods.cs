@@ -275,22 +275,23 @@ namespace NotificationServiceBLL
                 if (srcIndex > -1)
                 {
 
-                    // Skips the five characters of src=" so qoute1 lands on the first character of
-                    // the path. For <img src="a.jpg"> with 's' at 5, qoute1 is 10, the 'a'.
-                    var qoute1 = srcIndex + 5;
+                    // Skips the five characters of src=" so pathStartIndex lands on the first
+                    // character of the path. For <img src="a.jpg"> with 's' at 5, pathStartIndex is
+                    // 10, the 'a'.
+                    var pathStartIndex = srcIndex + 5;
 
-                    var qoute2 = body.IndexOf("\"", qoute1, StringComparison.OrdinalIgnoreCase);
+                    var pathEndIndex = body.IndexOf("\"", pathStartIndex, StringComparison.OrdinalIgnoreCase);
 
-                    if (qoute2 > -1)
+                    if (pathEndIndex > -1)
                     {
-                        var imagePath = body.Substring(qoute1, qoute2 - qoute1);
+                        var imagePath = body.Substring(pathStartIndex, pathEndIndex - pathStartIndex);
 
                         // The content id comes from the src position, e.g. src at 42 gives pic42.
                         var picName = "pic" + srcIndex.ToString();
 
                         // Replaces only this tag's path, so each tag gets its own content id. The
                         // body length changes, and later searches run on the edited text.
-                        body = body.Substring(0, qoute1) + "cid:" + picName + body.Substring(qoute2);
+                        body = body.Substring(0, pathStartIndex) + "cid:" + picName + body.Substring(pathEndIndex);
 
                         // The file is looked up by file name alone in physicalPath, which must end
                         // with a separator. For example, "C:\img\" and "images/logo.png" give
@@ -341,13 +342,13 @@ namespace NotificationServiceBLL
         /// <returns>Protected PDF file.</returns>
         public static byte[] ProtectPDF(this Stream originalPdf, String password)
         {
-            using (MemoryStream unprotectedStream = new MemoryStream())
+            using (MemoryStream protectedStream = new MemoryStream())
             {
                 // The same password opens the document and grants owner rights. The true flag
                 // selects 128-bit encryption, and screen-reader access is the only permission
                 // granted.
                 PdfEncryptor.Encrypt(new PdfReader(originalPdf),
-                                     unprotectedStream,
+                                     protectedStream,
                                      true,
                                      password,
                                      password,
@@ -355,7 +356,7 @@ namespace NotificationServiceBLL
 
 
                 // Returns the encrypted bytes; the input stream is left to the caller.
-                return unprotectedStream.ToArray();
+                return protectedStream.ToArray();
             }
         }
         #endregion EmbeddedInLine

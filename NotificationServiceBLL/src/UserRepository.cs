@@ -215,8 +215,8 @@ namespace NotificationServiceBLL
             model.Password = EncryptAndDecrypt.Encrypt(model.Password);
             model.Lang="ar";
             model.Skin = "skin-2";
-            var po = Mapper.Map<UserModel, EmailUser>(model);
-            dbContext.EmailUsers.Add(po);
+            var entity = Mapper.Map<UserModel, EmailUser>(model);
+            dbContext.EmailUsers.Add(entity);
             OperationResult = dbContext.SaveChanges();
             if (OperationResult == 0)//discard the message and save only.
             {
@@ -273,13 +273,13 @@ namespace NotificationServiceBLL
         public void Delete(int id)
         {
 
-            var planFounded = dbContext.EmailUsers.SingleOrDefault(p => p.UserCode == id);
+            var userFounded = dbContext.EmailUsers.SingleOrDefault(p => p.UserCode == id);
 
-            if (planFounded == null)
+            if (userFounded == null)
             {
                 throw new Exception("EmailUser not found.");
             }
-            dbContext.EmailUsers.Remove(planFounded);
+            dbContext.EmailUsers.Remove(userFounded);
             OperationResult = dbContext.SaveChanges();
 
         }
