@@ -205,7 +205,7 @@ namespace Models.WorkFlow
         /// </summary>
         public static AirTicketRequestModel CreateFactory(int currentUserCode, int? currentEmployeeCode, DateTime clientDateTime, string dateHijri)
         {
-            var airTicket = new AirTicketRequestModel()
+            return new AirTicketRequestModel()
             {
                 MainType = 0,
                 DepartmentApproval = 0,
@@ -214,8 +214,6 @@ namespace Models.WorkFlow
                 CreationDateHijri = dateHijri,
                 EmployeeCode = currentEmployeeCode.GetValueOrDefault(),
             };
-
-            return airTicket;
         }
 
         /// <summary>

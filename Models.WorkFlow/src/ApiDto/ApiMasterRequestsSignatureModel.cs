@@ -15,12 +15,11 @@ namespace Models.WorkFlow.ApiDto
         /// </summary>
         public static ApiMasterRequestsSignatureModel CreateFactory(int id, int requestId)
         {
-            ApiMasterRequestsSignatureModel modelNew = new()
+            return new ApiMasterRequestsSignatureModel
             {
                 MasterRequestSignatureCode = id,
                 MasterRequestCode = requestId
             };
-            return modelNew;
         }
         /// <summary>
         /// Stamps the signer and time just before saving and resets Turn to 1.
