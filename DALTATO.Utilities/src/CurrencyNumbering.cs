@@ -20,19 +20,19 @@ namespace DALTATO.Utilities
             var cultureInfo = new CultureInfo(languageCode == (int)Languages.Arabic ? "ar" : "en");
             string[] currencyNames = GetCurrencyNames(countryCode, languageCode);
             // Values beyond the int range overflow this cast.
-            var val1 = (int)System.Math.Truncate(number);
-            var val2 = ConvertFloatingNumberToWhole((number - val1), countryCode.ToLower() == "kw" ? 1000 : 100);
-            convertedValue.Append((val1).ToWords(cultureInfo));
+            var wholeNumber = (int)System.Math.Truncate(number);
+            var subunitCount = ConvertFloatingNumberToWhole((number - wholeNumber), countryCode.ToLower() == "kw" ? 1000 : 100);
+            convertedValue.Append((wholeNumber).ToWords(cultureInfo));
             convertedValue.Append(" ");
             // ShowQuantityAs.None keeps only the noun, pluralised for the count, because the
             // number is already written in words.
-            convertedValue.Append(currencyNames[0].ToQuantity(val1, ShowQuantityAs.None));
-            if (val2 > 0)
+            convertedValue.Append(currencyNames[0].ToQuantity(wholeNumber, ShowQuantityAs.None));
+            if (subunitCount > 0)
             {
                 convertedValue.Append(languageCode == (int)Languages.Arabic ? " و " : " and ");
-                convertedValue.Append((val2).ToWords(cultureInfo));
+                convertedValue.Append((subunitCount).ToWords(cultureInfo));
                 convertedValue.Append(" ");
-                convertedValue.Append(currencyNames[1].ToQuantity(val2, ShowQuantityAs.None));
+                convertedValue.Append(currencyNames[1].ToQuantity(subunitCount, ShowQuantityAs.None));
             }
             if (languageCode == (int)Languages.Arabic)
             {
