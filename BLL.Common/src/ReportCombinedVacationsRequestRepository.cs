@@ -438,10 +438,6 @@ namespace BLL.Common
                                 // Every signature image is scaled to 130 by 100 pixels for the
                                 // report.
                                 Bitmap bmp = new Bitmap(Image.FromStream(memStream), new Size(130, 100));
-                                using (MemoryStream pngStream = new MemoryStream())
-                                {
-                                    bmp.Save(pngStream, System.Drawing.Imaging.ImageFormat.Png);
-                                }
                                 var converter = new ImageConverter();
 
                                 img = (byte[])converter.ConvertTo(bmp, typeof(byte[]));

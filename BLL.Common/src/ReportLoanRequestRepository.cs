@@ -106,10 +106,7 @@ namespace BLL.Common
                             // original aspect ratio.
                             Size s = new Size(130, 100);
                             Bitmap bit = new Bitmap(img, s);
-                            using (MemoryStream pngStream = new MemoryStream()) bit.Save(pngStream, System.Drawing.Imaging.ImageFormat.Png);
                             ImageConverter converter = new ImageConverter();
-                            // The bytes stored on the model come from the converter, not from the
-                            // stream the bitmap was saved into.
                             imageInBytes = (byte[])converter.ConvertTo(bit, typeof(byte[]));
                             bit.Dispose();
                             stream.Close();
@@ -297,7 +294,6 @@ namespace BLL.Common
                             Image img = Image.FromStream(stream);
                             Size s = new Size(130, 100);
                             Bitmap bit = new Bitmap(img, s);
-                            using (MemoryStream pngStream = new MemoryStream()) bit.Save(pngStream, System.Drawing.Imaging.ImageFormat.Png);
                             ImageConverter converter = new ImageConverter();
                             imageInBytes = (byte[])converter.ConvertTo(bit, typeof(byte[]));
                             bit.Dispose();

@@ -97,10 +97,7 @@ namespace BLL.Common
                         // Forced to 130 x 100 pixels whatever the source shape, so every slot has
                         // the same size on the report. Aspect ratio is not kept.
                         Bitmap resizedImage = new Bitmap(Image.FromStream(memStream), new Size(130, 100));
-                        using (MemoryStream outStream = new MemoryStream()) resizedImage.Save(outStream, ImageFormat.Png);
                         ImageConverter converter = new ImageConverter();
-                        // These bytes come from the resized bitmap, not from the stream written
-                        // just above.
                         sig = (byte[])converter.ConvertTo(resizedImage, typeof(byte[]));
                         resizedImage.Dispose();
                         memStream.Close();

@@ -145,7 +145,6 @@ namespace BLL.Common
                         // Scaled to a fixed 130 x 100 so all seven slots line up. The source
                         // aspect ratio is not preserved.
                         Bitmap resizedImage = new Bitmap(Image.FromStream(memStream), new Size(130, 100));
-                        using (MemoryStream outStream = new MemoryStream()) resizedImage.Save(outStream, ImageFormat.Png);
                         ImageConverter converter = new ImageConverter();
                         sig = (byte[])converter.ConvertTo(resizedImage, typeof(byte[]));
                         resizedImage.Dispose();

@@ -96,11 +96,7 @@ namespace BLL.Common
                             // Every signature is scaled to a fixed 130x100 box regardless of its
                             // source aspect ratio, so report layouts can rely on one size.
                             Bitmap img = new Bitmap(Image.FromStream(memStream), new Size(130, 100));
-                            using (MemoryStream outStream = new MemoryStream()) img.Save(outStream, ImageFormat.Png);
                             ImageConverter converter = new ImageConverter();
-                            // The bytes stored on the model come from ImageConverter, not from the
-                            // stream written just above; the resized bitmap is what the report
-                            // receives.
                             imgArray = (byte[])converter.ConvertTo(img, typeof(byte[]));
                             img.Dispose();
                             memStream.Close();

@@ -86,11 +86,7 @@ namespace BLL.Common
                         // Every signature is scaled to 130 by 100 pixels whatever its source
                         // aspect ratio, so all approver slots print at the same size.
                         Bitmap _img = new Bitmap(Image.FromStream(ms1), new Size(130, 100));
-                        _img.Save(new MemoryStream(), System.Drawing.Imaging.ImageFormat.Png);
                         ImageConverter converter = new ImageConverter();
-                        // The returned bytes come from the ImageConverter, which encodes the
-                        // bitmap again; the PNG written to the stream on the line above is not
-                        // what is read back here.
                         res = (byte[])converter.ConvertTo(_img, typeof(byte[]));
                         _img.Dispose();
                         ms1.Close();
@@ -252,7 +248,6 @@ namespace BLL.Common
                     {
                         MemoryStream ms1 = new MemoryStream(Convert.FromBase64String(signatureImage.Substring(signatureImage.IndexOf(',') + 1)));
                         Bitmap _img = new Bitmap(Image.FromStream(ms1), new Size(130, 100));
-                        _img.Save(new MemoryStream(), System.Drawing.Imaging.ImageFormat.Png);
                         ImageConverter converter = new ImageConverter();
                         res = (byte[])converter.ConvertTo(_img, typeof(byte[]));
                         _img.Dispose();

@@ -76,10 +76,7 @@ namespace BLL.Common
                 // Scaling to a fixed 130x100 ignores the aspect ratio, so every signature fits the
                 // same report box.
                 Bitmap newImage2 = new Bitmap(Image.FromStream(memory2), new Size(130, 100));
-                using (MemoryStream outStream = new MemoryStream()) newImage2.Save(outStream, ImageFormat.Png);
                 ImageConverter converter = new ImageConverter();
-                // The returned bytes come from ImageConverter on the resized bitmap, not from the
-                // stream written just above.
                 byte[] imageInByte = (byte[])converter.ConvertTo(newImage2, typeof(byte[]));
                 newImage2.Dispose();
                 memory2.Close();
@@ -557,7 +554,6 @@ namespace BLL.Common
                             // stripped and the image is scaled to 130x100 PNG bytes.
                             MemoryStream memory = new MemoryStream(Convert.FromBase64String(imageSignature.Substring(imageSignature.IndexOf(',') + 1)));
                             Bitmap newImage = new Bitmap(Image.FromStream(memory), new Size(130, 100));
-                            using (MemoryStream outStream = new MemoryStream()) newImage.Save(outStream, ImageFormat.Png);
                             ImageConverter converter = new ImageConverter();
                             imageInByte = (byte[])converter.ConvertTo(newImage, typeof(byte[]));
                             newImage.Dispose();
