@@ -21,7 +21,8 @@ namespace HrHost
     /// as the front end creates it (a repository with the connection string and language, a
     /// service with its DAL repositories and unit of work), the method is called with the
     /// arguments (text, numbers, dates, enums, GUIDs, base64 bytes, comma-separated mail addresses or
-    /// attachment paths, JSON for anything else) and its result is printed.
+    /// attachment paths, JSON for anything else; an out parameter takes none) and its result is
+    /// printed, then each out and ref parameter's value.
     /// </summary>
     public static class Program
     {
@@ -37,7 +38,8 @@ namespace HrHost
             Configure();
             try
             {
-                Console.WriteLine(Print(Run(args[0], args[1], args.Skip(2).ToArray())));
+                Console.WriteLine(Print(Run(args[0], args[1], args.Skip(2).ToArray(), out var outputs)));
+                outputs.ForEach(Console.WriteLine);
                 return 0;
             }
             catch (Exception ex)
@@ -71,14 +73,14 @@ namespace HrHost
             });
         }
 
-        public static object Run(string className, string methodName, string[] arguments)
+        public static object Run(string className, string methodName, string[] arguments, out List<string> outputs)
         {
             var type = FindType(className);
             var methods = type.GetMethods(BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static)
                 .Where(m => m.Name == methodName).ToList();
             // Of the overloads that take this many arguments, the first whose arguments convert.
-            var candidates = methods.Where(m => m.GetParameters().Count(p => !FromSettings(p.ParameterType)) == arguments.Length)
-                .Concat(methods.Where(m => m.GetParameters().Count(p => !FromSettings(p.ParameterType) && !p.IsOptional) <= arguments.Length));
+            var candidates = methods.Where(m => m.GetParameters().Count(Input) == arguments.Length)
+                .Concat(methods.Where(m => m.GetParameters().Count(p => Input(p) && !p.IsOptional) <= arguments.Length));
             MethodInfo method = null;
             object[] values = null;
             foreach (var candidate in candidates)
@@ -101,6 +103,8 @@ namespace HrHost
             try
             {
                 var result = method.Invoke(instance, values);
+                // Each out and ref parameter's value after the call, printed after the result.
+                outputs = method.GetParameters().Where(p => p.ParameterType.IsByRef).Select(p => p.Name + ": " + Print(values[p.Position])).ToList();
                 return method.ReturnType != typeof(void) ? result
                     : type.GetProperty("OperationResult")?.GetValue(instance) ?? "done";
             }
@@ -118,8 +122,10 @@ namespace HrHost
             {
                 if (FromSettings(parameter.ParameterType))
                     values.Add(Settings(parameter.ParameterType));
+                else if (parameter.IsOut)
+                    values.Add(null);
                 else if (next < arguments.Length)
-                    values.Add(Convert(arguments[next++], parameter.ParameterType));
+                    values.Add(Convert(arguments[next++], parameter.ParameterType.IsByRef ? parameter.ParameterType.GetElementType() : parameter.ParameterType));
                 else
                     values.Add(parameter.DefaultValue);
             }
@@ -172,6 +178,12 @@ namespace HrHost
                 : p.ParameterType == typeof(NotificationServiceModels.Languages) ? Enum.Parse(p.ParameterType, language.ToString())
                 : FromSettings(p.ParameterType) ? Settings(p.ParameterType)
                 : Create(p.ParameterType, created)).ToArray());
+        }
+
+        // A parameter that takes a command-line argument: not one from settings, nor an out parameter.
+        private static bool Input(ParameterInfo parameter)
+        {
+            return !FromSettings(parameter.ParameterType) && !parameter.IsOut;
         }
 
         private static bool FromSettings(Type type)

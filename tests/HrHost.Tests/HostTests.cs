@@ -30,6 +30,12 @@ namespace HrHost.Tests
             Assert.Equal("ألف و مئتان و أربعة و ثلاثون ريال سعودي و خمسون هللة", Start("CurrencyNumbering", "Convert", "1234.5", "Arabic", "sa").Output);
         }
 
+        [Fact]
+        public void PrintsEachOutParameterAfterTheResult()
+        {
+            Assert.Equal((0, "done\nyear: 2017\nmonth: 6", ""), Start("DateTimeUtilities", "GetYearMonthFromDate", "false", "2017-06-20", "\"\""));
+        }
+
         [Theory]
         [InlineData("VisaStatusService GetAll English")]
         [InlineData("HousingLookupService GetHousingTypes")]
