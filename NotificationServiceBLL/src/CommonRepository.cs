@@ -239,7 +239,7 @@ namespace NotificationServiceBLL
                 return db.Sections.Select(s => new SectionModel
                 {
                     SectionCode = s.SectionCode,
-                    Arabic_Name = s.SectionCode + " - " + ((int)LanguageId == (int)Languages.Arabic ? s.Arabic_Name : s.Name)
+                    Arabic_Name = s.SectionCode + " - " + (LanguageId == Languages.Arabic ? s.Arabic_Name : s.Name)
                 }).ToList();
             }
         }
@@ -252,7 +252,7 @@ namespace NotificationServiceBLL
                 return db.Employees.Where(p => string.IsNullOrEmpty(sectionCode) || p.SectionCode == sectionCode).Select(s => new EmployeeModel
                 {
                     EmployeeCode = s.EmployeeCode,
-                    Arabic_Name = s.EmployeeCode + " - " + ((int)LanguageId == (int)Languages.Arabic ? s.Arabic_Name : s.Name)
+                    Arabic_Name = s.EmployeeCode + " - " + (LanguageId == Languages.Arabic ? s.Arabic_Name : s.Name)
                 }).ToList();
             }
         }

@@ -159,7 +159,7 @@ namespace NotificationServiceBLL
                     EmailEmployeesGroupDetailsModel
                 {
                     EmployeeCode = p.EmployeeCode,
-                    EmployeeName = (int)LanguageId == (int)Languages.Arabic ? p.Arabic_Name : p.Name,
+                    EmployeeName = LanguageId == Languages.Arabic ? p.Arabic_Name : p.Name,
                     EMail = p.EMail,
                     IsSelected = lstGroupEmployeesId.Contains(p.EmployeeCode)
                 }

@@ -89,9 +89,9 @@ namespace NotificationServiceBLL
                 PYear = p.PYear,
                 Period = p.Period,
                 ConPeriod = p.ConPeriod,
-                CreatedByName = (int)LanguageId == (int)Languages.Arabic ? p.CreatedByUser.Arabic_Name : p.CreatedByUser.Name,
+                CreatedByName = LanguageId == Languages.Arabic ? p.CreatedByUser.Arabic_Name : p.CreatedByUser.Name,
                 CreationDate = p.CreationDate,
-                ModifiedByName = (int)LanguageId == (int)Languages.Arabic ? p.ModifiedByUser.Arabic_Name : p.ModifiedByUser.Name,
+                ModifiedByName = LanguageId == Languages.Arabic ? p.ModifiedByUser.Arabic_Name : p.ModifiedByUser.Name,
                 ModificationDate = p.ModificationDate,
                 SectionCode = p.SectionCode,
                 Status = p.Status
@@ -126,7 +126,7 @@ namespace NotificationServiceBLL
                     EmailVactionDueDetailCode = p.EmailVactionDueDetailCode,
                     EmailVactionDueCode = p.EmailVactionDueCode,
                     EmployeeCode = p.EmployeeCode,
-                    EmployeeName = (int)LanguageId == (int)Languages.Arabic ? p.Employees.Arabic_Name : p.Employees.Name,
+                    EmployeeName = LanguageId == Languages.Arabic ? p.Employees.Arabic_Name : p.Employees.Name,
                     EMail = p.EMail,
                     IsSent = p.IsSent,
                     SentDate = p.SentDate,
@@ -177,7 +177,7 @@ namespace NotificationServiceBLL
                  .Select(p => new EmailVactionDueDetailModel
                  {
                      EmployeeCode = p.EmployeeCode,
-                     EmployeeName = (int)LanguageId == (int)Languages.Arabic ? p.Arabic_Name : p.Name,
+                     EmployeeName = LanguageId == Languages.Arabic ? p.Arabic_Name : p.Name,
                      EMail = p.EMail == "" ? p.EmailVactionDueDetail.FirstOrDefault(x => x.EmailVactionDueCode == emailVactionDueCode.Value).EMail : p.EMail,
                      IsSent = p.EmailVactionDueDetail.FirstOrDefault(x => x.EmailVactionDueCode == emailVactionDueCode.Value) == null ? false : p.EmailVactionDueDetail.FirstOrDefault(x => x.EmailVactionDueCode == emailVactionDueCode.Value).IsSent,
                      SentDate = p.EmailVactionDueDetail.FirstOrDefault(x => x.EmailVactionDueCode == emailVactionDueCode.Value).SentDate,
@@ -195,7 +195,7 @@ namespace NotificationServiceBLL
                      .Select(p => new EmailVactionDueDetailModel
                      {
                          EmployeeCode = p.EmployeeCode,
-                         EmployeeName = (int)LanguageId == (int)Languages.Arabic ? p.Arabic_Name : p.Name,
+                         EmployeeName = LanguageId == Languages.Arabic ? p.Arabic_Name : p.Name,
                          EMail = employeeGroup.EMail,
                          IsSent = false,
                          SentDate = null
@@ -226,7 +226,7 @@ namespace NotificationServiceBLL
                   .Select(p => new EmailVactionDueDetailModel
                   {
                       EmployeeCode = p.EmployeeCode,
-                      EmployeeName = (int)LanguageId == (int)Languages.Arabic ? p.Arabic_Name : p.Name,
+                      EmployeeName = LanguageId == Languages.Arabic ? p.Arabic_Name : p.Name,
                       EMail = p.EMail,
                       IsSent = false,
                       SentDate = null
@@ -272,7 +272,7 @@ namespace NotificationServiceBLL
             return dbContext.EmailMonths.Select(s => new EmailMonthModel
             {
                 EmailMonthCode = s.EmailMonthCode,
-                Name = (int)LanguageId == (int)Languages.Arabic ? s.Arabic_Name : s.Name
+                Name = LanguageId == Languages.Arabic ? s.Arabic_Name : s.Name
             }).ToList();
         }
 
@@ -487,7 +487,7 @@ namespace NotificationServiceBLL
             {
                 var query5 = "Select CompanyName from [dbo].[Company]";
                 // Takes the first CompanyName row, or null if the table is empty.
-                companyName = connection.Query<string>(query5, new { Languageid = (int)LanguageId == (int)Languages.Arabic ? 1 : 2 }).FirstOrDefault();
+                companyName = connection.Query<string>(query5, new { Languageid = LanguageId == Languages.Arabic ? 1 : 2 }).FirstOrDefault();
             }
             #endregion CompanyInfo
 
@@ -639,7 +639,7 @@ namespace NotificationServiceBLL
             using (IDbConnection connection = new SqlConnection(ConnectionString))
             {
                 var query5 = "Select CompanyName from [dbo].[Company]";
-                companyName = connection.Query<string>(query5, new { Languageid = (int)LanguageId == (int)Languages.Arabic ? 1 : 2 }).FirstOrDefault();
+                companyName = connection.Query<string>(query5, new { Languageid = LanguageId == Languages.Arabic ? 1 : 2 }).FirstOrDefault();
             }
 
             #endregion CompanyInfo
