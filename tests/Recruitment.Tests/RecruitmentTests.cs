@@ -131,6 +131,18 @@ namespace Recruitment.Tests
             }
         }
 
+        // A ranking question whose answers are stored reports that it has answers.
+        [Fact]
+        public void RankingQuestionWithStoredAnswersHasAnswers()
+        {
+            using (new SqlCapture { Reply = text => Row(new[] { "C1" }, text.Contains("[Rec_RecruitRankingAnswer]")) })
+            {
+                var context = new RecruitmentEntities(AppBranchProperties.BranchAppConnection);
+                var service = new RecruitJobQuestionService(new RecruitmentUoW(context), new RecruitJobQuestionRepository(context));
+                Assert.True(service.CheckRecruitJobAnswerExist((int)QuestionTypeEnum.RankingType, 5));
+            }
+        }
+
         // Removing a list of models deletes their rows.
         [Theory]
         [InlineData(typeof(CompanyDomainRepository), typeof(CompanyDomainModel), typeof(Rec_CompanyDomain), "CompanyDomainCode")]

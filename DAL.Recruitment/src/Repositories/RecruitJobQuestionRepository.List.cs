@@ -83,7 +83,11 @@ namespace DAL.Recruitment.Repositories
                     isAnswerExist = _context.Rec_RecruitRatingAnswer.Any(x =>
                         x.RecruitJobQuestionCode == recruitJobQuestionCode);
                     break;
-                // Type codes outside the five known kinds report no answers instead of failing.
+                case (QuestionTypes)QuestionTypeEnum.RankingType:
+                    isAnswerExist = _context.Rec_RecruitRankingAnswer.Any(x =>
+                        x.RecruitJobQuestionCode == recruitJobQuestionCode);
+                    break;
+                // Type codes outside the six known kinds report no answers instead of failing.
                 default:
                     isAnswerExist = false;
                     break;
