@@ -38,8 +38,9 @@ namespace BLL.Personal
                     }
                     else if (dateList != null && sections == null)
                     {
+                        var employeesCodesStr = employeesCodes.Any() ? string.Join(",", employeesCodes) : "NULL";
                         // Dapper expands @Dates into one parameter per element of dateList.
-                        sql.AppendLine("where timeAtt.Date in @Dates ");
+                        sql.AppendLine($"where timeAtt.Date in @Dates and timeAtt.EmployeeCode in({employeesCodesStr}) ");
                     }
                     else if (dateList != null && sections != null)
                     {
