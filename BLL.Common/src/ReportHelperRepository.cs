@@ -968,9 +968,9 @@ namespace BLL.Common
                     // means the opening balance.
                     CommonFunctions.GetYearMonthFromDate(DALTATOWeb.Helper.AppBranchProperties.IsHijri, vacationDateFrom, vacationDateFromHijri, out year, out month);
                     currentMonth = month - 1;
-                    // days and balanceDate come from the Gregorian DateTime, even when year and
-                    // month were taken from the Hijri string.
-                    days = vacationDateFrom.Day - 1;
+                    // days is taken in the same calendar as the month; balanceDate is the
+                    // Gregorian DateTime.
+                    days = (DALTATOWeb.Helper.AppBranchProperties.IsHijri ? Convert.ToInt32(vacationDateFromHijri.Substring(vacationDateFromHijri.LastIndexOf("/", StringComparison.Ordinal) + 1)) : vacationDateFrom.Day) - 1;
                     balanceDate = vacationDateFrom;
                     if (displayVacationsBalanceDependsOnStartEndPeriod && balanceDate != default(DateTime))
                     {
@@ -991,7 +991,7 @@ namespace BLL.Common
                     // closing balance.
                     CommonFunctions.GetYearMonthFromDate(DALTATOWeb.Helper.AppBranchProperties.IsHijri, vacationDateTo, vacationDateToHijri, out year, out month);
                     currentMonth = month - 1;
-                    days = vacationDateTo.Day;
+                    days = DALTATOWeb.Helper.AppBranchProperties.IsHijri ? Convert.ToInt32(vacationDateToHijri.Substring(vacationDateToHijri.LastIndexOf("/", StringComparison.Ordinal) + 1)) : vacationDateTo.Day;
                     balanceDate = vacationDateTo;
                     if (displayVacationsBalanceDependsOnStartEndPeriod)
                     {

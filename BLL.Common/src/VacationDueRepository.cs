@@ -540,7 +540,7 @@ namespace BLL.Common
 				// With a to-date, the month before it is the base and the to-date's day of month
 				// is prorated; the to-date's own day is included.
 				currentMonth = month - 1;
-				days = vacationDateTo.Day;
+				days = AppBranchProperties.IsHijri ? Convert.ToInt32(vacationDateToHijri.Substring(vacationDateToHijri.LastIndexOf("/", StringComparison.Ordinal) + 1)) : vacationDateTo.Day;
 				balanceDate = vacationDateTo;
 				// The switch to payroll-period day counting only applies once balanceDate has been
 				// set from a real date.
@@ -575,7 +575,7 @@ namespace BLL.Common
 				currentMonth = month - 1;
 				// With a from-date, the day of the from-date itself is excluded from proration, so
 				// a leave starting on the 1st prorates 0 days.
-				days = vacationDateFrom.Day - 1;
+				days = (AppBranchProperties.IsHijri ? Convert.ToInt32(vacationDateFromHijri.Substring(vacationDateFromHijri.LastIndexOf("/", StringComparison.Ordinal) + 1)) : vacationDateFrom.Day) - 1;
 				balanceDate = vacationDateFrom;
 				if (flag && balanceDate != default(DateTime))
 				{
